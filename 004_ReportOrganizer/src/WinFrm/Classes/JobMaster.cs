@@ -1,0 +1,900 @@
+using System;
+using StringCipher;
+using ReportOrganizer.Model.Models;
+using CrystalDecisions.CrystalReports.Engine;
+using CrystalDecisions.ReportAppServer;
+using CrystalDecisions.Shared;
+using ReportOrganizer.BLL;
+using AutoMapper;
+using System.Data.SqlClient;
+using System.Linq;
+using System.Collections.Generic;
+using System.IO;
+using System.Text.RegularExpressions;
+
+namespace ReportOrganizer.WinFrm.Classes
+{
+    public class JobMaster
+    {
+        #region My Variables
+
+        private StringCipher.StringCipher _StringCipherKey;
+
+        private BusinessLayer _BLL;
+        public ReportDocument document;
+
+        private Job _Job { get; set; }
+        private JobParameter _Parameter1 { get; set; }
+        private JobParameter _Parameter2 { get; set; }
+        private JobParameter _Parameter3 { get; set; }
+        private JobParameter _Parameter4 { get; set; }
+        private JobParameter _Parameter5 { get; set; }
+
+        private string _Parameter1Value { get; set; }
+        private string _Parameter2Value { get; set; }
+        private string _Parameter3Value { get; set; }
+        private string _Parameter4Value { get; set; }
+        private string _Parameter5Value { get; set; }
+
+        #endregion 
+
+        #region Properties
+
+        private string _Bursting_OriginalFilter { get; set; }
+        private string _Bursting_Gh1ColumnName { get; set; }
+        private List<Object> _Bursting_Gh1Values { get; set; }
+        private string _Bursting_Filter { get; set; }
+
+        public string Bursting_OriginalFilter
+        {
+            get { return _Bursting_OriginalFilter; }
+            set { _Bursting_OriginalFilter = value; }
+        }
+
+        public string Bursting_Gh1ColumnName
+        {
+            get { return _Bursting_Gh1ColumnName; }
+            set { _Bursting_Gh1ColumnName = value; }
+        }
+
+        public List<Object> Bursting_Gh1Values
+        {
+            get { return _Bursting_Gh1Values; }
+            set { _Bursting_Gh1Values = value; }
+        }
+
+        public string Bursting_Filter
+        {
+            get { return _Bursting_Filter; }
+            set { _Bursting_Filter = value; }
+        }
+
+        #endregion
+
+        #region My Methods
+
+        private void UpdateReportConnectionProperties()
+        {
+            int DataSourceConnections = _Job.JobConnection.Count();
+            List<ReportDocument> Reports = new List<ReportDocument>();            
+            Reports.Add(document);
+
+            foreach (ReportDocument _Subreport in document.Subreports)
+            {
+                Reports.Add(_Subreport);
+            }
+
+            int ix = 0;
+            foreach (ReportDocument _ReportDocument in Reports)
+            {
+                foreach (IConnectionInfo _TableLogOnInfo in _ReportDocument.DataSourceConnections)
+                {
+                    string szServerName = _TableLogOnInfo.ServerName;
+                    string szDatabaseName = _TableLogOnInfo.DatabaseName;
+                    string szUserID = _TableLogOnInfo.UserID;
+                    string szPassword = _TableLogOnInfo.Password;
+                    bool IntegratedSecurity = _TableLogOnInfo.IntegratedSecurity;
+
+                    JobConnection _JobConnection = _Job.JobConnection[ix];
+
+                    string szReportServerName = _JobConnection.ServerName;
+                    string szReportDatabaseName = _JobConnection.DatabaseName;
+                    string szReportUserID = _JobConnection.UserID;
+                    string szReportPassword = (_JobConnection.Password == null || _JobConnection.Password == "") ? "" : _StringCipherKey.RemoveFlower(_JobConnection.Password, AppState.ApplicationContext.AppContext.GetLicenseOptions().LicenseConnectionStringPw);
+
+                    if (_JobConnection.IntegratedSecurity == true)
+                    {
+                        _TableLogOnInfo.SetConnection(szReportServerName, szReportDatabaseName, true);
+                    }
+                    else
+                    {
+                        _TableLogOnInfo.SetConnection(szReportServerName, szReportDatabaseName, false);
+                        _TableLogOnInfo.SetConnection(szReportServerName, szReportDatabaseName, szReportUserID, szReportPassword);
+                    }                    
+
+                    ix = ix + 1;
+                }
+            }
+        }
+
+        private void SetReportParameterValues()
+        {
+            foreach (ReportOrganizer.Model.Models.JobParameter _JobParameter in _Job.JobParameter)
+            {
+                if (_JobParameter.Type == "String" && _JobParameter.String != null)
+                {
+                    SetParameter(document, _JobParameter.Name, _JobParameter.ReportName, _JobParameter.String);
+                }
+
+                if (_JobParameter.Type == "Decimal")
+                {
+                    if (_JobParameter.Number.HasValue)
+                    {
+                        SetParameter(document, _JobParameter.Name, _JobParameter.ReportName, _JobParameter.Number.Value);
+                    }
+                }
+
+                if (_JobParameter.Type == "DateTime")
+                {
+                    #region DateTime
+
+                    if (_JobParameter.DiscreteOrRangeKind == "RANGE")
+                    {
+                        if (_JobParameter.DateTimeRangeStart.HasValue)
+                        {
+                            if (_JobParameter.DateTimeRangeEnd.HasValue)
+                            {
+                                SetRangeParameter(document, _JobParameter.Name, _JobParameter.ReportName, _JobParameter.DateTimeRangeStart.Value, _JobParameter.DateTimeRangeEnd.Value);
+                            }
+                        }
+                    }
+                    else
+                    {
+                        if (_JobParameter.DateTime.HasValue)
+                        {
+                            SetParameter(document, _JobParameter.Name, _JobParameter.ReportName, _JobParameter.DateTime.Value);
+                        }
+                    }
+
+                    #endregion
+                }
+
+                if (_JobParameter.Type == "Bool")
+                {
+                    #region Bool
+
+                    if (_JobParameter.Bool.HasValue)
+                    {
+                        SetParameter(document, _JobParameter.Name, _JobParameter.ReportName, _JobParameter.Bool.Value);
+                    }
+
+                    #endregion
+                }
+
+                if (_JobParameter.Type == "Date")
+                {
+                    #region Date
+
+                    if (_JobParameter.DiscreteOrRangeKind == "RANGE")
+                    {
+                        if (_JobParameter.DateRangeStart.HasValue)
+                        {
+                            if (_JobParameter.DateRangeEnd.HasValue)
+                            {
+                                SetRangeParameter(document, _JobParameter.Name, _JobParameter.ReportName, _JobParameter.DateRangeStart.Value, _JobParameter.DateRangeEnd.Value);
+                            }
+                        }
+                    }
+                    else
+                    {
+                        if (_JobParameter.Date.HasValue)
+                        {
+                            SetParameter(document, _JobParameter.Name, _JobParameter.ReportName, _JobParameter.Date.Value);
+                        }
+                    }
+
+                    #endregion
+                }
+
+                if (_JobParameter.Type == "Time")
+                {
+                    #region Time
+
+                    if (_JobParameter.Time.HasValue)
+                    {
+                        SetParameter(document, _JobParameter.Name, _JobParameter.ReportName, _JobParameter.Time.Value);
+                    }
+
+                    #endregion
+                }
+
+                if (_JobParameter.Type == "Currency")
+                {
+                    #region Currency
+
+                    if (_JobParameter.Currency.HasValue)
+                    {
+                        SetParameter(document, _JobParameter.Name, _JobParameter.ReportName, _JobParameter.Currency.Value);
+                    }
+
+                    #endregion
+                }
+
+                DateTime _Now = DateTime.Now;
+                DateTime _DefaultDateTime = new DateTime();
+
+                if (_JobParameter.Type == "Date" || _JobParameter.Type == "DateTime")
+                {
+                    #region Date
+
+                    if (_JobParameter.DynamicParameter != null)
+                    {
+                        int v = _JobParameter.DynamicParameterValue.HasValue ? _JobParameter.DynamicParameterValue.Value : 0;
+
+                        switch (_JobParameter.DynamicParameter)
+                        {
+                            case "Heute+/-Tage":
+                                _DefaultDateTime = new DateTime(_Now.Year, _Now.Month, _Now.Day);
+                                _DefaultDateTime = _DefaultDateTime.AddDays(v); 
+                                break;
+
+                            case "Monat akt.+/-Monat":
+                                _DefaultDateTime = new DateTime(_Now.Year, _Now.Month, _Now.Day);
+                                _DefaultDateTime = _DefaultDateTime.AddMonths(v);
+                                break;
+
+                            case "VonDatum+/-TageProDatum1Tage":
+                                _DefaultDateTime = new DateTime(_Now.Year, _Now.Month, _Now.Day);
+                                _DefaultDateTime = _DefaultDateTime.AddDays(v);
+                                _DefaultDateTime = new DateTime(_DefaultDateTime.Year, _DefaultDateTime.Month, 1);
+                                break;
+
+                            case "BisDatum+/-TageProDatum1Tage":
+                                _DefaultDateTime = new DateTime(_Now.Year, _Now.Month, _Now.Day);
+                                _DefaultDateTime = _DefaultDateTime.AddDays(v); 
+                                _DefaultDateTime = new DateTime(_DefaultDateTime.Year, _DefaultDateTime.Month, 1);
+                                _DefaultDateTime = _DefaultDateTime.AddMonths(1).AddDays(-1);
+                                break;
+
+                            case "VonDatum MM+/-TageProDatum1Tage":
+                                _DefaultDateTime = new DateTime(_Now.Year, _Now.Month, 1);
+                                _DefaultDateTime = _DefaultDateTime.AddMonths(v); 
+                                break;
+
+                            case "BisDatum MM+/-TageProDatum1Tage":
+                                _DefaultDateTime = new DateTime(_Now.Year, _Now.Month, 1);
+                                _DefaultDateTime = _DefaultDateTime.AddMonths(v);
+                                _DefaultDateTime = _DefaultDateTime.AddMonths(1).AddDays(-1);
+                                break;
+
+                            case "KWBeginn+/-Wochen":
+                                _DefaultDateTime = new DateTime(_Now.Year, _Now.Month, _Now.Day);
+                                _DefaultDateTime = _DefaultDateTime.AddDays(v * 7);
+                                while(_DefaultDateTime.DayOfWeek != DayOfWeek.Sunday)
+                                {
+                                    _DefaultDateTime = _DefaultDateTime.AddDays(1);
+                                }
+                                break;
+
+                            case "mo KWBeginn+/-Wochen":
+                                _DefaultDateTime = new DateTime(_Now.Year, _Now.Month, _Now.Day);
+                                _DefaultDateTime = _DefaultDateTime.AddDays(v * 7);
+                                while (_DefaultDateTime.DayOfWeek != DayOfWeek.Monday)
+                                {
+                                    _DefaultDateTime = _DefaultDateTime.AddDays(1);
+                                }
+                                break;
+
+                            case "di KWBeginn+/-Wochen":
+                                _DefaultDateTime = new DateTime(_Now.Year, _Now.Month, _Now.Day);
+                                _DefaultDateTime = _DefaultDateTime.AddDays(v * 7);
+                                while (_DefaultDateTime.DayOfWeek != DayOfWeek.Tuesday)
+                                {
+                                    _DefaultDateTime = _DefaultDateTime.AddDays(1);
+                                }
+                                break;
+
+                            case "mi KWBeginn+/-Wochen":
+                                _DefaultDateTime = new DateTime(_Now.Year, _Now.Month, _Now.Day);
+                                _DefaultDateTime = _DefaultDateTime.AddDays(v * 7);
+                                while (_DefaultDateTime.DayOfWeek != DayOfWeek.Wednesday)
+                                {
+                                    _DefaultDateTime = _DefaultDateTime.AddDays(1);
+                                }
+                                break;
+
+                            case "do KWBeginn+/-Wochen":
+                                _DefaultDateTime = new DateTime(_Now.Year, _Now.Month, _Now.Day);
+                                _DefaultDateTime = _DefaultDateTime.AddDays(v * 7);
+                                while (_DefaultDateTime.DayOfWeek != DayOfWeek.Thursday)
+                                {
+                                    _DefaultDateTime = _DefaultDateTime.AddDays(1);
+                                }
+                                break;
+
+                            case "fr KWBeginn+/-Wochen":
+                                _DefaultDateTime = new DateTime(_Now.Year, _Now.Month, _Now.Day);
+                                _DefaultDateTime = _DefaultDateTime.AddDays(v * 7);
+                                while (_DefaultDateTime.DayOfWeek != DayOfWeek.Friday)
+                                {
+                                    _DefaultDateTime = _DefaultDateTime.AddDays(1);
+                                }
+                                break;
+
+                            case "sa KWBeginn+/-Wochen":
+                                _DefaultDateTime = new DateTime(_Now.Year, _Now.Month, _Now.Day);
+                                _DefaultDateTime = _DefaultDateTime.AddDays(v * 7);
+                                while (_DefaultDateTime.DayOfWeek != DayOfWeek.Saturday)
+                                {
+                                    _DefaultDateTime = _DefaultDateTime.AddDays(1);
+                                }
+                                break;
+
+                            case "VonDatum MM1.Tag+/-Monaten":
+                                _DefaultDateTime = new DateTime(_Now.Year, _Now.Month, 1);
+                                _DefaultDateTime = _DefaultDateTime.AddMonths(v);
+                                break;
+
+                            case "BisDatum-100 MM1.Tag+/-Monaten":
+                                _DefaultDateTime = new DateTime(_Now.Year, _Now.Month, 1);
+                                _DefaultDateTime = _DefaultDateTime.AddMonths(v);
+                                _DefaultDateTime = _DefaultDateTime.AddMonths(1).AddDays(-1);
+                                break;
+
+                            default:
+                                _DefaultDateTime = new DateTime(1981, 3, 27);
+                                break;
+                        }
+
+                        SetParameter(document, _JobParameter.Name, _JobParameter.ReportName, _DefaultDateTime);
+                    }
+
+                    #endregion
+                }
+
+                if (_JobParameter.JobParameterMultipleValue.Count > 0)
+                {
+                    #region JobParameterMultipleValue
+                    var _JobParameterMultipleValue = _JobParameter.JobParameterMultipleValue.Select(v => v.Value);
+                    SetMultiValueParameter(document, _JobParameter.Name, _JobParameterMultipleValue.ToList());
+                    #endregion
+                }
+            }
+        }
+
+        private static void SetParameter(ReportDocument e, string j, string o, object p)
+        {
+            if (e.ParameterFields[j, o] == null)
+            {
+                throw new ArgumentException("Parameter '" + j + "' nicht auf dem Bericht vorhanden.", "parameters");
+            }
+
+            e.SetParameterValue(j, p);
+        }
+
+        private static void SetMultiValueParameter(ReportDocument e, string j, List<string> o)
+        {
+            e.DataDefinition.ParameterFields[j].CurrentValues.Clear();
+
+            foreach (string v in o)
+            {
+                ParameterDiscreteValue _ParameterDiscreteValue = new ParameterDiscreteValue();
+                _ParameterDiscreteValue.Value = v;
+
+                e.DataDefinition.ParameterFields[j].CurrentValues.Add(_ParameterDiscreteValue);
+            }
+
+            e.DataDefinition.ParameterFields[j].ApplyCurrentValues(e.DataDefinition.ParameterFields[j].CurrentValues);
+        }
+
+        private static void SetRangeParameter(ReportDocument e, string j, string o, object p, object r)
+        {
+            ParameterField _ParameterField = e.ParameterFields[j, o];
+            ParameterRangeValue _ParameterRangeValue = new ParameterRangeValue();
+            _ParameterRangeValue.StartValue = p;
+            _ParameterRangeValue.EndValue = r;
+
+            if (_ParameterField == null)
+            {
+                throw new ArgumentException("Parameter '" + j + "' nicht auf dem Bericht vorhanden.", "parameters");
+            }
+
+            e.SetParameterValue(j, _ParameterRangeValue);
+        }
+
+        private bool IsValidFileNameOrPath(string name)
+        {
+            Regex containsABadCharacter = new Regex("[" + Regex.Escape(new string(Path.GetInvalidFileNameChars())) + "]");
+            
+            if (containsABadCharacter.IsMatch(name))
+            {
+                return false;
+            }
+
+            return true;
+        }
+
+        private void AddLog(string name, string jobName, string p1, string p2, string p3, string p4, string p5, string controller, string action, string text, string status)
+        {
+            Log _Log = new Log();
+            _Log.Date = DateTime.Now;
+            _Log.Name = name;
+            _Log.Text = text;
+            _Log.Controller = controller;
+            _Log.Action = action;
+            _Log.JobName = jobName;
+            _Log.P1 = p1;
+            _Log.P2 = p2;
+            _Log.P3 = p3;
+            _Log.P4 = p4;
+            _Log.P5 = p5;
+            _Log.Status = status;
+            _Log.AssemblyVersion = System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString();
+            _Log.AssemblyName = System.Reflection.Assembly.GetExecutingAssembly().GetName().Name;
+            _Log.AssemblyCreationTime = System.IO.File.GetCreationTime(System.Reflection.Assembly.GetExecutingAssembly().Location);
+
+            _BLL.AddLog(_Log);
+            _BLL._SaveChanges();
+        }
+
+        private string ExportToDiskReport(ReportDocument e, JobDestination j, string o, string p, string r, string s, string v, string controller, string action)
+        {
+            string szExportName = "";
+            szExportName = o + p + ".pdf";
+
+            DiskFileDestinationOptions _DiskFileDestinationOptions = new DiskFileDestinationOptions();
+            _DiskFileDestinationOptions.DiskFileName = szExportName;
+
+            e.ExportOptions.ExportDestinationType = ExportDestinationType.DiskFile;
+            e.ExportOptions.ExportFormatType = ExportFormatType.PortableDocFormat;
+            e.ExportOptions.DestinationOptions = _DiskFileDestinationOptions;
+            e.ExportOptions.FormatOptions = new PdfRtfWordFormatOptions();
+
+            try
+            {
+                e.Export();
+                this.AddLog("ExportToDiskReport", j.Job.Name, r, s, v, controller, action, "", "", "", "OK");
+            }
+            catch (Exception ex)
+            {
+                this.AddLog("ExportToDiskReport", j.Job.Name, r, s, v, controller, action, "", "", "", "Exception: " + ex.Message);
+            }
+
+            return szExportName;
+        }
+
+        private string ExportReportToExcel(ReportDocument e, JobDestination j, string o, string p, string r, string s, string v, string controller, string action)
+        {
+            string szExportName = "";
+            szExportName = o + p + ".xls";
+
+            DiskFileDestinationOptions _DiskFileDestinationOptions = new DiskFileDestinationOptions();
+            _DiskFileDestinationOptions.DiskFileName = szExportName;
+
+            e.ExportOptions.ExportDestinationType = ExportDestinationType.DiskFile;
+            e.ExportOptions.ExportFormatType = ExportFormatType.Excel;
+            e.ExportOptions.DestinationOptions = _DiskFileDestinationOptions;
+            e.ExportOptions.FormatOptions = new ExcelFormatOptions();
+
+            try
+            {
+                e.Export();
+                this.AddLog("ExportToDiskReport", j.Job.Name, r, s, v, controller, action, "", "", "", "OK");
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine(ex.Message);
+                this.AddLog("ExportToDiskReport", j.Job.Name, r, s, v, controller, action, "", "", "", "Exception: " + ex.Message);
+            }
+
+            return szExportName;
+        }
+
+        private string ExportReportToExcelWorkbook(ReportDocument e, JobDestination j, string o, string p, string r, string s, string v, string controller, string action)
+        {
+            string szExportName = "";
+            szExportName = o + p + ".xls";
+
+            DiskFileDestinationOptions _DiskFileDestinationOptions = new DiskFileDestinationOptions();
+            _DiskFileDestinationOptions.DiskFileName = szExportName;
+
+            e.ExportOptions.ExportDestinationType = ExportDestinationType.DiskFile;
+            e.ExportOptions.ExportFormatType = ExportFormatType.ExcelWorkbook;
+            e.ExportOptions.DestinationOptions = _DiskFileDestinationOptions;
+            e.ExportOptions.FormatOptions = new ExcelFormatOptions();
+
+            try
+            {
+                e.Export();
+                this.AddLog("ExportToDiskReport", j.Job.Name, r, s, v, controller, action, "", "", "", "OK");
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine(ex.Message);
+                this.AddLog("ExportToDiskReport", j.Job.Name, r, s, v, controller, action, "", "", "", "Exception: " + ex.Message);
+            }
+
+            return szExportName;
+        }
+
+        private string ExportReportToExcelDataOnly(ReportDocument e, JobDestination j, string o, string p, string r, string s, string v, string controller, string action)
+        {
+            string szExportName = "";
+            szExportName = o + p + "_DataOnly.xls";
+
+            DiskFileDestinationOptions _DiskFileDestinationOptions = new DiskFileDestinationOptions();
+            _DiskFileDestinationOptions.DiskFileName = szExportName;
+
+            e.ExportOptions.ExportDestinationType = ExportDestinationType.DiskFile;
+            e.ExportOptions.ExportFormatType = ExportFormatType.ExcelRecord;
+            e.ExportOptions.DestinationOptions = _DiskFileDestinationOptions;
+            e.ExportOptions.FormatOptions = new ExcelDataOnlyFormatOptions();
+
+            try
+            {
+                e.Export();
+                this.AddLog("ExportToDiskReport", j.Job.Name, r, s, v, controller, action, "", "", "", "OK");
+            }
+            catch (Exception ex)
+            {
+                this.AddLog("ExportToDiskReport", j.Job.Name, r, s, v, controller, action, "", "", "", "Exception: " + ex.Message);
+            }
+
+            return szExportName;
+        }
+
+        private string ExportReportToPdfXml(ReportDocument e, JobDestination j, string o, string p, string r, string s, string v, string controller, string action)
+        {
+            string szExportName = "";
+            szExportName = o + p + "_Xml.xml";
+
+            DiskFileDestinationOptions _DiskFileDestinationOptions = new DiskFileDestinationOptions();
+            _DiskFileDestinationOptions.DiskFileName = szExportName;
+
+            e.ExportOptions.ExportDestinationType = ExportDestinationType.DiskFile;
+            e.ExportOptions.ExportFormatType = ExportFormatType.Xml;
+            e.ExportOptions.DestinationOptions = _DiskFileDestinationOptions;
+            e.ExportOptions.FormatOptions = new XmlExportFormatOptions();
+
+            try
+            {
+                e.Export();
+                this.AddLog("ExportToDiskReport", j.Job.Name, r, s, v, controller, action, "", "", "", "OK");
+            }
+            catch (Exception ex)
+            {
+                this.AddLog("ExportToDiskReport", j.Job.Name, r, s, v, controller, action, "", "", "", "Exception: " + ex.Message);
+            }
+
+            return szExportName;
+        }
+
+        private string ExportReportToDelimitedText(ReportDocument e, JobDestination j, string o, string p, string r, string s, string v, string controller, string action)
+        {
+            string szExportName = "";
+            szExportName = o + p + ".txt";
+
+            DiskFileDestinationOptions _DiskFileDestinationOptions = new DiskFileDestinationOptions();
+            _DiskFileDestinationOptions.DiskFileName = szExportName;
+
+            e.ExportOptions.ExportDestinationType = ExportDestinationType.DiskFile;
+            e.ExportOptions.ExportFormatType = ExportFormatType.CharacterSeparatedValues;
+            e.ExportOptions.DestinationOptions = _DiskFileDestinationOptions;
+            e.ExportOptions.FormatOptions = new CharacterSeparatedValuesFormatOptions();
+            ((CharacterSeparatedValuesFormatOptions)e.ExportOptions.FormatOptions).SeparatorText = ";";
+
+            try
+            {
+                e.Export();
+                this.AddLog("ExportToDiskReport", j.Job.Name, r, s, v, controller, action, "", "", "", "OK");
+            }
+            catch (Exception ex)
+            {
+                this.AddLog("ExportToDiskReport", j.Job.Name, r, s, v, controller, action, "", "", "", "Exception: " + ex.Message);
+            }
+
+            return szExportName;
+        }
+
+        private string ExportReportToText(ReportDocument e, JobDestination j, string o, string p, string r, string s, string v, string controller, string action)
+        {
+            string szExportName = "";
+            szExportName = o + p + ".txt";
+
+            DiskFileDestinationOptions _DiskFileDestinationOptions = new DiskFileDestinationOptions();
+            _DiskFileDestinationOptions.DiskFileName = szExportName;
+
+            e.ExportOptions.ExportDestinationType = ExportDestinationType.DiskFile;
+            e.ExportOptions.ExportFormatType = ExportFormatType.Text;
+            e.ExportOptions.DestinationOptions = _DiskFileDestinationOptions;
+            e.ExportOptions.FormatOptions = new TextFormatOptions();
+            ((TextFormatOptions)e.ExportOptions.FormatOptions).CharactersPerInch = 16;
+            ((TextFormatOptions)e.ExportOptions.FormatOptions).LinesPerPage = 50;
+
+            try
+            {
+                e.Export();
+                this.AddLog("ExportToDiskReport", j.Job.Name, r, s, v, controller, action, "", "", "", "OK");
+            }
+            catch (Exception ex)
+            {
+                this.AddLog("ExportToDiskReport", j.Job.Name, r, s, v, controller, action, "", "", "", "Exception: " + ex.Message);
+            }
+
+            return szExportName;
+        }
+
+        private string ExportReportToRichText(ReportDocument e, JobDestination j, string o, string p, string r, string s, string v, string controller, string action)
+        {
+            string szExportName = "";
+            szExportName = o + p + ".rtf";
+
+            DiskFileDestinationOptions _DiskFileDestinationOptions = new DiskFileDestinationOptions();
+            _DiskFileDestinationOptions.DiskFileName = szExportName;
+
+            e.ExportOptions.ExportDestinationType = ExportDestinationType.DiskFile;
+            e.ExportOptions.ExportFormatType = ExportFormatType.RichText;
+            e.ExportOptions.DestinationOptions = _DiskFileDestinationOptions;
+            e.ExportOptions.FormatOptions = null;
+
+            try
+            {
+                e.Export();
+                this.AddLog("ExportToDiskReport", j.Job.Name, r, s, v, controller, action, "", "", "", "OK");
+            }
+            catch (Exception ex)
+            {
+                this.AddLog("ExportToDiskReport", j.Job.Name, r, s, v, controller, action, "", "", "", "Exception: " + ex.Message);
+            }
+
+            return szExportName;
+        }
+
+        private string ExportReportToWord(ReportDocument e, JobDestination j, string o, string p, string r, string s, string v, string controller, string action)
+        {
+            string szExportName = "";
+            szExportName = o + p + ".doc";
+
+            DiskFileDestinationOptions _DiskFileDestinationOptions = new DiskFileDestinationOptions();
+            _DiskFileDestinationOptions.DiskFileName = szExportName;
+
+            e.ExportOptions.ExportDestinationType = ExportDestinationType.DiskFile;
+            e.ExportOptions.ExportFormatType = ExportFormatType.WordForWindows;
+            e.ExportOptions.DestinationOptions = _DiskFileDestinationOptions;
+            e.ExportOptions.FormatOptions = new PdfRtfWordFormatOptions();
+
+            try
+            {
+                e.Export();
+                this.AddLog("ExportToDiskReport", j.Job.Name, r, s, v, controller, action, "", "", "", "OK");
+            }
+            catch (Exception ex)
+            {
+                this.AddLog("ExportToDiskReport", j.Job.Name, r, s, v, controller, action, "", "", "", "Exception: " + ex.Message);
+            }
+
+            return szExportName;
+        }
+
+        private string ExportReportToHtml(ReportDocument e, JobDestination j, string o, string p, string r, string s, string v, string controller, string action)
+        {
+            string szExportName = "";
+            szExportName = o + p + ".htm";
+
+            DiskFileDestinationOptions _DiskFileDestinationOptions = new DiskFileDestinationOptions();
+            _DiskFileDestinationOptions.DiskFileName = szExportName;
+
+            e.ExportOptions.ExportDestinationType = ExportDestinationType.DiskFile;
+            e.ExportOptions.ExportFormatType = ExportFormatType.HTML40;
+            e.ExportOptions.DestinationOptions = _DiskFileDestinationOptions;
+            e.ExportOptions.FormatOptions = new HTMLFormatOptions();
+            ((HTMLFormatOptions)e.ExportOptions.FormatOptions).HTMLFileName = p + ".htm";
+            ((HTMLFormatOptions)e.ExportOptions.FormatOptions).HTMLBaseFolderName = o;
+            ((HTMLFormatOptions)e.ExportOptions.FormatOptions).HTMLEnableSeparatedPages = false;
+            ((HTMLFormatOptions)e.ExportOptions.FormatOptions).HTMLHasPageNavigator = false;
+
+            try
+            {
+                e.Export();
+                this.AddLog("ExportToDiskReport", j.Job.Name, r, s, v, controller, action, "", "", "", "OK");
+            }
+            catch (Exception ex)
+            {
+                this.AddLog("ExportToDiskReport", j.Job.Name, r, s, v, controller, action, "", "", "", "Exception: " + ex.Message);
+            }
+
+            return szExportName;
+        }
+
+        private string ExportReportToEditableRemove(ReportDocument e, JobDestination j, string o, string p, string r, string s, string v, string controller, string action)
+        {
+            string szExportName = "";
+            szExportName = o + p + ".rpt";
+
+            DiskFileDestinationOptions _DiskFileDestinationOptions = new DiskFileDestinationOptions();
+            _DiskFileDestinationOptions.DiskFileName = szExportName;
+
+            e.ExportOptions.ExportDestinationType = ExportDestinationType.DiskFile;
+            e.ExportOptions.ExportFormatType = ExportFormatType.CrystalReport;
+            e.ExportOptions.DestinationOptions = _DiskFileDestinationOptions;
+            e.ExportOptions.FormatOptions = null;
+
+            try
+            {
+                e.Export();
+                this.AddLog("ExportToDiskReport", j.Job.Name, r, s, v, controller, action, "", "", "", "OK");
+            }
+            catch (Exception ex)
+            {
+                this.AddLog("ExportToDiskReport", j.Job.Name, r, s, v, controller, action, "", "", "", "Exception: " + ex.Message);
+            }
+
+            return szExportName;
+        }
+
+        private void ExportReportToPrinter(ReportDocument e, JobDestination j, string o, string p, string r, string s, string v, string controller, string action)
+        {
+            PageMargins _PageMargins = e.PrintOptions.PageMargins;
+            _PageMargins.bottomMargin = 350;
+            _PageMargins.leftMargin = 350;
+            _PageMargins.rightMargin = 350;
+            _PageMargins.topMargin = 350;
+            e.PrintOptions.ApplyPageMargins(_PageMargins);
+
+            try
+            {
+                e.PrintOptions.PrinterName = j.PrinterName;
+                e.PrintToPrinter(1, false, 0, 0);
+                this.AddLog("ExportReportToPrinter", j.Job.Name, r, s, v, controller, action, "", "", "Drucker: " + j.PrinterName, "OK");
+            }
+            catch (Exception ex)
+            {
+                this.AddLog("ExportToDiskReport", j.Job.Name, r, s, v, controller, action, "", "", "", "Exception: " + ex.Message);
+            }
+        }
+
+        #endregion
+
+        #region My Main Methods
+
+        public JobMaster(int iJobID)
+        {
+            var _LicenseMaster = AppState.ApplicationContext.AppContext.GetLicenseOptions();
+            _BLL = new BusinessLayer(_LicenseMaster.ConnectionString);
+            document = new ReportDocument();
+            _StringCipherKey = new StringCipher.StringCipher();
+            _Job = _BLL.GetJobByID(iJobID);
+        }
+
+        public void GetTop5Parameters()
+        {
+            _Parameter1 = _Job.JobParameter.OrderBy(x => x.ID).Skip(0).Take(1).FirstOrDefault();
+            _Parameter2 = _Job.JobParameter.OrderBy(x => x.ID).Skip(1).Take(1).FirstOrDefault();
+            _Parameter3 = _Job.JobParameter.OrderBy(x => x.ID).Skip(2).Take(1).FirstOrDefault();
+            _Parameter4 = _Job.JobParameter.OrderBy(x => x.ID).Skip(3).Take(1).FirstOrDefault();
+            _Parameter5 = _Job.JobParameter.OrderBy(x => x.ID).Skip(4).Take(1).FirstOrDefault();
+
+            _Parameter1Value = (_Parameter1 != null) ? _Parameter1.Value : null;
+            _Parameter2Value = (_Parameter2 != null) ? _Parameter2.Value : null;
+            _Parameter3Value = (_Parameter3 != null) ? _Parameter3.Value : null;
+            _Parameter4Value = (_Parameter4 != null) ? _Parameter4.Value : null;
+            _Parameter5Value = (_Parameter5 != null) ? _Parameter5.Value : null;
+
+            if (_Parameter1 != null && _Parameter1.DynamicParameter != null)
+            {
+                if (_Parameter1.DynamicParameterValue.HasValue)
+                {
+                    _Parameter1Value = _Parameter1.DynamicParameter + "+/-" + _Parameter1.DynamicParameterValue;
+                }
+            }
+
+            if (_Parameter2 != null && _Parameter2.DynamicParameter != null)
+            {
+                if (_Parameter2.DynamicParameterValue.HasValue)
+                {
+                    _Parameter2Value = _Parameter2.DynamicParameter + "+/-" + _Parameter2.DynamicParameterValue;
+                }
+            }
+
+            if (_Parameter3 != null && _Parameter3.DynamicParameter != null)
+            {
+                if (_Parameter3.DynamicParameterValue.HasValue)
+                {
+                    _Parameter3Value = _Parameter3.DynamicParameter + "+/-" + _Parameter3.DynamicParameterValue;
+                }
+            }
+
+            if (_Parameter4 != null && _Parameter4.DynamicParameter != null)
+            {
+                if (_Parameter4.DynamicParameterValue.HasValue)
+                {
+                    _Parameter4Value = _Parameter4.DynamicParameter + "+/-" + _Parameter4.DynamicParameterValue;
+                }
+            }
+
+            if (_Parameter5 != null && _Parameter5.DynamicParameter != null)
+            {
+                if (_Parameter5.DynamicParameterValue.HasValue)
+                {
+                    _Parameter5Value = _Parameter5.DynamicParameter + "+/-" + _Parameter5.DynamicParameterValue;
+                }
+            }
+        }
+
+        public void LoadDocument()
+        {
+            try
+            {
+                document.Load(_Job.SourceFile);
+            }
+            catch(Exception ex)
+            {
+                this.AddLog("LoadDocument", _Job.Name, _Parameter1Value, _Parameter2Value, _Parameter3Value, _Parameter4Value, _Parameter5Value, "", "", "", "Exception: " + ex.Message);
+            }
+        }
+
+        public void AnmeldeinformationenÜberschreiben()
+        {
+            this.UpdateReportConnectionProperties();
+            document.Refresh();
+        }
+
+        public void ParameterÜberschreiben()
+        {
+            try
+            {
+                SetReportParameterValues();
+            }
+            catch (Exception ex)
+            {
+                this.AddLog("LoadDocument", _Job.Name, _Parameter1Value, _Parameter2Value, _Parameter3Value, _Parameter4Value, _Parameter5Value, "", "", "", "Exception: " + ex.Message);
+            }
+        }
+
+        public void BurstingVorbereiten()
+        {
+            _Bursting_OriginalFilter = document.RecordSelectionFormula;
+            var test = document.Rows.DataView;
+            _Bursting_Gh1ColumnName = document.Rows.Columns[0].Name;
+            _Bursting_Gh1Values = new List<Object>();
+            foreach (CrystalReportDataRowView GroupLevel in document.Rows)
+            {
+                _Bursting_Gh1Values.Add(GroupLevel.DataRowView[0]);
+            }
+        }
+
+        public void BurstingExportAll(string szExportPath)
+        {
+            foreach (Object s in _Bursting_Gh1Values)
+            {
+                string szFilter = "";
+                if (_Bursting_OriginalFilter != null && _Bursting_OriginalFilter.Trim().Length > 0)
+                {
+                    szFilter = _Bursting_OriginalFilter + " AND ";
+                }
+
+                if (s.GetType() == typeof(int))
+                {
+                    szFilter = szFilter + _Bursting_Gh1ColumnName + " = " + s;
+                }
+
+                if (s.GetType() == typeof(string))
+                {
+                    szFilter = szFilter + _Bursting_Gh1ColumnName + " = '" + s.ToString().Replace("'", "''") + "'";
+                }
+
+                document.RecordSelectionFormula = szFilter;
+                string szExportFilename = szExportPath + _Job.Name + "_" + s.ToString() + ".pdf";
+                document.ExportToDisk(ExportFormatType.PortableDocFormat, szExportFilename);
+            }
+        }
+
+        public void Dispose()
+        {
+            document.Close();
+            document.Dispose();
+        }
+
+        #endregion
+    }
+}
