@@ -78,6 +78,11 @@ namespace ReportOrganizer.Model.Models
         /// </summary>
         public Boolean Active { get; set; }
 
+        /// <summary>
+        /// Property RunOnStartup
+        /// </summary>
+        public Boolean? RunOnStartup { get; set; }
+
         #region DatumLastExport
         /// <summary>
         /// Time of the last completed export, null before the first run.

@@ -32,6 +32,11 @@ namespace ReportOrganizer.Model.Models
         public string Type { get; set; }
 
         /// <summary>
+        /// Property Order
+        /// </summary>
+        public int? Order { get; set; }
+
+        /// <summary>
         /// Property EnableMultipleValue
         /// </summary>
         public Boolean EnableAllowMultipleValue { get; set; }

@@ -35,5 +35,8 @@ namespace ReportOrganizer.Model.ViewModels
 
         /// Property Status
         public string Status { get; set; }
+
+        /// Property Username
+        public string Username { get; set; }
     }
 }
