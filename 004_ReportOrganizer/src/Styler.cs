@@ -1,4 +1,3 @@
-using Dogs;
 using Infragistics.Win;
 using Infragistics.Win.AppStyling;
 using Infragistics.Win.UltraWinEditors;

@@ -41,5 +41,16 @@ namespace AppState
         {
             notifier = e;
         }
+
+        /// <summary>
+        /// Older name for the shared settings: the licence options are the settings object.
+        /// </summary>
+        public static class AppContext
+        {
+            public static ReportOrganizer.WinFrm.Einstellung GetLicenseOptions()
+            {
+                return Instance.GetSettings();
+            }
+        }
     }
 }

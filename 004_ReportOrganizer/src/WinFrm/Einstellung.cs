@@ -8,6 +8,14 @@ namespace ReportOrganizer.WinFrm
     /// </summary>
     public class Einstellung
     {
+        /// <summary>
+        /// The shared settings object that frmMain fills on load.
+        /// </summary>
+        public static Einstellung getInstance()
+        {
+            return AppState.ApplicationContext.Instance.GetSettings();
+        }
+
         private frmMain _mainForm;
         /// <summary>
         /// The main window, so other windows can reach it through the shared settings.

@@ -3,10 +3,7 @@ using System.Windows.Forms;
 using ReportOrganizer.DAL;
 using ReportOrganizer.BLL;
 using ReportOrganizer.WinFrm.Code.StaticData;
-using ReportOrganizer.DAL.Utility;
-using ReportOrganizer.DAL.TableModels;
 using Infragistics.Win.UltraWinToolbars;
-using ReportOrganizer.WinFrm.Code.Common;
 using SyreMex;
 using SyreMex.MyLicense;
 using SyreMex.Core;
@@ -18,21 +15,10 @@ using System.Data.SqlClient;
 using System.Management;
 using System.Text;
 using AutoMapper;
-using ReportOrganizer.WinFrm.Code.BLL.Report;
-using ReportOrganizer.WinFrm.Code.Utility;
-using ReportOrganizer.WinFrm.Code.BLL.Security;
 using Infragistics.Documents.Excel;
 using Infragistics.Win.UltraWinGrid.ExcelExport;
-using ReportOrganizer.WinFrm.Code.Utility.ExcelUtil;
-using static ReportOrganizer.DAL.QueryEntites;
-using ReportOrganizer.WinFrm.Code.BLL.ReportParser;
-using CodeReview.Front;
-using ReportOrganizer.DAL.Utility.Izin_Iptal_Table;
 using Newtonsoft.Json;
-using ReportOrganizer.DAL.JSON;
 using AutoMapper.Mappers;
-using ReportOrganizer.WinFrm.Code.Utility.ValidationObjs;
-using ReportOrganizer.Front.WinFrm;
 
 namespace ReportOrganizer.WinFrm
 {
@@ -137,7 +123,7 @@ namespace ReportOrganizer.WinFrm
             // The diagnostic list is filled whether the license check passed or not, and whether
             // or not the list box is visible.
             BusinessLayer _bll = new BusinessLayer(AppState.ApplicationContext.AppContext.GetLicenseOptions().ConnectionString);
-            listBox1.Items.Add("Dabatabase Connection String: " + _bll.db.Database.Connection.ConnectionString);
+            listBox1.Items.Add("Dabatabase Connection String: " + _bll.Db.Database.Connection.ConnectionString);
             listBox1.Items.Add("FrontEnd Connection String: " + System.Configuration.ConfigurationManager.AppSettings[Constant.ConnStringKey]);
             listBox1.Items.Add("Application Data Folder Kökü: " + System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData));
 

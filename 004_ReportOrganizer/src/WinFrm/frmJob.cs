@@ -363,22 +363,22 @@ namespace ReportOrganizer.WinFrm
 
                     // The child collections are loaded explicitly so that the AutoMapper copy
                     // below carries parameters, destinations and connections.
-                    bll.db.Entry(jobOriginal).Collection(x => x.JobParameter).Load();
-                    bll.db.Entry(jobOriginal).Collection(x => x.JobDestination).Load();
-                    bll.db.Entry(jobOriginal).Collection(x => x.JobConnection).Load();
+                    bll.Db.Entry(jobOriginal).Collection(x => x.JobParameter).Load();
+                    bll.Db.Entry(jobOriginal).Collection(x => x.JobDestination).Load();
+                    bll.Db.Entry(jobOriginal).Collection(x => x.JobConnection).Load();
 
                     foreach (JobParameter jp in jobOriginal.JobParameter)
                     {
                         // Multiple values belong to each parameter and must be loaded one level
                         // deeper.
-                        bll.db.Entry(jp).Collection(x => x.JobParameterMultipleValue).Load();
+                        bll.Db.Entry(jp).Collection(x => x.JobParameterMultipleValue).Load();
                     }
 
                     foreach (JobDestination jd in jobOriginal.JobDestination)
                     {
                         // The Excel option is a single reference per destination, so it is loaded
                         // with Reference, not Collection.
-                        bll.db.Entry(jd).Reference(x => x.JobDestinationExcelFormatOption).Load();
+                        bll.Db.Entry(jd).Reference(x => x.JobDestinationExcelFormatOption).Load();
                     }
 
 

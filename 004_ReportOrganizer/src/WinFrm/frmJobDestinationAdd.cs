@@ -7,7 +7,6 @@ namespace ReportOrganizer.WinFrm
     using ReportOrganizer.BLL;
     using ReportOrganizer.Model.Models;
     using ReportOrganizer.WinFrm.Properties;
-    using StandardLibrary;
     using AppContext = global::AppState.ApplicationContext.AppContext;
     using ResourceStrings = global::ResourceStrings.ResourceStrings;
     using Path = System.IO.Path;

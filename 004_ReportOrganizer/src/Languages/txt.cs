@@ -1,0 +1,11 @@
+namespace ReportOrganizer.Languages
+{
+    /// <summary>
+    /// Texte der Statusmeldungen beim Speichern.
+    /// </summary>
+    public static class txt
+    {
+        public const string datesChanged = "Gespeicherte Datensätze: ";
+        public const string fehlerBeimSpeichern = "Fehler beim Speichern: ";
+    }
+}
