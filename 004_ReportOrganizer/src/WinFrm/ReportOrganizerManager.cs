@@ -462,7 +462,7 @@ namespace ReportOrganizer.WinFrm
             string fileLocation = "";
             // The path gets its own extension, which is independent of the ExportFormatType set
             // below.
-            fileLocation = folderName + fileName + ".csv";
+            fileLocation = folderName + fileName + ".xls";
             DiskFileDestinationOptions doD = new DiskFileDestinationOptions();
             doD.DiskFileName = fileLocation;
             report.ExportOptions.ExportDestinationType = ExportDestinationType.DiskFile;
@@ -610,8 +610,8 @@ namespace ReportOrganizer.WinFrm
         private string ExportRtf(ReportDocument report, JobDestination j, string folderName, string fileName, string convertedExportPath, string Area, string controller, string location, string jobDestinationID)
         {
             string fileLocation = "";
-            // The Word for Windows format is written under the .rtf extension.
-            fileLocation = folderName + fileName + ".rtf";
+            // The Word for Windows format is written under the .doc extension.
+            fileLocation = folderName + fileName + ".doc";
             DiskFileDestinationOptions doD = new DiskFileDestinationOptions();
             doD.DiskFileName = fileLocation;
 
@@ -687,16 +687,16 @@ namespace ReportOrganizer.WinFrm
         private string ExportCsv(ReportDocument report, JobDestination j, string folderName, string fileName, string convertedExportPath, string Area, string controller, string location, string jobDestinationID)
         {
             string fileLocation = "";
-            // The character-separated export uses .txt, the same extension as ExportText.
-            // Exporting both under one fileName in one folder writes to the same path.
-            fileLocation = folderName + fileName + ".txt";
+            // The character-separated export uses .csv, so it does not share a path with
+            // ExportText.
+            fileLocation = folderName + fileName + ".csv";
             DiskFileDestinationOptions doD = new DiskFileDestinationOptions();
             doD.DiskFileName = fileLocation;
             report.ExportOptions.ExportDestinationType = ExportDestinationType.DiskFile;
             report.ExportOptions.ExportFormatType = ExportFormatType.CharacterSeparatedValues;
             report.ExportOptions.DestinationOptions = doD;
             report.ExportOptions.FormatOptions = new CharacterSeparatedValuesFormatOptions();
-            ((CharacterSeparatedValuesFormatOptions)(report.ExportOptions.FormatOptions)).SeparatorText = "      ";
+            ((CharacterSeparatedValuesFormatOptions)(report.ExportOptions.FormatOptions)).SeparatorText = "\t";
             try
             {
                 report.Export();
@@ -728,8 +728,7 @@ namespace ReportOrganizer.WinFrm
         private string ExportText(ReportDocument report, JobDestination j, string folderName, string fileName, string convertedExportPath, string Area, string controller, string location, string jobDestinationID)
         {
             string fileLocation = "";
-            // This uses the same .txt extension as ExportCsv, so the two must not share a fileName
-            // in one folder.
+            // Paginated text keeps the .txt extension.
             fileLocation = folderName + fileName + ".txt";
             DiskFileDestinationOptions doD = new DiskFileDestinationOptions();
             doD.DiskFileName = fileLocation;
@@ -769,8 +768,8 @@ namespace ReportOrganizer.WinFrm
         private string ExportXsd(ReportDocument report, JobDestination j, string folderName, string fileName, string convertedExportPath, string Area, string controller, string location, string jobDestinationID)
         {
             string fileLocation = "";
-            // The path ends in .xsd, while the format set below is RichText.
-            fileLocation = folderName + fileName + ".xsd";
+            // Rich text is written under the .rtf extension.
+            fileLocation = folderName + fileName + ".rtf";
             DiskFileDestinationOptions doD = new DiskFileDestinationOptions();
             doD.DiskFileName = fileLocation;
             report.ExportOptions.ExportDestinationType = ExportDestinationType.DiskFile;
@@ -849,7 +848,7 @@ namespace ReportOrganizer.WinFrm
         string ExportReportToDisk(ReportDocument reportDocument, JobDestination jobDestination, string ausgabeVerzeichnis, string rootName, string inReportOrgId, string auftrag, string anmerkung, string sqlOrderBy, string empfängerJobDestinationID)
         {
             var datName = "";
-            datName = ausgabeVerzeichnis + rootName + ".xls";
+            datName = ausgabeVerzeichnis + rootName + ".rpt";
 
             var diskFileDestinationOption = new DiskFileDestinationOptions();
             diskFileDestinationOption.DiskFileName = datName;
@@ -875,13 +874,13 @@ namespace ReportOrganizer.WinFrm
 
 
         /// <summary>
-        /// Writes to a path ending in ".xlsx" using the format set below. The file name and the
+        /// Writes tab-separated text to a path ending in ".tsv". The file name and the
         /// logging follow the same rules as ExportReportToDisk.
         /// </summary>
         string ExportReportToExcel(ReportDocument reportDocument, JobDestination jobDestination, string ausgabeVerzeichnis, string rootName, string inReportOrgId, string auftrag, string anmerkung, string sqlOrderBy, string empfängerJobDestinationID)
         {
             var datName = "";
-            datName = ausgabeVerzeichnis + rootName + ".xlsx";
+            datName = ausgabeVerzeichnis + rootName + ".tsv";
 
             var diskFileDestinationOption = new DiskFileDestinationOptions();
             diskFileDestinationOption.DiskFileName = datName;
@@ -889,6 +888,7 @@ namespace ReportOrganizer.WinFrm
             reportDocument.ExportOptions.ExportDestinationType = ExportDestinationType.DiskFile;
             reportDocument.ExportOptions.ExportFormatType = ExportFormatType.CharacterSeparatedValues;
             reportDocument.ExportOptions.DestinationOptions = diskFileDestinationOption;
+            reportDocument.ExportOptions.FormatOptions = new CharacterSeparatedValuesFormatOptions { SeparatorText = "\t" };
 
             try
             {
@@ -2252,12 +2252,12 @@ namespace ReportOrganizer.WinFrm
             {
                 // The start date is used, but the hour and minute come from Hourly_DateTime. The
                 // loop compares with the current clock, not dtAusgehendVon. If Hourly_Every_x_Hour
-                // is 0 or negative and the time is in the past, the loop never ends.
+                // is 0 or negative, one hour is taken, so the loop always ends.
                 DateTime datetimeNext = new DateTime(dtAusgehendVon.Year, dtAusgehendVon.Month, dtAusgehendVon.Day, job.Hourly_DateTime.Value.Hour, job.Hourly_DateTime.Value.Minute, job.Hourly_DateTime.Value.Second, job.Hourly_DateTime.Value.Millisecond);
 
                 // advance by Every_x_Hour until the next date is in the future
                 while (DateTime.Now > datetimeNext)
-                    datetimeNext = datetimeNext.AddHours(job.Hourly_Every_x_Hour.Value);
+                    datetimeNext = datetimeNext.AddHours(Math.Max(1, job.Hourly_Every_x_Hour.Value));
 
                 result = datetimeNext;
             }
@@ -2296,15 +2296,20 @@ namespace ReportOrganizer.WinFrm
             {
                 DateTime datetimeNext = new DateTime(dtAusgehendVon.Year, dtAusgehendVon.Month, dtAusgehendVon.Day, job.Weekly_Time.Value.Hour, job.Weekly_Time.Value.Minute, job.Weekly_Time.Value.Second, job.Weekly_Time.Value.Millisecond);
 
-                // Example: Weekly_Every_x_Week 2 adds 14 days before the weekday offset is
-                // applied.
+                // Once today's time has passed, the search for the next selected weekday starts
+                // tomorrow, so later weekdays of the same week still run.
                 if (DateTime.Now > datetimeNext)
-                    datetimeNext = datetimeNext.AddDays((double)(job.Weekly_Every_x_Week * 7));
+                    datetimeNext = datetimeNext.AddDays(1);
 
                 int toBeAdded = GetWeeklyDayOffset(datetimeNext.DayOfWeek, job);
                 if (toBeAdded != -1)
                 {
                     datetimeNext = datetimeNext.AddDays(toBeAdded);
+                    // Example: Weekly_Every_x_Week 2 skips one week whenever the next run falls
+                    // into a later week (weeks start on Monday).
+                    DateTime weekStart = dtAusgehendVon.Date.AddDays(-(((int)dtAusgehendVon.DayOfWeek + 6) % 7));
+                    if (datetimeNext >= weekStart.AddDays(7) && job.Weekly_Every_x_Week > 1)
+                        datetimeNext = datetimeNext.AddDays((double)((job.Weekly_Every_x_Week - 1) * 7));
                     result = datetimeNext;
                 }
 
@@ -2319,7 +2324,7 @@ namespace ReportOrganizer.WinFrm
                     // A day-of-month that is too large for the start month (e.g. 31 in April)
                     // throws here. The user is then shown a message, and null is returned for the
                     // whole calculation. Seconds are set to zero in this branch.
-                    if (job.Monthly_Every_x_DayOfMonth != null) datetimeNext = new DateTime(dtAusgehendVon.Year, dtAusgehendVon.Month, (int)job.Monthly_Every_x_DayOfMonth, job.Monthly_Time.Value.Hour, job.Monthly_Time.Value.Minute, 0, 0);
+                    if (job.Monthly_Every_x_DayOfMonth != null) datetimeNext = new DateTime(dtAusgehendVon.Year, dtAusgehendVon.Month, Math.Min((int)job.Monthly_Every_x_DayOfMonth, DateTime.DaysInMonth(dtAusgehendVon.Year, dtAusgehendVon.Month)), job.Monthly_Time.Value.Hour, job.Monthly_Time.Value.Minute, 0, 0);
 
                 }
                 catch (Exception)
@@ -2328,32 +2333,32 @@ namespace ReportOrganizer.WinFrm
                     return null;
                 }
 
-                int toBeAdded = GetFirstMonthOffset(datetimeNext.Month, job);
-                if (toBeAdded != -1)
-                {
-                    // AddMonths clamps to the last day of the target month, e.g. Jan 31 plus 1
-                    // month is Feb 28 or 29.
-                    datetimeNext = datetimeNext.AddMonths(toBeAdded);
-
-                }
-
-                //mal voreilen und dann prüfen
-                if (job.Monthly_IsLastDayOfMonth == true)
-                {
-                    // This runs after the month offset so that the last day is taken from the
-                    // target month, not the start month.
-                    int nDays = DateTime.DaysInMonth(datetimeNext.Year, datetimeNext.Month);
-                    datetimeNext = new DateTime(datetimeNext.Year, datetimeNext.Month, nDays, datetimeNext.Hour, datetimeNext.Minute, 0, 0);
-                }
-
-
                 DateTime jetzt = DateTime.Now;
-                // This check is done only for a fixed day-of-month, after any month offset has
-                // been added. A last-day-of-month job that is already past is not moved forward
-                // here.
-                if (job.Monthly_Every_x_DayOfMonth != null && jetzt > datetimeNext)
+                int toBeAdded = -1;
+                // The second pass is the catch-up: a fixed or last day that has already passed
+                // moves on to the next selected month.
+                for (int pass = 0; pass < 2; pass++)
                 {
-                    datetimeNext = datetimeNext.AddMonths(1);
+                    toBeAdded = GetFirstMonthOffset(datetimeNext.Month, job);
+                    if (toBeAdded != -1)
+                    {
+                        // AddMonths clamps to the last day of the target month, e.g. Jan 31 plus 1
+                        // month is Feb 28 or 29.
+                        datetimeNext = datetimeNext.AddMonths(toBeAdded);
+
+                    }
+
+                    // The day is taken again in the target month, clamped to its length, so a
+                    // day 31 falls on the 30th in April and on the 31st again in May.
+                    int nDays = DateTime.DaysInMonth(datetimeNext.Year, datetimeNext.Month);
+                    if (job.Monthly_IsLastDayOfMonth == true)
+                        datetimeNext = new DateTime(datetimeNext.Year, datetimeNext.Month, nDays, datetimeNext.Hour, datetimeNext.Minute, 0, 0);
+                    else if (job.Monthly_Every_x_DayOfMonth != null)
+                        datetimeNext = new DateTime(datetimeNext.Year, datetimeNext.Month, Math.Min((int)job.Monthly_Every_x_DayOfMonth, nDays), datetimeNext.Hour, datetimeNext.Minute, 0, 0);
+
+                    if (toBeAdded == -1 || !((job.Monthly_Every_x_DayOfMonth != null || job.Monthly_IsLastDayOfMonth == true) && jetzt > datetimeNext))
+                        break;
+                    datetimeNext = new DateTime(datetimeNext.Year, datetimeNext.Month, 1, datetimeNext.Hour, datetimeNext.Minute, 0, 0).AddMonths(1);
                 }
 
                 if (toBeAdded != -1)
@@ -2580,9 +2585,8 @@ namespace ReportOrganizer.WinFrm
                     //Hier wird ein Parameter an den Dateinamen angehängt
                     if (jobt.AddParameterAfterFilename == true && sP1 != null && sP1 != "")
                     {
-                        // The ".txt" ending becomes part of sReportNameNew when the name is valid.
-                        // Later suffixes are appended after it, and each export method receives
-                        // that name as it stands.
+                        // The ".txt" ending is only there for the check below and is removed again
+                        // when the name is taken.
                         string filename = sReportNameNew + "_" + sP1 + ".txt"; //txt must be added because without txt does not work
                         FileInfo file = null;
                         // FileInfo is only used here to check the name for characters that are not
@@ -2605,7 +2609,7 @@ namespace ReportOrganizer.WinFrm
                          {
                             if (IsValidFilename(filename))
                             {
-                                sReportNameNew = filename;
+                                sReportNameNew = Path.GetFileNameWithoutExtension(filename);
                             }
                             else
                             {
@@ -2643,7 +2647,7 @@ namespace ReportOrganizer.WinFrm
                     if (jobt.AddJobIdAfterFilename == true)
                     {
                         //append job id to filename
-                        sReportNameNew += "_" + "#" + jobItem.ID + ".txt";
+                        sReportNameNew += "_" + "#" + jobItem.ID;
                     }
 
                     // Path to the exported file
@@ -2657,6 +2661,8 @@ namespace ReportOrganizer.WinFrm
                     string sText = "";
                     string sRTF = "";
                     string sTabSeparatedText = "";
+                    string sHTML = "";
+                    string sRPT = "";
 
                     //Export the report
                     //the path must not be empty
@@ -2664,7 +2670,7 @@ namespace ReportOrganizer.WinFrm
                     if (jobt.szPath != null && jobt.szPath != "")
                         //Export the pdf file
                         if (jobt.FormatPdf == true)
-                            sPDF = ExportPDF(crReport, jobt, path, sReportNameNew, sP1, sP2, sP3, sP4, sP5);
+                            sPDF = ExportPdf(crReport, jobt, path, sReportNameNew, sP1, sP2, sP3, sP4, sP5);
 
                     //Export the excel file
                     if (jobt.szPath != null && jobt.szPath != "")
@@ -2704,17 +2710,17 @@ namespace ReportOrganizer.WinFrm
                     // Export the HTML file
                     if (jobt.szPath != null && jobt.szPath != "")
                         if (jobt.FormatHtml == true)
-                            ExportHtml(crReport, jobt, path, sReportNameNew, sP1, sP2, sP3, sP4, sP5);
+                            sHTML = ExportHtml(crReport, jobt, path, sReportNameNew, sP1, sP2, sP3, sP4, sP5);
 
                     // Export the Crystal Report file
                     if (jobt.szPath != null && jobt.szPath != "")
                         if (jobt.FormatRpt == true)
-                            ExportReportToDisk(crReport, jobt, path, sReportNameNew, sP1, sP2, sP3, sP4, sP5);
+                            sRPT = ExportReportToDisk(crReport, jobt, path, sReportNameNew, sP1, sP2, sP3, sP4, sP5);
 
                     // Export the RTF file
                     if (jobt.szPath != null && jobt.szPath != "")
                         if (jobt.FormatRtf == true)
-                            sRTF = ExportRichText(crReport, jobt, path, sReportNameNew, sP1, sP2, sP3, sP4, sP5);
+                            sRTF = ExportXsd(crReport, jobt, path, sReportNameNew, sP1, sP2, sP3, sP4, sP5);
 
                     // Export the Tab Separated Text
                     if (jobt.szPath != null && jobt.szPath != "")
@@ -2877,6 +2883,15 @@ namespace ReportOrganizer.WinFrm
                                         mail.Attachments.Add(new System.Net.Mail.Attachment(sTabSeparatedText));
                                     }
 
+                                    // Add the HTML and the Crystal Report file as attachments
+                                    foreach (string sFile in new[] { sHTML, sRPT })
+                                    {
+                                        if (sFile != "" && File.Exists(sFile))
+                                        {
+                                            mail.Attachments.Add(new System.Net.Mail.Attachment(sFile));
+                                        }
+                                    }
+
 
 
 
@@ -2943,7 +2958,7 @@ namespace ReportOrganizer.WinFrm
                                     catch (Exception ex)
                                     {
                                         //Write log with the error of the email service if something went wrong
-                                        WriteDetailedLog("SUCCESS", jobItem.Name, jobItem.ID, sP1, sP2, sP3, sP4, sP5, "", "", "", "Loading report: " + ex.Message);
+                                        WriteDetailedLog("Failed", jobItem.Name, jobItem.ID, sP1, sP2, sP3, sP4, sP5, "", "", "", "Sending mail failed: " + ex.Message);
                                     }
 
                                     // The objects are disposed again when their using blocks end.
@@ -2956,7 +2971,7 @@ namespace ReportOrganizer.WinFrm
                         else
                         {
                             //Write log that the smtp email settings are incorrect. No email could be sent
-                            WriteDetailedLog("SUCCESS", jobItem.Name, jobItem.ID, sP1, sP2, sP3, sP4, sP5, "", "", "", "Sending mail failed: SMTP Email settings not valid");
+                            WriteDetailedLog("Failed", jobItem.Name, jobItem.ID, sP1, sP2, sP3, sP4, sP5, "", "", "", "Sending mail failed: SMTP Email settings not valid");
                         }
                     }
                 }
