@@ -1,0 +1,203 @@
+-- Tables of the current model (src/Models, ReportOrganizerContext) as EF6 maps them on SQLite:
+-- pluralizing off, so table names are the class names; column types as the System.Data.SQLite EF6
+-- provider manifest names them (int, bit, datetime, decimal, float, nvarchar); nullable columns for
+-- strings and Nullable<T>, NOT NULL for other value types; the keys and the foreign keys implied by
+-- the navigation properties, without cascade delete (both cascade conventions are removed).
+-- The integer keys are SQLite rowid keys, so they are generated on insert like SQL Server IDENTITY.
+-- Run by the SQLite connection factory (stubs/SQLiteConnectionFactory) on a new database file.
+
+CREATE TABLE [Job] (
+    [ID] integer PRIMARY KEY AUTOINCREMENT NOT NULL,
+    [Name] nvarchar NULL,
+    [Description] nvarchar NULL,
+    [SourceFile] nvarchar NULL,
+    [MailFrom] nvarchar NULL,
+    [MailTo] nvarchar NULL,
+    [MailCc] nvarchar NULL,
+    [MailBcc] nvarchar NULL,
+    [MailSubject] nvarchar NULL,
+    [MailTextHml] nvarchar NULL,
+    [Active] bit NOT NULL,
+    [RunOnStartup] bit NULL,
+    [DatumLastExport] datetime NULL,
+    [DatumNextExportAfter] datetime NULL,
+    [Häufigkeit_EinmaligUhrzeit] nvarchar NULL,
+    [Alle_x_Minuten] nvarchar NULL,
+    [Alle_x_Stunden] nvarchar NULL,
+    [EveryMinute_IsEveryMinute] bit NULL,
+    [EveryMinute_Every_x_Minute] int NULL,
+    [EveryMinute_DateTime] datetime NULL,
+    [Hourly_IsHourly] bit NULL,
+    [Hourly_Every_x_Hour] int NULL,
+    [Hourly_DateTime] datetime NULL,
+    [Day_IsDay] bit NULL,
+    [Day_DateTime] datetime NULL,
+    [Daily_IsDaily] bit NULL,
+    [Daily_Every_x_Day] int NULL,
+    [Daily_Weekday_Monday] bit NULL,
+    [Daily_Weekday_Tuesday] bit NULL,
+    [Daily_Weekday_Wednesday] bit NULL,
+    [Daily_Weekday_Thursday] bit NULL,
+    [Daily_Weekday_Friday] bit NULL,
+    [Daily_Weekday_Saturday] bit NULL,
+    [Daily_Weekday_Sunday] bit NULL,
+    [Daily_Time] datetime NULL,
+    [Weekly_IsWeekly] bit NULL,
+    [Weekly_Every_x_Week] int NULL,
+    [Weekly_Weekday_Monday] bit NULL,
+    [Weekly_Weekday_Tuesday] bit NULL,
+    [Weekly_Weekday_Wednesday] bit NULL,
+    [Weekly_Weekday_Thursday] bit NULL,
+    [Weekly_Weekday_Friday] bit NULL,
+    [Weekly_Weekday_Saturday] bit NULL,
+    [Weekly_Weekday_Sunday] bit NULL,
+    [Weekly_Time] datetime NULL,
+    [Monthly_IsMonthly] bit NULL,
+    [Monthly_Every_x_DayOfMonth] int NULL,
+    [Monthly_Month_Jan] bit NULL,
+    [Monthly_Month_Feb] bit NULL,
+    [Monthly_Month_Mar] bit NULL,
+    [Monthly_Month_Apr] bit NULL,
+    [Monthly_Month_May] bit NULL,
+    [Monthly_Month_Jun] bit NULL,
+    [Monthly_Month_Jul] bit NULL,
+    [Monthly_Month_Aug] bit NULL,
+    [Monthly_Month_Sep] bit NULL,
+    [Monthly_Month_Oct] bit NULL,
+    [Monthly_Month_Nov] bit NULL,
+    [Monthly_Month_Dec] bit NULL,
+    [Monthly_Time] datetime NULL,
+    [Monthly_IsLastDayOfMonth] bit NULL,
+    [EmptyReportHandlingOption] int NOT NULL,
+    [EmptyReportNotifySubject] nvarchar NULL,
+    [EmptyReportNotifyBody] nvarchar NULL
+);
+
+CREATE TABLE [JobConnection] (
+    [ID] integer PRIMARY KEY AUTOINCREMENT NOT NULL,
+    [JobID] int NOT NULL,
+    [ServerName] nvarchar NULL,
+    [DatabaseName] nvarchar NULL,
+    [UserID] nvarchar NULL,
+    [Password] nvarchar NULL,
+    [IntegratedSecurity] bit NULL,
+    CONSTRAINT [FK_JobConnection_Job_JobID] FOREIGN KEY ([JobID]) REFERENCES [Job] ([ID])
+);
+
+CREATE TABLE [JobParameter] (
+    [ID] integer PRIMARY KEY AUTOINCREMENT NOT NULL,
+    [Name] nvarchar NULL,
+    [ReportName] nvarchar NULL,
+    [Type] nvarchar NULL,
+    [Order] int NULL,
+    [EnableAllowMultipleValue] bit NOT NULL,
+    [JobID] int NOT NULL,
+    [Bool] bit NULL,
+    [Currency] decimal NULL,
+    [Date] datetime NULL,
+    [DateTime] datetime NULL,
+    [Number] int NULL,
+    [String] nvarchar NULL,
+    [Time] datetime NULL,
+    [Value] nvarchar NULL,
+    [DynamicParameter] nvarchar NULL,
+    [DynamicParameterValue] int NULL,
+    [DiscreteOrRangeKind] nvarchar NULL,
+    [DateTimeRangeStart] datetime NULL,
+    [DateTimeRangeEnd] datetime NULL,
+    [DateRangeStart] datetime NULL,
+    [DateRangeEnd] datetime NULL,
+    CONSTRAINT [FK_JobParameter_Job_JobID] FOREIGN KEY ([JobID]) REFERENCES [Job] ([ID])
+);
+
+CREATE TABLE [JobParameterMultipleValue] (
+    [ID] integer PRIMARY KEY AUTOINCREMENT NOT NULL,
+    [JobParameterID] int NOT NULL,
+    [Type] nvarchar NULL,
+    [Value] nvarchar NULL,
+    CONSTRAINT [FK_JobParameterMultipleValue_JobParameter_JobParameterID] FOREIGN KEY ([JobParameterID]) REFERENCES [JobParameter] ([ID])
+);
+
+CREATE TABLE [JobDestinationExcelFormatOption] (
+    [ID] integer PRIMARY KEY AUTOINCREMENT NOT NULL,
+    [ExcelUseConstantColumnWidth] bit NOT NULL,
+    [ExcelConstantColumnWidth] float NOT NULL,
+    [ExportObjectFormatting] bit NOT NULL,
+    [ExportImages] bit NOT NULL,
+    [UseWorksheetFunctionsForSummaries] bit NOT NULL,
+    [MaintainRelativeObjectPosition] bit NOT NULL,
+    [MaintainColumnAlignment] bit NOT NULL,
+    [ExportPageHeaderAndPageFooter] bit NOT NULL,
+    [SimplifyPageHeaders] bit NOT NULL,
+    [ShowGroupOutlines] bit NOT NULL
+);
+
+CREATE TABLE [JobDestination] (
+    [ID] integer PRIMARY KEY AUTOINCREMENT NOT NULL,
+    [JobID] int NOT NULL,
+    [szFileName] nvarchar NULL,
+    [szPath] nvarchar NULL,
+    [AddCurrentDateAfterFileName] bit NULL,
+    [AddParameterAfterFilename] bit NULL,
+    [AddParameterAfterMailSubject] bit NULL,
+    [AddJobIdAfterFilename] bit NULL,
+    [SendMail] bit NULL,
+    [FormatPdf] bit NULL,
+    [FormatRtf] bit NULL,
+    [FormatWord] bit NULL,
+    [FormatExcel] bit NULL,
+    [FormatExcelDataOnly] bit NULL,
+    [FormatExcelWorkbook] bit NULL,
+    [FormatCsv] bit NULL,
+    [FormatHtml] bit NULL,
+    [FormatText] bit NULL,
+    [FormatXml] bit NULL,
+    [FormatRpt] bit NULL,
+    [FormatTabSeparatedText] bit NULL,
+    [PrinterName] nvarchar NULL,
+    [JobDestinationExcelFormatOptionID] int NULL,
+    CONSTRAINT [FK_JobDestination_Job_JobID] FOREIGN KEY ([JobID]) REFERENCES [Job] ([ID]),
+    CONSTRAINT [FK_JobDestination_JobDestinationExcelFormatOption_JobDestinationExcelFormatOptionID] FOREIGN KEY ([JobDestinationExcelFormatOptionID]) REFERENCES [JobDestinationExcelFormatOption] ([ID])
+);
+
+CREATE TABLE [Log] (
+    [ID] integer PRIMARY KEY AUTOINCREMENT NOT NULL,
+    [Date] datetime NOT NULL,
+    [Name] nvarchar NULL,
+    [Status] nvarchar NULL,
+    [Text] nvarchar NULL,
+    [Controller] nvarchar NULL,
+    [Action] nvarchar NULL,
+    [JobName] nvarchar NULL,
+    [JobID] int NULL,
+    [P1] nvarchar NULL,
+    [P2] nvarchar NULL,
+    [P3] nvarchar NULL,
+    [P4] nvarchar NULL,
+    [P5] nvarchar NULL,
+    [AssemblyVersion] nvarchar NULL,
+    [AssemblyName] nvarchar NULL,
+    [AssemblyCreationTime] datetime NOT NULL
+);
+
+CREATE TABLE [Setting] (
+    [ID] integer PRIMARY KEY AUTOINCREMENT NOT NULL,
+    [SmtpServerName] nvarchar NULL,
+    [SmtpPort] int NULL,
+    [SmtpEnableSSL] bit NOT NULL,
+    [SmtpEnableHtmlMail] bit NOT NULL,
+    [SmtpUsername] nvarchar NULL,
+    [SmtpPassword] nvarchar NULL,
+    [IsBodyHtml] bit NOT NULL,
+    [LastReportFolder] nvarchar NULL,
+    [LastExportFolder] nvarchar NULL,
+    [LastFromEmail] nvarchar NULL,
+    [LastToEmail] nvarchar NULL,
+    [bWakeUp] bit NOT NULL,
+    [CrystalReportsPath] nvarchar NULL,
+    [bStartOnStartup] bit NOT NULL,
+    [EmptyReportHandlingOption] int NOT NULL,
+    [EmptyReportNotifySubject] nvarchar NULL,
+    [EmptyReportNotifyBody] nvarchar NULL,
+    [DeliveryTasks] int NOT NULL
+);
