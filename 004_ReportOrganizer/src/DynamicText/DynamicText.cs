@@ -258,7 +258,8 @@ namespace DynamicText
             return szText.Replace(szGetText, CultureInfo.InvariantCulture.Calendar.GetWeekOfYear(date, CalendarWeekRule.FirstFullWeek, DayOfWeek.Monday).ToString());
          }
 
-         return "";
+         // An unknown week format removes only the keyword, as doymdString does.
+         return szText.Replace(szGetText, "");
       }
 
       /// <summary>

@@ -27,13 +27,19 @@ namespace ReportOrganizer.WinFrm
         private void txtInput_ValueChanged(object sender, EventArgs e)
         {
             var inputTxt = txtInput.Text;
-            txtOutput.Text = DynamicText.DynamicText.GetText(inputTxt); 
+            // A malformed keyword shows its error in the output instead of throwing on every
+            // refresh tick.
+            try { txtOutput.Text = DynamicText.DynamicText.GetText(inputTxt); }
+            catch (Exception ex) { txtOutput.Text = ex.Message; }
         }
 
         private void txtSampleInput_ValueChanged(object sender, EventArgs e)
         {
             var inputTxt = txtSampleInput.Text;
-            txtSampleOutput.Text = DynamicText.DynamicText.GetText(inputTxt); 
+            // A malformed keyword shows its error in the output instead of throwing on every
+            // refresh tick.
+            try { txtSampleOutput.Text = DynamicText.DynamicText.GetText(inputTxt); }
+            catch (Exception ex) { txtSampleOutput.Text = ex.Message; }
         }
 
         /// <summary>

@@ -121,12 +121,12 @@ namespace ReportOrganizer.WinFrm.Classes
         {
             foreach (ReportOrganizer.Model.Models.JobParameter _JobParameter in _Job.JobParameter)
             {
-                if (_JobParameter.Type == "String" && _JobParameter.String != null)
+                if (_JobParameter.Type == "Text" && _JobParameter.String != null)
                 {
                     SetParameter(document, _JobParameter.Name, _JobParameter.ReportName, _JobParameter.String);
                 }
 
-                if (_JobParameter.Type == "Decimal")
+                if (_JobParameter.Type == "Number")
                 {
                     if (_JobParameter.Number.HasValue)
                     {
@@ -138,7 +138,7 @@ namespace ReportOrganizer.WinFrm.Classes
                 {
                     #region DateTime
 
-                    if (_JobParameter.DiscreteOrRangeKind == "RANGE")
+                    if (_JobParameter.DiscreteOrRangeKind == "Range")
                     {
                         if (_JobParameter.DateTimeRangeStart.HasValue)
                         {
@@ -175,7 +175,7 @@ namespace ReportOrganizer.WinFrm.Classes
                 {
                     #region Date
 
-                    if (_JobParameter.DiscreteOrRangeKind == "RANGE")
+                    if (_JobParameter.DiscreteOrRangeKind == "Range")
                     {
                         if (_JobParameter.DateRangeStart.HasValue)
                         {
@@ -233,41 +233,41 @@ namespace ReportOrganizer.WinFrm.Classes
 
                         switch (_JobParameter.DynamicParameter)
                         {
-                            case "Heute+/-Tage":
+                            case "Today":
                                 _DefaultDateTime = new DateTime(_Now.Year, _Now.Month, _Now.Day);
                                 _DefaultDateTime = _DefaultDateTime.AddDays(v); 
                                 break;
 
-                            case "Monat akt.+/-Monat":
+                            case "Month":
                                 _DefaultDateTime = new DateTime(_Now.Year, _Now.Month, _Now.Day);
                                 _DefaultDateTime = _DefaultDateTime.AddMonths(v);
                                 break;
 
-                            case "VonDatum+/-TageProDatum1Tage":
+                            case "FirstDayOfCurrentMonth":
                                 _DefaultDateTime = new DateTime(_Now.Year, _Now.Month, _Now.Day);
                                 _DefaultDateTime = _DefaultDateTime.AddDays(v);
                                 _DefaultDateTime = new DateTime(_DefaultDateTime.Year, _DefaultDateTime.Month, 1);
                                 break;
 
-                            case "BisDatum+/-TageProDatum1Tage":
+                            case "LastDayOfCurrentMonth":
                                 _DefaultDateTime = new DateTime(_Now.Year, _Now.Month, _Now.Day);
                                 _DefaultDateTime = _DefaultDateTime.AddDays(v); 
                                 _DefaultDateTime = new DateTime(_DefaultDateTime.Year, _DefaultDateTime.Month, 1);
                                 _DefaultDateTime = _DefaultDateTime.AddMonths(1).AddDays(-1);
                                 break;
 
-                            case "VonDatum MM+/-TageProDatum1Tage":
+                            case "FirstDayOfSpecifiedMonth":
                                 _DefaultDateTime = new DateTime(_Now.Year, _Now.Month, 1);
                                 _DefaultDateTime = _DefaultDateTime.AddMonths(v); 
                                 break;
 
-                            case "BisDatum MM+/-TageProDatum1Tage":
+                            case "LastDayOfSpecifiedMonth":
                                 _DefaultDateTime = new DateTime(_Now.Year, _Now.Month, 1);
                                 _DefaultDateTime = _DefaultDateTime.AddMonths(v);
                                 _DefaultDateTime = _DefaultDateTime.AddMonths(1).AddDays(-1);
                                 break;
 
-                            case "KWBeginn+/-Wochen":
+                            case "Sunday":
                                 _DefaultDateTime = new DateTime(_Now.Year, _Now.Month, _Now.Day);
                                 _DefaultDateTime = _DefaultDateTime.AddDays(v * 7);
                                 while(_DefaultDateTime.DayOfWeek != DayOfWeek.Sunday)
@@ -276,7 +276,7 @@ namespace ReportOrganizer.WinFrm.Classes
                                 }
                                 break;
 
-                            case "mo KWBeginn+/-Wochen":
+                            case "Monday":
                                 _DefaultDateTime = new DateTime(_Now.Year, _Now.Month, _Now.Day);
                                 _DefaultDateTime = _DefaultDateTime.AddDays(v * 7);
                                 while (_DefaultDateTime.DayOfWeek != DayOfWeek.Monday)
@@ -285,7 +285,7 @@ namespace ReportOrganizer.WinFrm.Classes
                                 }
                                 break;
 
-                            case "di KWBeginn+/-Wochen":
+                            case "Tuesday":
                                 _DefaultDateTime = new DateTime(_Now.Year, _Now.Month, _Now.Day);
                                 _DefaultDateTime = _DefaultDateTime.AddDays(v * 7);
                                 while (_DefaultDateTime.DayOfWeek != DayOfWeek.Tuesday)
@@ -294,7 +294,7 @@ namespace ReportOrganizer.WinFrm.Classes
                                 }
                                 break;
 
-                            case "mi KWBeginn+/-Wochen":
+                            case "Wednesday":
                                 _DefaultDateTime = new DateTime(_Now.Year, _Now.Month, _Now.Day);
                                 _DefaultDateTime = _DefaultDateTime.AddDays(v * 7);
                                 while (_DefaultDateTime.DayOfWeek != DayOfWeek.Wednesday)
@@ -303,7 +303,7 @@ namespace ReportOrganizer.WinFrm.Classes
                                 }
                                 break;
 
-                            case "do KWBeginn+/-Wochen":
+                            case "Thursday":
                                 _DefaultDateTime = new DateTime(_Now.Year, _Now.Month, _Now.Day);
                                 _DefaultDateTime = _DefaultDateTime.AddDays(v * 7);
                                 while (_DefaultDateTime.DayOfWeek != DayOfWeek.Thursday)
@@ -312,7 +312,7 @@ namespace ReportOrganizer.WinFrm.Classes
                                 }
                                 break;
 
-                            case "fr KWBeginn+/-Wochen":
+                            case "Friday":
                                 _DefaultDateTime = new DateTime(_Now.Year, _Now.Month, _Now.Day);
                                 _DefaultDateTime = _DefaultDateTime.AddDays(v * 7);
                                 while (_DefaultDateTime.DayOfWeek != DayOfWeek.Friday)
@@ -321,7 +321,7 @@ namespace ReportOrganizer.WinFrm.Classes
                                 }
                                 break;
 
-                            case "sa KWBeginn+/-Wochen":
+                            case "Saturday":
                                 _DefaultDateTime = new DateTime(_Now.Year, _Now.Month, _Now.Day);
                                 _DefaultDateTime = _DefaultDateTime.AddDays(v * 7);
                                 while (_DefaultDateTime.DayOfWeek != DayOfWeek.Saturday)
@@ -330,12 +330,12 @@ namespace ReportOrganizer.WinFrm.Classes
                                 }
                                 break;
 
-                            case "VonDatum MM1.Tag+/-Monaten":
+                            case "FirstDayOfNextMonth":
                                 _DefaultDateTime = new DateTime(_Now.Year, _Now.Month, 1);
                                 _DefaultDateTime = _DefaultDateTime.AddMonths(v);
                                 break;
 
-                            case "BisDatum-100 MM1.Tag+/-Monaten":
+                            case "LastDayOfNextMonth":
                                 _DefaultDateTime = new DateTime(_Now.Year, _Now.Month, 1);
                                 _DefaultDateTime = _DefaultDateTime.AddMonths(v);
                                 _DefaultDateTime = _DefaultDateTime.AddMonths(1).AddDays(-1);
