@@ -66,14 +66,14 @@ namespace ReportOrganizer.WinFrm
             var encHelper = new StringCipher.StringCipher();
 
             //2. den ganzen Mumm der Connection Klasse übergeben
-            frmConnectionMod frmCon = new frmConnectionMod();
-            frmCon.JobConnection = jobConnection;
+            frmJobConnectionAdd frmCon = new frmJobConnectionAdd();
+            frmCon.JobConnectionOverride = jobConnection;
             //fje nach Ausgang des Dialogs die POCO Daten zurückschreiben.
             if (frmCon.ShowDialog() == DialogResult.OK)
             {
 
                 //doch nicht wegen Speicherung: 4. reencrypt
-                var encryptPassword = encHelper.AddFlower(frmCon.JobConnection.Password, AppState.ApplicationContext.Instance.GetSettings().LicenseConnectionStringPw);
+                var encryptPassword = encHelper.AddFlower(frmCon.JobConnectionOverride.Password, AppState.ApplicationContext.Instance.GetSettings().LicenseConnectionStringPw);
 
                 // Dialog values are applied to every selected row, not only the first one that
                 // seeded the dialog. Each entity is reloaded by ID so that only these five fields
@@ -85,11 +85,11 @@ namespace ReportOrganizer.WinFrm
 
                     //dem POCO geht es schlecht. Wir nehmen nur die relevanten Daten mit
                     jobConnection = bll.GetJobConnectionByID(jobConnectionVM1.ID);
-                    jobConnection.DatabaseName = frmCon.JobConnection.DatabaseName;
-                    jobConnection.IntegratedSecurity = frmCon.JobConnection.IntegratedSecurity;
+                    jobConnection.DatabaseName = frmCon.JobConnectionOverride.DatabaseName;
+                    jobConnection.IntegratedSecurity = frmCon.JobConnectionOverride.IntegratedSecurity;
                     jobConnection.Password = encryptPassword;
-                    jobConnection.ServerName = frmCon.JobConnection.ServerName;
-                    jobConnection.UserID = frmCon.JobConnection.UserID;
+                    jobConnection.ServerName = frmCon.JobConnectionOverride.ServerName;
+                    jobConnection.UserID = frmCon.JobConnectionOverride.UserID;
 
                 }
                 // All edited rows are saved together after the loop.

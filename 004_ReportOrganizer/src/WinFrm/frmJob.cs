@@ -564,7 +564,7 @@ namespace ReportOrganizer.WinFrm
                 {
                     try
                     {
-                        bool hasbeenDeliveredSuccessful = rom.Delivery1_ExportJob(job.ID);
+                        rom.Delivery1_ExportJob(job.ID);
                     }
                     catch (Exception ex)
                     {

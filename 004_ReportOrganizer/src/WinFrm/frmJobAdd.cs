@@ -218,6 +218,9 @@ namespace ReportOrganizer.WinFrm
       private UltraOptionSet modeOptionSet;
       private UltraToolTipManager toolTipManager;
       private UltraCheckEditor noRepeatCheck;
+      private UltraGrid ugNotifyRecipient;
+      private UltraGroupBox zEFXXEshec;
+      private UltraGroupBox oWHSEmit58;
       private Job Job
       {
          get
@@ -517,7 +520,7 @@ namespace ReportOrganizer.WinFrm
             // set; the ResetBindings call at the end is what pushes the defaults into the bound
             // controls.
             jobBindingSource.Add(Job);
-            _bll.AddJob(Job);
+            bll.AddJob(Job);
             // A new job starts with every month, every weekly day and every daily day selected,
             // and every interval at 1, so any frequency the user picks runs without further setup.
             Job.Monthly_Month_Jan = true;
@@ -563,7 +566,7 @@ namespace ReportOrganizer.WinFrm
             Job.Weekly_Time = dt;
             Job.Monthly_Time = dt;
             Job.Monthly_IsLastDayOfMonth = false;
-            Setting setting = _bll.GetSetting();
+            Setting setting = bll.GetSetting();
             // Last-used addresses from the settings are filled in only if the job has none yet; a
             // null setting leaves the field empty.
             if (setting.LastFromEmail != null && Job.MailFrom == null)
@@ -582,9 +585,9 @@ namespace ReportOrganizer.WinFrm
             jobBindingSource.ResetBindings(false);
             // The file dialog opens in the last used report folder. With none stored it falls back
             // to the application directory.
-            if (_bll.GetSetting().LastReportFolder != null)
+            if (bll.GetSetting().LastReportFolder != null)
             {
-                openFileDialog.InitialDirectory = _bll.GetSetting().LastReportFolder;
+                openFileDialog.InitialDirectory = bll.GetSetting().LastReportFolder;
             }
             else
             {
@@ -593,12 +596,12 @@ namespace ReportOrganizer.WinFrm
         }
         public void Bearbeiten(int ID)
         {
-            Job = _bll.GetJobByID(ID);
+            Job = bll.GetJobByID(ID);
             // Multiple values are loaded explicitly for each parameter through the context, so the
             // grids can show them after the job is loaded.
             foreach (JobParameter item in Job.JobParameter)
             {
-                _bll.Db.Entry(item).Collection(x => x.JobParameterMultipleValue).Load();
+                bll.Db.Entry(item).Collection(x => x.JobParameterMultipleValue).Load();
             }
             foreach (JobConnection jobConnection in Job.JobConnection)
             {
@@ -606,8 +609,8 @@ namespace ReportOrganizer.WinFrm
                 jobConnection.DatabaseName = jobConnection.DatabaseName;
                 jobConnection.UserID = jobConnection.UserID;
                 // The stored password is replaced by a fixed marker string so the encrypted value
-                // is never shown in the connection grid.
-                jobConnection.Password = "DoNotDecryy";
+                // is never shown in the connection grid; SaveJob keeps the stored password for it.
+                jobConnection.Password = "*****";
             }
             jobBindingSource.Add(Job);
             jobBindingSource.ResetBindings(false);
@@ -644,11 +647,11 @@ namespace ReportOrganizer.WinFrm
         {
             // The business layer is created before InitializeComponent, so it exists for any
             // handler that runs while the designer code executes. It is created again afterwards.
-            _bll = new BusinessLayer(AppState.ApplicationContext.Instance.GetSettings().ConnectionString);
+            bll = new BusinessLayer(AppState.ApplicationContext.Instance.GetSettings().ConnectionString);
             stringCipher = new StringCipher.StringCipher();
             InitializeComponent();
             Styler.Standards(this.Controls);
-            _bll = new BusinessLayer(AppState.ApplicationContext.Instance.GetSettings().ConnectionString);
+            bll = new BusinessLayer(AppState.ApplicationContext.Instance.GetSettings().ConnectionString);
             // The list grid hides row selectors and column headers, so it shows only the values.
             listGrid.DisplayLayout.Override.RowSelectorStyle = HeaderStyle.Default;
             listGrid.DisplayLayout.Override.RowSelectors = DefaultableBoolean.False;
@@ -659,35 +662,33 @@ namespace ReportOrganizer.WinFrm
             // License-dependent visibility is applied each time this handler runs, before the
             // option items are added.
             ApplyLicenseFeatures();
-            // Each item uses its display text as its data value too, so stored options are
-            // compared against these exact strings; changing a text breaks matching with saved
-            // jobs.
-            formatComboBox.Items.Add("Never create report", "Never create report");
-            formatComboBox.Items.Add("Always create report", "Always create report");
-            formatComboBox.Items.Add("Never send e-mail", "Never send e-mail");
-            formatComboBox.Items.Add("Always send e-mail", "Always send e-mail");
-            formatComboBox.Items.Add("Always send e-mail with attachment", "Always send e-mail with attachment");
-            formatComboBox.Items.Add("Always send e-mail that indicated failure", "Always send e-mail that indicated failure");
-            formatComboBox.Items.Add("Always send e-mail that does not indicate failure", "Always send e-mail that does not indicate failure");
-            formatComboBox.Items.Add("Do not export to destination", "Do not export to destination");
-            formatComboBox.Items.Add("Export to destination", "Export to destination");
-            formatComboBox.Items.Add("Export to destination that indicated failure", "Export to destination that indicated failure");
-            formatComboBox.Items.Add("Export to destination that does not indicate failure", "Export to destination that does not indicate failure");
-            formatComboBox.Items.Add("Notify Recipients", "Notify Recipients");
-            formatComboBox.Items.Add("Notify recipients to-do item about empty report", "Notify recipients to-do item about empty report");
-            formatComboBox.Items.Add("Notify recipients to-do item about sending failure", "Notify recipients to-do item about sending failure");
-            formatComboBox.Items.Add("Notify recipients to-do item about exporting destination failure", "Notify recipients to-do item about exporting destination failure");
+            // Each item stores the option number the delivery reads (0-3) as its data value, so
+            // the number is what is saved with the job; the text is only shown.
+            formatComboBox.Items.Add(0, "Normal senden");
+            formatComboBox.Items.Add(1, "Ohne Anhang senden");
+            formatComboBox.Items.Add(2, "Nicht senden");
+            formatComboBox.Items.Add(3, "Ohne Anhang mit Hinweis senden");
+            // The job was bound before the items existed, so its option is shown again now.
+            jobBindingSource.ResetBindings(false);
+            // The values list follows the chosen parameter. It is chained only now that the job is
+            // bound: Mono's BindingSource cannot resolve a member of a related source without data.
+            if (Job != null)
+            {
+                valuesBindingSource.DataSource = formatBindingSource;
+                valuesBindingSource.DataMember = "JobParameterMultipleValue";
+            }
         }
         private void SaveButtonClick(object sender, EventArgs e)
         {
             // Values from the list are written into the job before the dialog closes with OK, so
             // the caller receives the updated entity.
-            GetTelerikFromList();
+            UpdateParameterValues();
+            SaveJob();
             DialogResult = DialogResult.OK;
         }
         private void SaveSettings()
         {
-            Setting setting = _bll.GetSetting();
+            Setting setting = bll.GetSetting();
             // Only non-null values overwrite the stored last folder and addresses; clearing a
             // field keeps the previous setting.
             if (Job.SourceFile != null)
@@ -711,7 +712,7 @@ namespace ReportOrganizer.WinFrm
         {
             // Apply writes the list values into the job and refreshes the bindings without closing
             // the dialog.
-            GetTelerikFromList();
+            UpdateParameterValues();
             jobBindingSource.ResetBindings(false);
         }
         private void ugPlatzhalterCRW_Click(object sender, EventArgs e)
@@ -849,7 +850,7 @@ namespace ReportOrganizer.WinFrm
                 JobDestination jobDestination = (JobDestination)selectedRow.ListObject;
                 // Deletion goes straight through the business layer for each selected row, without
                 // confirmation.
-                _bll.DeleteJobDestination(jobDestination);
+                bll.DeleteJobDestination(jobDestination);
             }
             jobBindingSource.ResetBindings(false);
         }
@@ -1067,7 +1068,7 @@ namespace ReportOrganizer.WinFrm
             if (sender != customRadio)
                 Job.EveryMinute_IsEveryMinute = false;
 
-            if (sender != ViaSHFTUpV)
+            if (sender != weekRadio)
                 Job.Hourly_IsHourly = false;
 
             if (sender != dayRadio)
@@ -1085,7 +1086,7 @@ namespace ReportOrganizer.WinFrm
             // Group enablement is read from the radios' Checked state, not from the job flags, so
             // each settings group follows the radio that is currently checked.
             everyMinuteGroup.Enabled = customRadio.Checked;
-            filterGroup.Enabled = ViaSHFTUpV.Checked;
+            filterGroup.Enabled = weekRadio.Checked;
             zEFXXEshec.Enabled= dayRadio.Checked;
             dailyGroup.Enabled= dailyRadio.Checked;
             formatGroup.Enabled = everyWeekRadio.Checked;
@@ -1121,7 +1122,7 @@ namespace ReportOrganizer.WinFrm
 
         private void UpdateParameterEditors()
         {
-            if (Q1Lwp7Ndja.ActiveRow == null)
+            if (parameterValuesGrid.ActiveRow == null)
                 return;
 
             // The parameter is read from formatBindingSource.Current, while the null check looks
@@ -1140,12 +1141,12 @@ namespace ReportOrganizer.WinFrm
             templateEditor.Visible = false;
             modifiedDateEditor.Visible = false;
             discreteDateEditor.Visible = false;
-            sQiSLDA2f9.Visible = false;
+            rangeStartEditor.Visible = false;
             lastModifiedEditor.Visible = false;
             rangeEndEditor.Visible = false;
             discreteDateLabel.Visible = false;
             discreteTimeLabel.Visible = false;
-            p2rSuemHkh.Visible = false;
+            rangeStartLabel.Visible = false;
             rangeEndLabel.Visible = false;
 
             pageOptionsGroup.Enabled = false;
@@ -1182,7 +1183,7 @@ namespace ReportOrganizer.WinFrm
                     {
                       lastModifiedEditor.Visible = true;
                       rangeEndEditor.Visible = true;
-                      p2rSuemHkh.Visible = true;
+                      rangeStartLabel.Visible = true;
                       rangeEndLabel.Visible = true;
                     }
                     else
@@ -1214,7 +1215,7 @@ namespace ReportOrganizer.WinFrm
                     if (selectedJobParameter.DiscreteOrRangeKind == "RANGE")
                     {
                         discreteDateEditor.Visible = true;
-                        sQiSLDA2f9.Visible = true;
+                        rangeStartEditor.Visible = true;
                         discreteDateLabel.Visible = true;
                         discreteTimeLabel.Visible = true;
 
@@ -1239,8 +1240,8 @@ namespace ReportOrganizer.WinFrm
             // the tab's highlighted text colour.
             if (e.Tab.Key == "tpTabJobParameters")
             {
-                if (Q1Lwp7Ndja.Rows.Count > 0)
-                    Q1Lwp7Ndja.Rows[0].Selected = true;
+                if (parameterValuesGrid.Rows.Count > 0)
+                    parameterValuesGrid.Rows[0].Selected = true;
 
                 detailTabControl.Tabs["tpTabJobParameters"].Appearance.ResetForeColor();
             }
@@ -1261,7 +1262,7 @@ namespace ReportOrganizer.WinFrm
             foreach (UltraGridRow selectedRow in listGrid.Selected.Rows)
             {
             var selectedjobparametermultiplevalue = (JobParameterMultipleValue)selectedRow.ListObject;
-            ERemDfEodb.DeleteJobParameterMultipleValue(selectedjobparametermultiplevalue);
+            bll.DeleteJobParameterMultipleValue(selectedjobparametermultiplevalue);
             }
 
             // The rows were removed behind the binding source, so it is reset before the displayed
@@ -1275,7 +1276,7 @@ namespace ReportOrganizer.WinFrm
         {
             // The caller must ensure an active row exists. CommitParameterValue checks this before
             // calling.
-            var selectedjobparameter = (JobParameter)Q1Lwp7Ndja.ActiveRow.ListObject;
+            var selectedjobparameter = (JobParameter)parameterValuesGrid.ActiveRow.ListObject;
             var newJobparametermultiplevalue = new JobParameterMultipleValue();
             newJobparametermultiplevalue.Value = newValue;
             // The value is appended as given, with no check for duplicates or empty text.
@@ -1285,10 +1286,10 @@ namespace ReportOrganizer.WinFrm
 
         private void CommitParameterValue(object sender, EventArgs e)
         {
-            if (Q1Lwp7Ndja.ActiveRow == null)
+            if (parameterValuesGrid.ActiveRow == null)
                 return;
 
-            JobParameter selectedJobParameter = (JobParameter)Q1Lwp7Ndja.ActiveRow.ListObject;
+            JobParameter selectedJobParameter = (JobParameter)parameterValuesGrid.ActiveRow.ListObject;
 
             // Only String and Numeric parameters add list values. Other types fall through to the
             // value refresh alone.

@@ -174,7 +174,7 @@ namespace ReportOrganizer.WinFrm
             this.settingBindingSource.Add(GetCurrentSetting());
         }
 
-        private void ActivateLicense(string licenseString)
+        private void InitLicense(string licenseString)
         {
             if (licenseString.Trim() == "")
             {
@@ -257,7 +257,7 @@ namespace ReportOrganizer.WinFrm
 
         private void HandleSaveClick(object sender, EventArgs e)
         {
-            SaveChanges(settingsLogic);
+            if (SaveChanges(settingsLogic) == null) return;
 
             DialogResult = DialogResult.OK;
         }

@@ -493,7 +493,7 @@ namespace ReportOrganizer.WinFrm.Classes
         private string ExportReportToExcelWorkbook(ReportDocument e, JobDestination j, string o, string p, string r, string s, string v, string controller, string action)
         {
             string szExportName = "";
-            szExportName = o + p + ".xls";
+            szExportName = o + p + ".xlsx";
 
             DiskFileDestinationOptions _DiskFileDestinationOptions = new DiskFileDestinationOptions();
             _DiskFileDestinationOptions.DiskFileName = szExportName;
@@ -572,7 +572,7 @@ namespace ReportOrganizer.WinFrm.Classes
         private string ExportReportToDelimitedText(ReportDocument e, JobDestination j, string o, string p, string r, string s, string v, string controller, string action)
         {
             string szExportName = "";
-            szExportName = o + p + ".txt";
+            szExportName = o + p + ".csv";
 
             DiskFileDestinationOptions _DiskFileDestinationOptions = new DiskFileDestinationOptions();
             _DiskFileDestinationOptions.DiskFileName = szExportName;
@@ -886,6 +886,36 @@ namespace ReportOrganizer.WinFrm.Classes
                 document.RecordSelectionFormula = szFilter;
                 string szExportFilename = szExportPath + _Job.Name + "_" + s.ToString() + ".pdf";
                 document.ExportToDisk(ExportFormatType.PortableDocFormat, szExportFilename);
+            }
+        }
+
+        /// <summary>
+        /// Jede Destination wird einzeln abgearbeitet: jedes gewählte Format wird mit den
+        /// Exportfunktionen oben in den Ordner der Destination geschrieben, und der Bericht geht
+        /// auf ihren Drucker. Einen Mailversand zeigt JobMaster nicht; er bleibt hier aus.
+        /// </summary>
+        public void JedeEinzelneDestinationAbarbeiten_MitHtmlBody()
+        {
+            foreach (JobDestination d in _Job.JobDestination)
+            {
+                string o = d.szPath + @"\";
+                string p = Path.GetFileNameWithoutExtension(DynamicText.DynamicText.GetText(d.szFileName ?? _Job.Name).Replace(" ", "_"));
+                string r = _Parameter1Value, s = _Parameter2Value, v = _Parameter3Value, c = _Parameter4Value, a = _Parameter5Value;
+                if (!string.IsNullOrEmpty(d.szPath))
+                {
+                    if (d.FormatPdf == true) ExportToDiskReport(document, d, o, p, r, s, v, c, a);
+                    if (d.FormatExcel == true) ExportReportToExcel(document, d, o, p, r, s, v, c, a);
+                    if (d.FormatExcelWorkbook == true) ExportReportToExcelWorkbook(document, d, o, p, r, s, v, c, a);
+                    if (d.FormatExcelDataOnly == true) ExportReportToExcelDataOnly(document, d, o, p, r, s, v, c, a);
+                    if (d.FormatXml == true) ExportReportToPdfXml(document, d, o, p, r, s, v, c, a);
+                    if (d.FormatCsv == true) ExportReportToDelimitedText(document, d, o, p, r, s, v, c, a);
+                    if (d.FormatText == true) ExportReportToText(document, d, o, p, r, s, v, c, a);
+                    if (d.FormatRtf == true) ExportReportToRichText(document, d, o, p, r, s, v, c, a);
+                    if (d.FormatWord == true) ExportReportToWord(document, d, o, p, r, s, v, c, a);
+                    if (d.FormatHtml == true) ExportReportToHtml(document, d, o, p, r, s, v, c, a);
+                    if (d.FormatRpt == true) ExportReportToEditableRemove(document, d, o, p, r, s, v, c, a);
+                }
+                if (!string.IsNullOrEmpty(d.PrinterName)) ExportReportToPrinter(document, d, o, p, r, s, v, c, a);
             }
         }
 
