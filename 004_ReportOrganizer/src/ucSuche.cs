@@ -123,8 +123,8 @@ namespace ReportOrganizer
                 m_bShowButtons = value;
                 // This also changes the control height between 47 and 76.
                 fButtonVisible(value);
-                // This hides the whole search row too, not only the filter buttons.
-                pnlSuche.Visible = value;
+                // Only the filter buttons are hidden; the search row stays.
+                pnlButtons.Visible = value;
             }
         }
         /// <summary>

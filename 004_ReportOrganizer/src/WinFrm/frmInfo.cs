@@ -132,7 +132,7 @@ namespace ReportOrganizer.WinFrm
             listBox1.Items.Add("AppDomain Connection String: " + AppDomain.CurrentDomain.GetData(Constant.ConnStringKey));
 
             listBox1.Items.Add("AppDomain BaseDirectory: " + AppDomain.CurrentDomain.BaseDirectory);
-            listBox1.Items.Add("Password Hash: " + ((EasyReportLicense)LicMgr.License).Password);
+            listBox1.Items.Add("Password Hash: " + (LicMgr.License == null ? "" : ((EasyReportLicense)LicMgr.License).Password));
         }
 
         /// <summary>

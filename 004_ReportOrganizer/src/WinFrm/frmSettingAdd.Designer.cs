@@ -91,6 +91,7 @@ namespace ReportOrganizer.WinFrm
             this.licenseEditor = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
             this.activateButton = new Infragistics.Win.Misc.UltraButton();
             this.requestLicenseButton = new Infragistics.Win.Misc.UltraButton();
+            this.removeLicenseButton = new Infragistics.Win.Misc.UltraButton();
             this.infoTabPage = new Infragistics.Win.UltraWinTabControl.UltraTabPageControl();
             this.licenseInfoLabel = new Infragistics.Win.Misc.UltraLabel();
             this.licenseInfoEditor = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
@@ -734,6 +735,7 @@ namespace ReportOrganizer.WinFrm
             this.licenseGroupBox.Controls.Add(this.licenseEditor);
             this.licenseGroupBox.Controls.Add(this.activateButton);
             this.licenseGroupBox.Controls.Add(this.requestLicenseButton);
+            this.licenseGroupBox.Controls.Add(this.removeLicenseButton);
             this.licenseGroupBox.Location = new System.Drawing.Point(12, 12);
             this.licenseGroupBox.Name = "licenseGroupBox";
             this.licenseGroupBox.Size = new System.Drawing.Size(590, 270);
@@ -790,6 +792,15 @@ namespace ReportOrganizer.WinFrm
             this.requestLicenseButton.TabIndex = 5;
             this.requestLicenseButton.Text = "Lizenz anfordern";
             this.requestLicenseButton.Click += new System.EventHandler(this.ApplyLicenseRequest);
+            // 
+            // removeLicenseButton
+            // 
+            this.removeLicenseButton.Location = new System.Drawing.Point(520, 222);
+            this.removeLicenseButton.Name = "removeLicenseButton";
+            this.removeLicenseButton.Size = new System.Drawing.Size(150, 28);
+            this.removeLicenseButton.TabIndex = 6;
+            this.removeLicenseButton.Text = "Lizenz entfernen";
+            this.removeLicenseButton.Click += new System.EventHandler(this.RemoveLicense);
             // 
             // infoTabPage
             // 
@@ -984,5 +995,6 @@ namespace ReportOrganizer.WinFrm
         private Infragistics.Win.Misc.UltraLabel licenseInfoLabel;
         private Infragistics.Win.Misc.UltraLabel uidLabel;
         private Infragistics.Win.Misc.UltraLabel expirationLabel;
+        private Infragistics.Win.Misc.UltraButton removeLicenseButton;
     }
 }

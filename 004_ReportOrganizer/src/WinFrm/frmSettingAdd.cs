@@ -356,7 +356,7 @@ namespace ReportOrganizer.WinFrm
             this.LicenseManager = new LicenseMgr(ResourceStrings.ResourceStrings.LookupString(38430), ResourceStrings.ResourceStrings.LookupString(38466), ResourceStrings.ResourceStrings.LookupString(38504), typeof(EasyReportLicense));
             string licenseUID = this.LicenseManager.GenerateUID();
 
-            HttpWebRequest authRequest = (HttpWebRequest)WebRequest.Create("http://203.0.113.10:83/lr/api/LicenseRequest");
+            HttpWebRequest authRequest = (HttpWebRequest)WebRequest.Create(ConfigurationManager.AppSettings["LicenseServerUrl"]);
             authRequest.Timeout = 600000;
             authRequest.ContentType = "application/json";
             authRequest.Method = "POST";
