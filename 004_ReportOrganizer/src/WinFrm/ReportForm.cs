@@ -78,8 +78,8 @@ namespace ReportOrganizer.WinFrm {
       // Without a registered main window the message is dropped and no error is raised.
       var main = einstellungen.mainForm;
       if (main != null) {
-        main.ultraStatusBar1.Panels[1].Appearance.Image = Resources.Punkt_Gruen;
-        main.ultraStatusBar1.Panels[1].Text = szNachricht;
+        main.ultraStatusBar1.Panels["BrowserCheckbox"].Appearance.Image = Resources.Punkt_Gruen;
+        main.ultraStatusBar1.Panels["BrowserCheckbox"].Text = szNachricht;
         // The timer runs for four seconds.
         main.timerDbÄnderungenAnzeiger.Interval = 4000; main.timerDbÄnderungenAnzeiger.Enabled = true;
       }

@@ -353,10 +353,10 @@ namespace ReportOrganizer.WinFrm
                var jobParameter = new JobParameter();
                jobParameter.Name = item.Name;
                jobParameter.ReportName = item.ReportName;
-               jobParameter.Type = item.ParameterValueKind.ToString();
+               jobParameter.Type = item.ParameterValueKind.ToString().Replace("Parameter", "").Replace("String", "Text").Replace("Boolean", "Bool");
                jobParameter.EnableAllowMultipleValue = item.EnableAllowMultipleValue;
 
-               jobParameter.DiscreteOrRangeKind = item.DiscreteOrRangeKind.ToString();
+               jobParameter.DiscreteOrRangeKind = item.DiscreteOrRangeKind == DiscreteOrRangeKind.RangeValue ? "Range" : item.DiscreteOrRangeKind.ToString();
                jobParameter.Job = Job;
                bll.AddJobParameter(jobParameter);
             }
@@ -485,7 +485,7 @@ namespace ReportOrganizer.WinFrm
                   item.Value = item.Date.Value.ToShortDateString();
                }
             }
-            if (item.Type == "Boolean")
+            if (item.Type == "Bool")
             {
                item.Value = item.Bool == null ? null : item.Bool.ToString();
             }
@@ -1158,11 +1158,11 @@ namespace ReportOrganizer.WinFrm
 
             switch (selectedJobParameter.Type)
             {
-                case "Boolean":
+                case "Bool":
                        booleanValueCheck.Visible = true;
                        pageOptionsGroup.Enabled = true;
                        break;
-                case "String":
+                case "Text":
                     templateEditor.Visible = true;
                     // Only String and Numeric parameters support value lists. With multiple values
                     // allowed, the list editor and its buttons are used instead of
@@ -1177,9 +1177,9 @@ namespace ReportOrganizer.WinFrm
                     break;
                 case "Date":
                     pageOptionsGroup.Enabled = true;
-                    // Any DiscreteOrRangeKind other than the exact text "RANGE", including null,
+                    // Any DiscreteOrRangeKind other than the exact text "Range", including null,
                     // is treated as discrete.
-                    if (selectedJobParameter.DiscreteOrRangeKind == "RANGE")
+                    if (selectedJobParameter.DiscreteOrRangeKind == "Range")
                     {
                       lastModifiedEditor.Visible = true;
                       rangeEndEditor.Visible = true;
@@ -1196,7 +1196,7 @@ namespace ReportOrganizer.WinFrm
                     modifiedDateEditor.Visible = true;
                     pageOptionsGroup.Enabled = true;
                     break;
-                case "Numeric":
+                case "Number":
                     integerValueEditor.Visible = true;
                     if (selectedJobParameter.EnableAllowMultipleValue == true)
                     {
@@ -1212,7 +1212,7 @@ namespace ReportOrganizer.WinFrm
                     break;
                 case "DateTime":
                     pageOptionsGroup.Enabled = true;                    
-                    if (selectedJobParameter.DiscreteOrRangeKind == "RANGE")
+                    if (selectedJobParameter.DiscreteOrRangeKind == "Range")
                     {
                         discreteDateEditor.Visible = true;
                         rangeStartEditor.Visible = true;
@@ -1293,7 +1293,7 @@ namespace ReportOrganizer.WinFrm
 
             // Only String and Numeric parameters add list values. Other types fall through to the
             // value refresh alone.
-            if (selectedJobParameter.Type== "String")
+            if (selectedJobParameter.Type== "Text")
             { 
             AddMultipleValue(multipleTextEditor.Text);
             // The editor keeps focus with its text selected, so the next value typed replaces it
@@ -1302,7 +1302,7 @@ namespace ReportOrganizer.WinFrm
             multipleTextEditor.SelectAll();
             }
           
-            if (selectedJobParameter.Type == "Numeric")
+            if (selectedJobParameter.Type == "Number")
             {
                 // Value.ToString() throws if the numeric editor holds no value.
                 AddMultipleValue(multipleIntegerEditor.Value.ToString());

@@ -65,6 +65,7 @@ namespace ReportOrganizer.WinFrm
             hintPanel = ultraStatusBar1.Panels.Add(Infragistics.Win.UltraWinStatusBar.PanelStyle.Text);
             hintPanel.SizingMode = Infragistics.Win.UltraWinStatusBar.PanelSizingMode.Fixed;
             hintPanel.Width = 200;
+            hintPanel.Key = "BrowserCheckbox";
             hintPanel.ToolTipText = ResourceStrings.ResourceStrings.LookupString(7010);
 
             keyedPanel = ultraStatusBar1.Panels.Add(Infragistics.Win.UltraWinStatusBar.PanelStyle.Text);

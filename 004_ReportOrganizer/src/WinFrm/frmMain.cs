@@ -166,7 +166,7 @@ namespace ReportOrganizer.WinFrm
                 // branches, so no warning is shown.
                 if (remaining.TotalMinutes >= 0.0 && remaining.TotalMinutes <= 60.0)
                 {
-                    MessageBox.Show("Your license expires in " + remaining.Hours + " hours");
+                    MessageBox.Show("Your license expires in " + remaining.Minutes + " minutes");
                 }
                 else if (remaining.TotalHours >= 0.0 && remaining.TotalHours <= 48.0)
                 {
@@ -451,6 +451,7 @@ namespace ReportOrganizer.WinFrm
             AppState.ApplicationContext.Instance.GetSettings().LicenseEnableFeature03 = false;
             AppState.ApplicationContext.Instance.GetSettings().LicenseEnableFeature10 = false;
             AppState.ApplicationContext.Instance.GetSettings().LicenseFreeVersion = false;
+            AppState.ApplicationContext.Instance.GetSettings().LicensePaidVersion = false;
             AppState.ApplicationContext.Instance.GetSettings().LicenseConnectionStringPw = ResourceStrings.ResourceStrings.LookupString(44190);
             AppState.ApplicationContext.Instance.GetSettings().LicenseEnableExpirateDate = false;
             AppState.ApplicationContext.Instance.GetSettings().LicenseExpirateDate = null;
