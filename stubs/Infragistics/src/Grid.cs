@@ -318,12 +318,21 @@ namespace Infragistics.Win.UltraWinGrid
                 {
                     if (IsChildList(pd))
                         continue;
-                    // A column the designer defined with this key keeps its settings; designer
-                    // columns whose key names no property of the list items are dropped.
+                    // A column the designer defined with this key keeps its settings.
                     UltraGridColumn column = band.Columns.Find(pd.Name) ?? new UltraGridColumn(pd.Name);
                     column.Property = pd;
                     column.DataType = pd.PropertyType;
                     columns.Add(column);
+                }
+                // Designer columns whose key names no property stay as unbound (empty) columns,
+                // so code that addresses them by the key it created them with still finds them.
+                foreach (UltraGridColumn designed in band.Columns.Cast<UltraGridColumn>().ToList())
+                {
+                    if (!columns.Contains(designed))
+                    {
+                        designed.Property = null;
+                        columns.Add(designed);
+                    }
                 }
                 // A list that shows no item properties yet (a data source still initializing)
                 // leaves the designer's columns as they are.
