@@ -170,7 +170,7 @@ namespace ReportOrganizer.WinFrm
                 }
                 else if (remaining.TotalHours >= 0.0 && remaining.TotalHours <= 48.0)
                 {
-                    MessageBox.Show("Your license expires in " + remaining.Hours + " hours");
+                    MessageBox.Show("Your license expires in " + (int)remaining.TotalHours + " hours");
                 }
                 else if (remaining.TotalDays >= 0.0 && remaining.TotalDays <= 14.0)
                 {
@@ -874,7 +874,7 @@ namespace ReportOrganizer.WinFrm
                 AppState.ApplicationContext.Instance.GetNotifier().FensterBenachrichtigen();
                 TimeSpan dDif = DateTime.Now - dStart;
                 GC.Collect();
-                NachrichtAnzeigen("Browser Load Time: " + dDif.Minutes + "min:" + dDif.Seconds + "min:" + dDif.Milliseconds);
+                NachrichtAnzeigen("Browser Load Time: " + dDif.Minutes + "min:" + dDif.Seconds + "sec:" + dDif.Milliseconds);
             }
         }
         #endregion
@@ -949,7 +949,7 @@ namespace ReportOrganizer.WinFrm
             try
             {
                 // A failure to load the default theme is ignored so the timer keeps running.
-                Styler.StyleLaden(System.IO.Directory.GetCurrentDirectory() + @"\Theme\default.isl");
+                Styler.StyleLaden(AppDomain.CurrentDomain.BaseDirectory + @"\Theme\default.isl");
             }
             catch { }
         }
@@ -957,7 +957,7 @@ namespace ReportOrganizer.WinFrm
         void FensterMartialTimer_Tick(object sender, EventArgs e)
         {
             // Stopping MemoryTimer keeps the measurement from overlapping with it; it is enabled
-            // again before the windows are notified.
+            // again after the windows have been notified and the time measured.
             MemoryTimer.Enabled = false;
 
             DateTime dStart = DateTime.Now;
@@ -971,6 +971,8 @@ namespace ReportOrganizer.WinFrm
 
             ultraStatusBar1.Panels["FensterMartialAnzahl"].Text = (Convert.ToInt32(ultraStatusBar1.Panels["FensterMartialAnzahl"].Text) + 1).ToString();
 
+            AppState.ApplicationContext.Instance.GetNotifier().FensterBenachrichtigen();
+
             TimeSpan dDif = DateTime.Now - dStart;
 
             // The hh:mm:ss format drops milliseconds, so short runs show 00:00:00.
@@ -983,7 +985,6 @@ namespace ReportOrganizer.WinFrm
             }
 
             MemoryTimer.Enabled = true;
-            AppState.ApplicationContext.Instance.GetNotifier().FensterBenachrichtigen();
         }
 
         private void Öffne_ServiceStarten()
