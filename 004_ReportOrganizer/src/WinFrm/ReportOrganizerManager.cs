@@ -545,8 +545,9 @@ namespace ReportOrganizer.WinFrm
         {
 
             string fileLocation = "";
-            // The data-only export is written with the .xls extension.
-            fileLocation = folderName + fileName + ".xls";
+            // The data-only export is written with the .xls extension and a _DataOnly suffix, so
+            // it does not share a path with ExportExcel.
+            fileLocation = folderName + fileName + "_DataOnly.xls";
             DiskFileDestinationOptions doD = new DiskFileDestinationOptions();
             doD.DiskFileName = fileLocation;
 
@@ -671,7 +672,7 @@ namespace ReportOrganizer.WinFrm
             return fileLocation;
         }
         /// <summary>
-        /// This exports the report to character separated values format, with the extension .txt.
+        /// This exports the report to character separated values format, with the extension .csv.
         /// </summary>
         /// <param name="report">Report that needs to be exported</param>
         /// <param name="j">jobdestination object</param>
