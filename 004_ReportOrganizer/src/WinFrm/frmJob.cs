@@ -468,12 +468,13 @@ namespace ReportOrganizer.WinFrm
                     {
                         foreach (JobDestination jd in j.JobDestination.ToList()) // hier muss der Umweg über *.ToList gemacht werden, da das untenstehende DeleteMethoden den Wert auch aus der Anzeigeliste löscht (s.u.)
                         {
-                            b.DeleteJobDestination(jd);
-                            // jd is still used after its own delete to reach its Excel option.
+                            // The Excel option is reached before jd's own delete; a deleted
+                            // destination no longer loads it.
                             if (jd.JobDestinationExcelFormatOption != null)
                             {
                                 b.DeleteJobDestinationExcelFormatOption(jd.JobDestinationExcelFormatOption);
                             }
+                            b.DeleteJobDestination(jd);
                         }
                     }
                     if (j.JobConnection != null)
@@ -800,6 +801,13 @@ namespace ReportOrganizer.WinFrm
                     jobToChanche.Daily_IsDaily = jobCopySettings.Daily_IsDaily;
                     jobToChanche.Daily_Every_x_Day = jobCopySettings.Daily_Every_x_Day;
                     jobToChanche.Daily_Time = jobCopySettings.Daily_Time;
+                    jobToChanche.Daily_Weekday_Monday = jobCopySettings.Daily_Weekday_Monday;
+                    jobToChanche.Daily_Weekday_Tuesday = jobCopySettings.Daily_Weekday_Tuesday;
+                    jobToChanche.Daily_Weekday_Wednesday = jobCopySettings.Daily_Weekday_Wednesday;
+                    jobToChanche.Daily_Weekday_Thursday = jobCopySettings.Daily_Weekday_Thursday;
+                    jobToChanche.Daily_Weekday_Friday = jobCopySettings.Daily_Weekday_Friday;
+                    jobToChanche.Daily_Weekday_Saturday = jobCopySettings.Daily_Weekday_Saturday;
+                    jobToChanche.Daily_Weekday_Sunday = jobCopySettings.Daily_Weekday_Sunday;
 
                     jobToChanche.Weekly_IsWeekly = jobCopySettings.Weekly_IsWeekly;
                     jobToChanche.Weekly_Every_x_Week = jobCopySettings.Weekly_Every_x_Week;
@@ -827,6 +835,7 @@ namespace ReportOrganizer.WinFrm
                     jobToChanche.Monthly_Month_Nov = jobCopySettings.Monthly_Month_Nov;
                     jobToChanche.Monthly_Month_Dec = jobCopySettings.Monthly_Month_Dec;
                     jobToChanche.Monthly_Time = jobCopySettings.Monthly_Time;
+                    jobToChanche.Monthly_IsLastDayOfMonth = jobCopySettings.Monthly_IsLastDayOfMonth;
                 }
                 SaveChanges(db);
             }
@@ -1139,9 +1148,11 @@ namespace ReportOrganizer.WinFrm
             foreach (var job in jobs)
             {
                 // Each print runs on the UI thread with its own manager, one job after the other.
+                // No printer name (null) prints to the default printer; the manager skips printing
+                // for an empty name.
                 using (ReportOrganizerManager rom = new ReportOrganizerManager())
                 {
-                    rom.JobExportToPrinter(job.ID, "");
+                    rom.JobExportToPrinter(job.ID, null);
                 }
             }
         }
@@ -1672,7 +1683,7 @@ namespace ReportOrganizer.WinFrm
             this.tsmiExportNowToPrinter.Name = ResourceStrings.ResourceStrings.LookupString(18436);
             this.tsmiExportNowToPrinter.Size = new System.Drawing.Size(253, 22);
             this.tsmiExportNowToPrinter.Text = ResourceStrings.ResourceStrings.LookupString(18484);
-            this.tsmiExportNowToPrinter.Visible = false;
+            this.tsmiExportNowToPrinter.Visible = true;
             this.tsmiExportNowToPrinter.Click += new System.EventHandler(this.tsmiExportNowToPrinter_Click);
             // 
             // tsmiExportNowToPrinterJobmaster

@@ -362,7 +362,11 @@ namespace ReportOrganizer.WinFrm
             }
          }
 
+         // Mono's BindingSource cannot resolve the values list of a parameter list that was empty
+         // and is filled now, so the values list is unchained around the reset and chained again.
+         valuesBindingSource.DataSource = null;
          jobBindingSource.ResetBindings(false);
+         valuesBindingSource.DataSource = formatBindingSource;
       }
       private void Placeholder()
       {

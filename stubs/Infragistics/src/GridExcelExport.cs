@@ -65,7 +65,10 @@ namespace Infragistics.Win.UltraWinGrid.ExcelExport
                 string directory = Path.GetDirectoryName(Path.GetFullPath(fileName));
                 if (!string.IsNullOrEmpty(directory) && !Directory.Exists(directory))
                     throw new DirectoryNotFoundException("The folder '" + directory + "' does not exist.");
-                workbook.SaveAs(fileName);
+                // Written through a stream: the real exporter takes any file name, ClosedXML's
+                // SaveAs(path) refuses one without an .xlsx extension.
+                using (FileStream stream = File.Create(fileName))
+                    workbook.SaveAs(stream);
             }
         }
 

@@ -16,6 +16,14 @@ namespace ReportOrganizer.WinFrm.Classes
                 config.CreateMap<JobViewModel, JobViewModel>();
                 config.CreateMap<LogViewModel, LogViewModel>();
                 config.CreateMap<JobParameter, JobParameter>();
+                // Copying a job (and taking a job as template for "copy settings") maps it onto a
+                // new Job; its parameters, multiple values, connections, destinations and Excel
+                // options become new objects too.
+                config.CreateMap<Job, Job>();
+                config.CreateMap<JobParameterMultipleValue, JobParameterMultipleValue>();
+                config.CreateMap<JobConnection, JobConnection>();
+                config.CreateMap<JobDestination, JobDestination>();
+                config.CreateMap<JobDestinationExcelFormatOption, JobDestinationExcelFormatOption>();
 
                 // When Number is negative the condition skips Value, leaving the destination's
                 // existing value, since a uint cannot hold it.
