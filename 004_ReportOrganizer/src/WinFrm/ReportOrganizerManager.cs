@@ -1297,9 +1297,12 @@ namespace ReportOrganizer.WinFrm
 
                 // The multi-value collections are loaded explicitly from the database before their
                 // Count is read. Without this load, the check below could see an empty collection.
+                // A job loaded by a caller's own context (frmJob's bursting item) loads them lazily
+                // through that context instead.
                 foreach (var jobParameter2 in job.JobParameter)
                 {
-                    this.businessLayer.Db.Entry(jobParameter2).Collection(t => t.JobParameterMultipleValue).Load();
+                    if (this.businessLayer.Db.Entry(jobParameter2).State != EntityState.Detached)
+                        this.businessLayer.Db.Entry(jobParameter2).Collection(t => t.JobParameterMultipleValue).Load();
                 }
                 // A parameter with stored multiple values also gets those values, after any single
                 // value set above.
