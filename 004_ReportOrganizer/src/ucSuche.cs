@@ -364,15 +364,17 @@ namespace ReportOrganizer
                     }
                 }
             }
+            // This changes the search type back to the first item, which may rebuild the operator
+            // through cboExakt_ValueChanged. It runs before the text is emptied, so the empty
+            // condition below uses that first search type (an "Equals" with empty text would hide
+            // every row).
+            cboExakt.SelectedIndex = 0;
+
             // Setting empty text raises ValueChanged, which adds a fresh tagged condition with
             // empty text on the selected column. The remove button is hidden only afterwards, so
             // its final state is hidden.
             txtSuche.Text = "";
             btnFilterEntfernen.Visible = false;
-
-            // This changes the search type back to the first item, which may rebuild the operator
-            // through cboExakt_ValueChanged.
-            cboExakt.SelectedIndex = 0;
             
             //Markiert die eingestellte feste Spalte
             if (cboSpalte.Items.ValueList.FindByDataValue(m_szSuchSpalte) != null)

@@ -70,8 +70,8 @@ namespace ReportOrganizer.WinFrm
                 listBox1.Visible = true;
             else
             {
-                // The list box sits at y=338, below the 337-pixel client area. Fixing Height at
-                // 376 keeps the form at that size so the hidden list box area stays cut off.
+                // The list box sits at y=338, below the first 337 pixels of the client area. Fixing
+                // Height at 376 shortens the form to those pixels so the hidden list box area is cut off.
                 listBox1.Visible = false;
                 Height = 376;
             }
@@ -463,7 +463,7 @@ namespace ReportOrganizer.WinFrm
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.White;
-            this.ClientSize = new System.Drawing.Size(962, 337);
+            this.ClientSize = new System.Drawing.Size(962, 419);
             this.Controls.Add(this.lnkContact2);
             this.Controls.Add(this.lblContact2);
             this.Controls.Add(this.lnkContact3);

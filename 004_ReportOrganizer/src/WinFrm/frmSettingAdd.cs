@@ -558,7 +558,8 @@ namespace ReportOrganizer.WinFrm
             // followed by the same refresh sequence.
             LicenseRequestJsonModel newLicenseFileLic = RequestLicense();
             
-            InitLicense(newLicenseFileLic.LicenseUID);
+            // After an HTTP error the reply carries no UID (null); it is refused like an empty one.
+            InitLicense(newLicenseFileLic.LicenseUID ?? "");
             einstellungen.mainForm.Update10_LizenzEinlesen_MeldungenAusgeben();
             einstellungen.mainForm.Update11_BerechtigungenAnhandLizenz();
             ApplyLicenseTabVisibility();
