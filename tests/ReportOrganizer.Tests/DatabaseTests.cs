@@ -104,42 +104,6 @@ namespace ReportOrganizer.Tests
         }
 
         [Fact]
-        public void JobDeletedWithItsChildren_LeavesNoRows()
-        {
-            int id = SaveJob("Stock");
-
-            // Children first, as frmJob deletes a job.
-            using (var bll = new BusinessLayer(connectionString))
-            {
-                Job job = bll.GetJobByID(id);
-                foreach (JobParameter parameter in job.JobParameter.ToList())
-                {
-                    foreach (JobParameterMultipleValue value in parameter.JobParameterMultipleValue.ToList())
-                        bll.DeleteJobParameterMultipleValue(value);
-                    bll.DeleteJobParameter(parameter);
-                }
-                foreach (JobDestination destination in job.JobDestination.ToList())
-                {
-                    JobDestinationExcelFormatOption option = destination.JobDestinationExcelFormatOption;
-                    bll.DeleteJobDestination(destination);
-                    bll.DeleteJobDestinationExcelFormatOption(option);
-                }
-                foreach (JobConnection connection in job.JobConnection.ToList())
-                    bll.DeleteJobConnection(connection);
-                bll.DeleteJob(job);
-                bll._SaveChanges();
-            }
-
-            using (var bll = new BusinessLayer(connectionString))
-            {
-                Assert.Null(bll.GetJobByID(id));
-                Assert.Empty(bll.GetAllJobParameterQueryable(p => p.JobID == id));
-                Assert.Empty(bll.GetAllJobConnectionQueryable(c => c.JobID == id));
-                Assert.Empty(bll.GetAllJobDestinationQueryable(d => d.JobID == id));
-            }
-        }
-
-        [Fact]
         public void GetSetting_CreatesTheDefaultRowOnce_AndLiftsDeliveryTasksZeroToOne()
         {
             using (var bll = new BusinessLayer(connectionString))

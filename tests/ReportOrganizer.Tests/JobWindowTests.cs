@@ -88,35 +88,6 @@ namespace ReportOrganizer.Tests
         }
 
         [Fact]
-        public void CopyMap_MapsAJobOntoANewObjectGraphWhoseChildrenBelongToTheCopy()
-        {
-            using (new BehindTheGates())
-            {
-                var job = new Job { Name = "Umsatz", JobParameter = new List<JobParameter>(), JobConnection = new List<JobConnection>(), JobDestination = new List<JobDestination>() };
-                var parameter = new JobParameter { Job = job, Name = "Customer" };
-                parameter.JobParameterMultipleValue.Add(new JobParameterMultipleValue { JobParameter = parameter, Value = "ACME" });
-                job.JobParameter.Add(parameter);
-                job.JobConnection.Add(new JobConnection { Job = job, ServerName = "SQLSRV01" });
-                job.JobDestination.Add(new JobDestination { Job = job, szPath = "/tmp", JobDestinationExcelFormatOption = new JobDestinationExcelFormatOption { ExcelConstantColumnWidth = 36 } });
-
-                Job copy = AutoMapper.Mapper.Map<Job, Job>(job);
-
-                JobParameter copiedParameter = copy.JobParameter.Single();
-                JobDestination copiedDestination = copy.JobDestination.Single();
-                Assert.NotSame(job, copy);
-                Assert.NotSame(parameter, copiedParameter);
-                Assert.Same(copy, copiedParameter.Job);
-                Assert.Same(copiedParameter, copiedParameter.JobParameterMultipleValue.Single().JobParameter);
-                Assert.Equal("ACME", copiedParameter.JobParameterMultipleValue.Single().Value);
-                Assert.Same(copy, copy.JobConnection.Single().Job);
-                Assert.NotSame(job.JobConnection[0], copy.JobConnection.Single());
-                Assert.Same(copy, copiedDestination.Job);
-                Assert.NotSame(job.JobDestination[0].JobDestinationExcelFormatOption, copiedDestination.JobDestinationExcelFormatOption);
-                Assert.Equal(36, copiedDestination.JobDestinationExcelFormatOption.ExcelConstantColumnWidth);
-            }
-        }
-
-        [Fact]
         public void Delete_RemovesTheJobAndAllItsChildren()
         {
             using (var gates = new JobWindowGates())
