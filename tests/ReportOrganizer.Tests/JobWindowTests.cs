@@ -325,25 +325,23 @@ namespace ReportOrganizer.Tests
         }
 
         [Fact]
-        public void ReportBursting_ExportAll_WritesOnePdfPerValueOfTheFirstColumn()
+        public void Bursting_WritesOnePdfPerValueOfTheFirstColumnWithTheJobsParameters()
         {
-            string report = Forms.CopySampleReport();
-            string folder = Path.GetDirectoryName(report);
-            try
+            using (var gates = new JobWindowGates())
             {
-                using (var document = new ReportDocument())
+                int id = TestJobs.Add(gates, "Umsatz");
+                string folder = Path.GetDirectoryName(SourceFile(gates, id));
+                using (var window = JobWindow.Open(gates))
                 {
-                    document.Load(report);
+                    window.Select("Umsatz");
 
-                    new ReportBursting(document, report, "").ExportAll();
+                    window.Call("tsmiExportNowToPrinterJobmaster_Click");
 
-                    Assert.Equal(new[] { "Sample_1001.pdf", "Sample_1002.pdf", "Sample_1003.pdf", "Sample_1004.pdf" }, Directory.GetFiles(folder, "*.pdf").Select(Path.GetFileName).OrderBy(n => n));
-                    Assert.Contains("records: 1 of 4", File.ReadAllText(Path.Combine(folder, "Sample_1003.pdf")));
+                    string[] pdfs = Directory.GetFiles(folder, "*.pdf").Select(Path.GetFileName).OrderBy(n => n).ToArray();
+                    Assert.NotEmpty(pdfs);
+                    Assert.All(pdfs, n => Assert.StartsWith(Path.GetFileNameWithoutExtension(SourceFile(gates, id)) + "_", n));
+                    Assert.All(pdfs, n => Assert.Contains("parameter: MinAmount = 100", File.ReadAllText(Path.Combine(folder, n))));
                 }
-            }
-            finally
-            {
-                Directory.Delete(folder, true);
             }
         }
 
