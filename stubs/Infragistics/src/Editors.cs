@@ -51,15 +51,7 @@ namespace Infragistics.Win.UltraWinEditors
                     Appearance = new Appearance();
                 return appearance;
             }
-            set
-            {
-                if (appearance != null)
-                    appearance.Changed -= OnAppearanceChanged;
-                appearance = value;
-                if (appearance != null)
-                    appearance.Changed += OnAppearanceChanged;
-                OnAppearanceChanged(this, EventArgs.Empty);
-            }
+            set { Appearance.Rebind(ref appearance, value, OnAppearanceChanged); }
         }
 
         private void OnAppearanceChanged(object sender, EventArgs e)
@@ -644,15 +636,7 @@ namespace Infragistics.Win.UltraWinEditors
                     Appearance = new Appearance();
                 return appearance;
             }
-            set
-            {
-                if (appearance != null)
-                    appearance.Changed -= OnAppearanceChanged;
-                appearance = value;
-                if (appearance != null)
-                    appearance.Changed += OnAppearanceChanged;
-                OnAppearanceChanged(this, EventArgs.Empty);
-            }
+            set { Appearance.Rebind(ref appearance, value, OnAppearanceChanged); }
         }
 
         private void OnAppearanceChanged(object sender, EventArgs e)
@@ -701,15 +685,7 @@ namespace Infragistics.Win.UltraWinEditors
                     Appearance = new Appearance();
                 return appearance;
             }
-            set
-            {
-                if (appearance != null)
-                    appearance.Changed -= OnAppearanceChanged;
-                appearance = value;
-                if (appearance != null)
-                    appearance.Changed += OnAppearanceChanged;
-                OnAppearanceChanged(this, EventArgs.Empty);
-            }
+            set { Appearance.Rebind(ref appearance, value, OnAppearanceChanged); }
         }
 
         private void OnAppearanceChanged(object sender, EventArgs e)

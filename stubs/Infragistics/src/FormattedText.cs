@@ -104,15 +104,7 @@ namespace Infragistics.Win.FormattedLinkLabel
                     Appearance = new Appearance();
                 return appearance;
             }
-            set
-            {
-                if (appearance != null)
-                    appearance.Changed -= OnAppearanceChanged;
-                appearance = value;
-                if (appearance != null)
-                    appearance.Changed += OnAppearanceChanged;
-                OnAppearanceChanged(this, EventArgs.Empty);
-            }
+            set { Appearance.Rebind(ref appearance, value, OnAppearanceChanged); }
         }
 
         private void OnAppearanceChanged(object sender, EventArgs e)
@@ -510,15 +502,7 @@ namespace Infragistics.Win.FormattedLinkLabel
                     Appearance = new Appearance();
                 return appearance;
             }
-            set
-            {
-                if (appearance != null)
-                    appearance.Changed -= OnAppearanceChanged;
-                appearance = value;
-                if (appearance != null)
-                    appearance.Changed += OnAppearanceChanged;
-                OnAppearanceChanged(this, EventArgs.Empty);
-            }
+            set { Appearance.Rebind(ref appearance, value, OnAppearanceChanged); }
         }
 
         private void OnAppearanceChanged(object sender, EventArgs e)

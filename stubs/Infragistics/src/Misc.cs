@@ -30,15 +30,7 @@ namespace Infragistics.Win.Misc
                     Appearance = new Appearance();
                 return appearance;
             }
-            set
-            {
-                if (appearance != null)
-                    appearance.Changed -= OnAppearanceChanged;
-                appearance = value;
-                if (appearance != null)
-                    appearance.Changed += OnAppearanceChanged;
-                OnAppearanceChanged(this, EventArgs.Empty);
-            }
+            set { Appearance.Rebind(ref appearance, value, OnAppearanceChanged); }
         }
 
         public UIElementButtonStyle ButtonStyle
@@ -85,15 +77,7 @@ namespace Infragistics.Win.Misc
                     Appearance = new Appearance();
                 return appearance;
             }
-            set
-            {
-                if (appearance != null)
-                    appearance.Changed -= OnAppearanceChanged;
-                appearance = value;
-                if (appearance != null)
-                    appearance.Changed += OnAppearanceChanged;
-                OnAppearanceChanged(this, EventArgs.Empty);
-            }
+            set { Appearance.Rebind(ref appearance, value, OnAppearanceChanged); }
         }
 
         /// <summary>Space around the text, as horizontal and vertical extent.</summary>
@@ -168,15 +152,7 @@ namespace Infragistics.Win.Misc
                     Appearance = new Appearance();
                 return appearance;
             }
-            set
-            {
-                if (appearance != null)
-                    appearance.Changed -= OnAppearanceChanged;
-                appearance = value;
-                if (appearance != null)
-                    appearance.Changed += OnAppearanceChanged;
-                OnAppearanceChanged(this, EventArgs.Empty);
-            }
+            set { Appearance.Rebind(ref appearance, value, OnAppearanceChanged); }
         }
 
         private void OnAppearanceChanged(object sender, EventArgs e)
