@@ -237,34 +237,22 @@ namespace ReportOrganizer.Tests
     }
 
     /// <summary>
-    /// MainWindowBehindTheGates' main window with its status bar, but modal windows are handled by
-    /// ModalDialogs; plus the settings row the start creates, and the panels the job window and the
-    /// main window's save-message timer read under literal keys (the real start keys them from the
+    /// MainWindowBehindTheGates plus the settings row the start creates and the panel the main
+    /// window's save-message timer reads under a literal key (the real start keys it from the
     /// hidden string table).
     /// </summary>
-    internal sealed class JobWindowGates : BehindTheGates
+    internal sealed class JobWindowGates : MainWindowBehindTheGates
     {
         public JobWindowGates()
         {
-            Dialogs = new ModalDialogs();
-            MainWindow = new frmMain();
-            Settings.mainForm = MainWindow;
-            MainWindow.Update3_Statusbar();
-            foreach (string key in new[] { "k141392f375484573b89ae7fca69d312d", "LadeVorgaenge" })
-            {
-                var panel = MainWindow.ultraStatusBar1.Panels.Add(Infragistics.Win.UltraWinStatusBar.PanelStyle.Text);
-                panel.Key = key;
-                panel.Text = "0";
-            }
+            var panel = MainWindow.ultraStatusBar1.Panels.Add(Infragistics.Win.UltraWinStatusBar.PanelStyle.Text);
+            panel.Key = "LadeVorgaenge";
+            panel.Text = "0";
             using (var bll = new BusinessLayer(ConnectionString))
                 bll.GetSetting();
         }
 
         private readonly List<string> folders = new List<string>();
-
-        public ModalDialogs Dialogs { get; }
-
-        public frmMain MainWindow { get; }
 
         /// <summary>Copies the sample report into a new temporary folder, removed with the fixture.</summary>
         public string CopySampleReport()
@@ -276,64 +264,9 @@ namespace ReportOrganizer.Tests
 
         public override void Dispose()
         {
-            MainWindow.Dispose();
             base.Dispose();
             foreach (string folder in folders)
                 Directory.Delete(folder, true);
-            Dialogs.Dispose();
-        }
-    }
-
-    /// <summary>
-    /// Runs a handler on the next modal window of a type as it appears (posted to the window, so
-    /// windows it opens in turn are handled too); closes every other modal window.
-    /// </summary>
-    internal sealed class ModalDialogs : IDisposable
-    {
-        private readonly Timer timer = new Timer { Interval = 50 };
-        private readonly Dictionary<Type, Action<Form>> handlers = new Dictionary<Type, Action<Form>>();
-        private readonly HashSet<Form> handled = new HashSet<Form>();
-        private readonly List<Exception> errors = new List<Exception>();
-
-        public ModalDialogs()
-        {
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                {
-                    if (!f.Modal || !f.Visible || handled.Contains(f))
-                        continue;
-                    Action<Form> handler;
-                    if (handlers.TryGetValue(f.GetType(), out handler))
-                    {
-                        handlers.Remove(f.GetType());
-                        handled.Add(f);
-                        f.BeginInvoke(new Action(() =>
-                        {
-                            try { handler(f); }
-                            catch (Exception ex) { errors.Add(ex); f.Close(); }
-                        }));
-                    }
-                    else
-                    {
-                        f.Close();
-                    }
-                }
-            };
-            timer.Start();
-        }
-
-        public void On<T>(Action<T> handler) where T : Form
-        {
-            handlers[typeof(T)] = f => handler((T)f);
-        }
-
-        /// <summary>Stops; a handler that failed fails the test here.</summary>
-        public void Dispose()
-        {
-            timer.Dispose();
-            if (errors.Count > 0)
-                throw new AggregateException(errors);
         }
     }
 

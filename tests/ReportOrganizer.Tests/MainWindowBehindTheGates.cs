@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.Linq;
 using System.Windows.Forms;
@@ -18,8 +19,8 @@ namespace ReportOrganizer.Tests
         public MainWindowBehindTheGates()
         {
             // Message boxes (e.g. for the theme file, a hidden name that is missing here) are closed
-            // as they appear while this fixture lives.
-            dismisser = Ui.DismissMessageBoxes();
+            // as they appear while this fixture lives, unless a test registers a handler for them.
+            Dialogs = new ModalDialogs();
             MainWindow = new frmMain();
             Settings.mainForm = MainWindow;
             MainWindow.Update3_Statusbar();
@@ -28,15 +29,15 @@ namespace ReportOrganizer.Tests
             refreshPanel.Text = "0";
         }
 
-        private readonly IDisposable dismisser;
+        public ModalDialogs Dialogs { get; }
 
         public frmMain MainWindow { get; }
 
         public override void Dispose()
         {
             MainWindow.Dispose();
-            dismisser.Dispose();
             base.Dispose();
+            Dialogs.Dispose();
         }
     }
 
@@ -53,18 +54,58 @@ namespace ReportOrganizer.Tests
                 System.Threading.Thread.Sleep(20);
             }
         }
+    }
 
-        /// <summary>Closes modal message boxes as they appear, until disposed.</summary>
-        public static IDisposable DismissMessageBoxes()
+    /// <summary>
+    /// Runs a handler on the next modal window of a type as it appears (posted to the window, so
+    /// windows it opens in turn are handled too); closes every other modal window.
+    /// </summary>
+    public sealed class ModalDialogs : IDisposable
+    {
+        private readonly Timer timer = new Timer { Interval = 50 };
+        private readonly Dictionary<Type, Action<Form>> handlers = new Dictionary<Type, Action<Form>>();
+        private readonly HashSet<Form> handled = new HashSet<Form>();
+        private readonly List<Exception> errors = new List<Exception>();
+
+        public ModalDialogs()
         {
-            var timer = new Timer { Interval = 200 };
             timer.Tick += (s, e) =>
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                    if (f.Modal) f.Close();
+                {
+                    if (!f.Modal || !f.Visible || handled.Contains(f))
+                        continue;
+                    Action<Form> handler;
+                    if (handlers.TryGetValue(f.GetType(), out handler))
+                    {
+                        handlers.Remove(f.GetType());
+                        handled.Add(f);
+                        f.BeginInvoke(new Action(() =>
+                        {
+                            try { handler(f); }
+                            catch (Exception ex) { errors.Add(ex); f.Close(); }
+                        }));
+                    }
+                    else
+                    {
+                        f.Close();
+                    }
+                }
             };
             timer.Start();
-            return timer;
+        }
+
+        public void On<T>(Action<T> handler) where T : Form
+        {
+            handlers[typeof(T)] = f => handler((T)f);
+        }
+
+        /// <summary>Stops; a handler that failed fails the test here.</summary>
+        public void Dispose()
+        {
+            timer.Dispose();
+            if (errors.Count > 0)
+                throw new AggregateException(errors);
         }
     }
 }
