@@ -277,7 +277,7 @@ namespace ReportOrganizer.Tests
         private static int AddJob(BehindTheGates gates, TempFolder temp, string name, DateTime next, bool active = true)
         {
             string report = Path.Combine(temp.Path, name + ".rpt");
-            File.Copy(SampleReport(), report);
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", "Sample.rpt"), report);
             var time = new DateTime(2016, 1, 1, 6, 0, 0);
             var job = new Job
             {
@@ -307,17 +307,6 @@ namespace ReportOrganizer.Tests
             {
                 return bll.GetJobByID(id);
             }
-        }
-
-        private static string SampleReport()
-        {
-            for (var dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory); dir != null; dir = dir.Parent)
-            {
-                string candidate = Path.Combine(dir.FullName, "Data", "Sample.rpt");
-                if (File.Exists(candidate))
-                    return candidate;
-            }
-            throw new FileNotFoundException("Data/Sample.rpt not found above the test folder.");
         }
 
         private sealed class TempFolder : IDisposable
