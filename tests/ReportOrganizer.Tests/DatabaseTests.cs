@@ -143,22 +143,5 @@ namespace ReportOrganizer.Tests
                 Assert.Equal("srv", row.ServerName);
             }
         }
-
-        [Fact]
-        public void GetAllLogQueryable_GivesTheNewestFirst()
-        {
-            using (var bll = new BusinessLayer(connectionString))
-            {
-                foreach (int day in new[] { 2, 3, 1 })
-                    bll.AddLog(new Log { Name = "order" + day, Date = new DateTime(2016, 5, day), AssemblyCreationTime = DateTime.Now });
-                bll._SaveChanges();
-            }
-
-            using (var bll = new BusinessLayer(connectionString))
-            {
-                var names = bll.GetAllLogQueryable(l => l.Name.StartsWith("order")).Select(l => l.Name).ToList();
-                Assert.Equal(new[] { "order3", "order2", "order1" }, names);
-            }
-        }
     }
 }

@@ -40,8 +40,18 @@ namespace ReportOrganizer.Tests
                     var tabs = Forms.Field<UltraTabControl>(f, "detailTabControl");
                     tabs.SelectedTab = tabs.Tabs["tpTabJobParameters"];
                     var parameters = Forms.Field<UltraGrid>(f, "parameterValuesGrid");
-                    parameters.ActiveRow = parameters.Rows.Single(r => ((JobParameter)r.ListObject).Name == "MinAmount");
+                    Func<string, UltraGridRow> row = name => parameters.Rows.Single(r => ((JobParameter)r.ListObject).Name == name);
+                    parameters.ActiveRow = row("MinAmount");
                     Forms.Field<UltraNumericEditor>(f, "integerValueEditor").Value = 250;
+                    // Another parameter is chosen after a value was typed, the report is read again,
+                    // and a value added to the chosen parameter's values list shows there.
+                    parameters.ActiveRow = row("Customer");
+                    Forms.Call(f, "ApplyParameterValues");
+                    parameters.ActiveRow = row("Customer");
+                    Forms.Field<UltraTextEditor>(f, "multipleTextEditor").Text = "Nord";
+                    Forms.Call(f, "CommitParameterValue");
+                    var values = Forms.Field<UltraGrid>(f, "listGrid");
+                    Assert.Equal("Nord", ((JobParameterMultipleValue)values.Rows.Single().ListObject).Value);
                     var connections = Forms.Field<UltraGrid>(f, "connectionGrid");
                     connections.ActiveRow = connections.Rows[0];
                     Forms.Call(f, "EditConnection");
@@ -62,6 +72,7 @@ namespace ReportOrganizer.Tests
                     Assert.Equal(report, job.SourceFile);
                     Assert.Equal(new[] { "Customer", "MinAmount", "Period" }, job.JobParameter.Select(p => p.Name).OrderBy(n => n));
                     Assert.Equal("250", job.JobParameter.Single(p => p.Name == "MinAmount").Value);
+                    Assert.Equal("Nord", job.JobParameter.Single(p => p.Name == "Customer").JobParameterMultipleValue.Single().Value);
                     Assert.Equal(2, job.JobConnection.Count);
                     Assert.All(job.JobConnection, c => Assert.Equal("SQLSRV01|SalesDb|reporter", c.ServerName + "|" + c.DatabaseName + "|" + c.UserID));
                     Assert.Contains("geheim", job.JobConnection.Select(c => TestJobs.Decrypt(gates, c.Password)));
@@ -103,6 +114,7 @@ namespace ReportOrganizer.Tests
             using (var gates = new JobWindowGates())
             {
                 int id = TestJobs.Add(gates, "Umsatz");
+                TestJobs.Add(gates, "Lagerbestand");
                 using (var form = new frmConnection())
                 {
                     AppState.ApplicationContext.Instance.GetNotifier().Anmelden(form);
@@ -110,7 +122,7 @@ namespace ReportOrganizer.Tests
                     var grid = Forms.Field<UltraGrid>(form, "uGridJobConnectionOverview");
                     grid.ActiveRow = grid.Rows[0];
                     foreach (UltraGridRow row in grid.Rows)
-                        row.Selected = true;
+                        row.Selected = ((JobConnectionViewModel)row.ListObject).JobName == "Umsatz";
                     string shownServer = null, shownPassword = null;
                     gates.Dialogs.On<frmJobConnectionAdd>(d =>
                     {
@@ -130,7 +142,11 @@ namespace ReportOrganizer.Tests
                         Assert.All(bll.GetJobByID(id).JobConnection, c => Assert.Equal("SQLSRV02", c.ServerName));
                         Assert.All(bll.GetJobByID(id).JobConnection, c => Assert.Equal("neu", TestJobs.Decrypt(gates, c.Password)));
                     }
-                    Assert.All(grid.Rows, r => Assert.Equal("SQLSRV02", ((JobConnectionViewModel)r.ListObject).ServerName));
+                    // The search box filters on the job's name.
+                    Forms.Field<UltraTextEditor>(Forms.Field<ucSuche>(form, "ucSuche1"), "txtSuche").Text = "Ums";
+                    var shown = grid.Rows.GetFilteredInNonGroupByRows().Select(r => (JobConnectionViewModel)r.ListObject).ToList();
+                    Assert.Equal(2, shown.Count);
+                    Assert.All(shown, c => Assert.Equal("SQLSRV02", c.ServerName));
                 }
             }
         }

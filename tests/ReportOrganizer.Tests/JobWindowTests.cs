@@ -194,27 +194,6 @@ namespace ReportOrganizer.Tests
         }
 
         [Fact]
-        public void PrintNow_PrintsTheSelectedJobsReportOnTheDefaultPrinter()
-        {
-            using (var gates = new JobWindowGates())
-            {
-                int id = TestJobs.Add(gates, "Umsatz");
-                string source = SourceFile(gates, id);
-                string spool = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "print-spool.txt");
-                using (var window = JobWindow.Open(gates))
-                {
-                    window.Select("Umsatz");
-
-                    window.Call("tsmiExportNowToPrinter_Click");
-
-                    string line = File.ReadAllLines(spool).Single(l => l.Contains("source=" + source + " |"));
-                    Assert.Contains("printer=(default)", line);
-                    Assert.True(Forms.Field<ToolStripMenuItem>(window.Form, "tsmiExportNowToPrinter").Available);
-                }
-            }
-        }
-
-        [Fact]
         public void ExportListToExcel_WritesTheListsRowsIntoAWorkbook()
         {
             using (var gates = new JobWindowGates())

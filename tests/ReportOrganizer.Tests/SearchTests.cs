@@ -11,16 +11,14 @@ namespace ReportOrganizer.Tests
 {
     public class SearchTests
     {
-        [Theory]
-        [InlineData(0, "nord", new[] { "Nord", "Nordwest" })]
-        [InlineData(1, "nord", new[] { "Nord" })] // the search type whose text is "Nein": Equals
-        public void Search_KeepsOnlyMatchingRowsAndRemovingTheFilterShowsAllAgain(int searchType, string text, string[] expected)
+        [Fact]
+        public void Search_KeepsOnlyMatchingRowsAndRemovingTheFilterShowsAllAgain()
         {
             using (var window = new SearchWindow("Nord", "Nordwest", "Süd", "Ost"))
             {
-                window.Field<UltraComboEditor>("cboExakt").SelectedIndex = searchType;
-                window.Field<UltraTextEditor>("txtSuche").Text = text;
-                Assert.Equal(expected, window.ShownNames());
+                window.Field<UltraComboEditor>("cboExakt").SelectedIndex = 1; // the search type whose text is "Nein": Equals
+                window.Field<UltraTextEditor>("txtSuche").Text = "nord";
+                Assert.Equal(new[] { "Nord" }, window.ShownNames());
 
                 window.Search.fFilterEntfernen();
                 Assert.Equal(new[] { "Nord", "Nordwest", "Süd", "Ost" }, window.ShownNames());

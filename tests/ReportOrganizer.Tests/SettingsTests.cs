@@ -30,6 +30,7 @@ namespace ReportOrganizer.Tests
                 dialog.Click("HandleSaveClick");
 
                 Assert.Equal(DialogResult.OK, dialog.Form.DialogResult);
+                Assert.False(dialog.Form.Visible); // shown without ShowDialog, as frmAdmin is
                 Setting stored = dialog.StoredSetting();
                 Assert.Equal("mail.example.test", stored.SmtpServerName);
                 Assert.Equal(2525, stored.SmtpPort);
@@ -52,6 +53,7 @@ namespace ReportOrganizer.Tests
                 dialog.Click("HandleSaveClick");
 
                 Assert.Equal(DialogResult.None, dialog.Form.DialogResult);
+                Assert.True(dialog.Form.Visible);
                 Assert.Contains(dialog.Messages, m => m.StartsWith(Languages.txt.fehlerBeimSpeichern));
             }
         }

@@ -50,7 +50,7 @@ namespace ReportOrganizer.WinFrm
             {
                 gridColumn.CellAppearance.BackColor = Color.FromArgb(239, 249, 232);
             }
-            ucSuche1.fSet(uGridJobConnectionOverview, "Name");
+            ucSuche1.fSet(uGridJobConnectionOverview, "JobName");
             ucSuche1.fSelectSucheTextFeld();
         }
 

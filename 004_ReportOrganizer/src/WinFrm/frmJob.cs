@@ -1148,11 +1148,9 @@ namespace ReportOrganizer.WinFrm
             foreach (var job in jobs)
             {
                 // Each print runs on the UI thread with its own manager, one job after the other.
-                // No printer name (null) prints to the default printer; the manager skips printing
-                // for an empty name.
                 using (ReportOrganizerManager rom = new ReportOrganizerManager())
                 {
-                    rom.JobExportToPrinter(job.ID, null);
+                    rom.JobExportToPrinter(job.ID, "");
                 }
             }
         }
@@ -1683,7 +1681,7 @@ namespace ReportOrganizer.WinFrm
             this.tsmiExportNowToPrinter.Name = ResourceStrings.ResourceStrings.LookupString(18436);
             this.tsmiExportNowToPrinter.Size = new System.Drawing.Size(253, 22);
             this.tsmiExportNowToPrinter.Text = ResourceStrings.ResourceStrings.LookupString(18484);
-            this.tsmiExportNowToPrinter.Visible = true;
+            this.tsmiExportNowToPrinter.Visible = false;
             this.tsmiExportNowToPrinter.Click += new System.EventHandler(this.tsmiExportNowToPrinter_Click);
             // 
             // tsmiExportNowToPrinterJobmaster

@@ -1490,7 +1490,7 @@ namespace ReportOrganizer.WinFrm
             // 
             // amountEditor
             // 
-            this.amountEditor.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.formatBindingSource, "Currency", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.amountEditor.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.formatBindingSource, "Currency", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged) { DataSourceNullValue = null });
             this.amountEditor.Location = new System.Drawing.Point(12, 24);
             this.amountEditor.Name = "amountEditor";
             this.amountEditor.Size = new System.Drawing.Size(200, 21);
@@ -1500,7 +1500,7 @@ namespace ReportOrganizer.WinFrm
             // 
             // dateValueEditor
             // 
-            this.dateValueEditor.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.formatBindingSource, "Date", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.dateValueEditor.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.formatBindingSource, "Date", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged) { DataSourceNullValue = null });
             this.dateValueEditor.Location = new System.Drawing.Point(12, 24);
             this.dateValueEditor.MaskInput = "{date}";
             this.dateValueEditor.Name = "dateValueEditor";
@@ -1511,7 +1511,7 @@ namespace ReportOrganizer.WinFrm
             // 
             // dateTimeValueEditor
             // 
-            this.dateTimeValueEditor.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.formatBindingSource, "DateTime", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.dateTimeValueEditor.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.formatBindingSource, "DateTime", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged) { DataSourceNullValue = null });
             this.dateTimeValueEditor.Location = new System.Drawing.Point(12, 24);
             this.dateTimeValueEditor.MaskInput = "{date} {time}";
             this.dateTimeValueEditor.Name = "dateTimeValueEditor";
@@ -1522,7 +1522,7 @@ namespace ReportOrganizer.WinFrm
             // 
             // integerValueEditor
             // 
-            this.integerValueEditor.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.formatBindingSource, "Number", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.integerValueEditor.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.formatBindingSource, "Number", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged) { DataSourceNullValue = null });
             this.integerValueEditor.Location = new System.Drawing.Point(12, 24);
             this.integerValueEditor.Name = "integerValueEditor";
             this.integerValueEditor.Nullable = true;
@@ -1543,7 +1543,7 @@ namespace ReportOrganizer.WinFrm
             // 
             // modifiedDateEditor
             // 
-            this.modifiedDateEditor.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.formatBindingSource, "Time", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.modifiedDateEditor.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.formatBindingSource, "Time", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged) { DataSourceNullValue = null });
             this.modifiedDateEditor.Location = new System.Drawing.Point(12, 24);
             this.modifiedDateEditor.MaskInput = "{time}";
             this.modifiedDateEditor.Name = "modifiedDateEditor";
@@ -1563,7 +1563,7 @@ namespace ReportOrganizer.WinFrm
             // 
             // lastModifiedEditor
             // 
-            this.lastModifiedEditor.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.formatBindingSource, "DateRangeStart", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.lastModifiedEditor.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.formatBindingSource, "DateRangeStart", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged) { DataSourceNullValue = null });
             this.lastModifiedEditor.Location = new System.Drawing.Point(50, 24);
             this.lastModifiedEditor.MaskInput = "{date}";
             this.lastModifiedEditor.Name = "lastModifiedEditor";
@@ -1583,7 +1583,7 @@ namespace ReportOrganizer.WinFrm
             // 
             // rangeEndEditor
             // 
-            this.rangeEndEditor.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.formatBindingSource, "DateRangeEnd", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.rangeEndEditor.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.formatBindingSource, "DateRangeEnd", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged) { DataSourceNullValue = null });
             this.rangeEndEditor.Location = new System.Drawing.Point(260, 24);
             this.rangeEndEditor.MaskInput = "{date}";
             this.rangeEndEditor.Name = "rangeEndEditor";
@@ -1603,7 +1603,7 @@ namespace ReportOrganizer.WinFrm
             // 
             // rangeStartEditor
             // 
-            this.rangeStartEditor.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.formatBindingSource, "DateTimeRangeStart", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.rangeStartEditor.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.formatBindingSource, "DateTimeRangeStart", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged) { DataSourceNullValue = null });
             this.rangeStartEditor.Location = new System.Drawing.Point(50, 24);
             this.rangeStartEditor.MaskInput = "{date} {time}";
             this.rangeStartEditor.Name = "rangeStartEditor";
@@ -1623,7 +1623,7 @@ namespace ReportOrganizer.WinFrm
             // 
             // discreteDateEditor
             // 
-            this.discreteDateEditor.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.formatBindingSource, "DateTimeRangeEnd", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.discreteDateEditor.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.formatBindingSource, "DateTimeRangeEnd", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged) { DataSourceNullValue = null });
             this.discreteDateEditor.Location = new System.Drawing.Point(260, 24);
             this.discreteDateEditor.MaskInput = "{date} {time}";
             this.discreteDateEditor.Name = "discreteDateEditor";
@@ -1713,7 +1713,7 @@ namespace ReportOrganizer.WinFrm
             // 
             // dynamicOffsetEditor
             // 
-            this.dynamicOffsetEditor.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.formatBindingSource, "DynamicParameterValue", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.dynamicOffsetEditor.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.formatBindingSource, "DynamicParameterValue", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged) { DataSourceNullValue = null });
             this.dynamicOffsetEditor.Location = new System.Drawing.Point(310, 24);
             this.dynamicOffsetEditor.Name = "dynamicOffsetEditor";
             this.dynamicOffsetEditor.Nullable = true;

@@ -367,6 +367,7 @@ namespace ReportOrganizer.WinFrm
          valuesBindingSource.DataSource = null;
          jobBindingSource.ResetBindings(false);
          valuesBindingSource.DataSource = formatBindingSource;
+         valuesBindingSource.DataMember = "JobParameterMultipleValue";
       }
       private void Placeholder()
       {

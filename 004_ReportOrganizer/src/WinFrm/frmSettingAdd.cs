@@ -260,11 +260,13 @@ namespace ReportOrganizer.WinFrm
             if (SaveChanges(settingsLogic) == null) return;
 
             DialogResult = DialogResult.OK;
+            Close();
         }
 
         private void HandleCancelClick(object sender, EventArgs e)
         {
             DialogResult = DialogResult.Cancel;
+            Close();
         }
 
         private void HandleSuspendClick(object sender, EventArgs e)
