@@ -46,8 +46,8 @@ namespace ReportOrganizer.SetupCustomAction
 
             string szAssemblyLocation = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
 
-            // Set security for 'Everyone'
-            SecurityIdentifier securityIdentifier = new SecurityIdentifier(WellKnownSidType.WorldSid, null);
+            // Set security for the local 'Users' group: change, but no control over rights or ownership
+            SecurityIdentifier securityIdentifier = new SecurityIdentifier(WellKnownSidType.BuiltinUsersSid, null);
 
             string szLogFilePath = szAssemblyLocation + @"\log.txt";
 
@@ -58,7 +58,7 @@ namespace ReportOrganizer.SetupCustomAction
                 {
                     try
                     {
-                        SetFolderPermission(szLogFilePath, securityIdentifier, FileSystemRights.FullControl, AccessControlType.Allow);
+                        SetFolderPermission(szLogFilePath, securityIdentifier, FileSystemRights.Modify, AccessControlType.Allow);
                     }
                     catch (Exception ex)
                     {
@@ -76,7 +76,7 @@ namespace ReportOrganizer.SetupCustomAction
             {
                 // Set permissions for Folder '\Files'
                 string szFolderName = szAssemblyLocation + @"\Files";
-                SetFolderPermission(szFolderName, securityIdentifier, FileSystemRights.FullControl, AccessControlType.Allow);
+                SetFolderPermission(szFolderName, securityIdentifier, FileSystemRights.Modify, AccessControlType.Allow);
 
                 if (File.Exists(szLogFilePath))
                 {
@@ -109,9 +109,9 @@ namespace ReportOrganizer.SetupCustomAction
                 string szFileNameDB_log = szAssemblyLocation + @"\Db_log.ldf";
                 string szFileNameConfig = szAssemblyLocation + @"\Smart Report Organizer.exe.config";
 
-                SetFolderPermission(szFileNameDB, securityIdentifier, FileSystemRights.FullControl, AccessControlType.Allow);
-                SetFolderPermission(szFileNameDB_log, securityIdentifier, FileSystemRights.FullControl, AccessControlType.Allow);
-                SetFolderPermission(szFileNameConfig, securityIdentifier, FileSystemRights.FullControl, AccessControlType.Allow);
+                SetFolderPermission(szFileNameDB, securityIdentifier, FileSystemRights.Modify, AccessControlType.Allow);
+                SetFolderPermission(szFileNameDB_log, securityIdentifier, FileSystemRights.Modify, AccessControlType.Allow);
+                SetFolderPermission(szFileNameConfig, securityIdentifier, FileSystemRights.ReadAndExecute, AccessControlType.Allow);
 
                 if (File.Exists(szLogFilePath))
                 {

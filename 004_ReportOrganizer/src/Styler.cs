@@ -143,9 +143,9 @@ namespace ReportOrganizer
 		private static void AddDecimalKeyMapping(Infragistics.Win.UltraWinGrid.UltraGrid grid)
 		{
 			GridKeyActionMappings keyActionMappings = grid.KeyActionMappings;
-			// Keys.Decimal enters edit mode only when the grid is not already adding a new row or
-			// editing a cell.
-			GridKeyActionMapping value = new GridKeyActionMapping(Keys.Decimal, UltraGridAction.EnterEditMode, UltraGridState.AddNew, UltraGridState.InCellEditMode, SpecialKeys.All, SpecialKeys.None);
+			// Keys.Decimal enters edit mode on the active cell only when the grid is not already
+			// adding a new row or editing a cell.
+			GridKeyActionMapping value = new GridKeyActionMapping(Keys.Decimal, UltraGridAction.EnterEditMode, UltraGridState.AddNew | UltraGridState.InCellEditMode, UltraGridState.Cell, SpecialKeys.All, SpecialKeys.None);
 			keyActionMappings.Add(value);
 		}
 		/// <summary>

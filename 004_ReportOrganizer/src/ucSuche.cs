@@ -180,10 +180,12 @@ namespace ReportOrganizer
         public void fSet()
         {
             // Filters are always taken from band 0. This overload reads the grid from Grid and the
-            // main column from HauptSpalte, so both must be set before the call. It does not set
-            // ultragrid, which NavigateToMatch, the Enter key and the menu handlers use.
+            // main column from HauptSpalte, so both must be set before the call. Like the other
+            // overload it sets ultragrid, which NavigateToMatch, the Enter key and the menu
+            // handlers use.
             myColumnFilter = m_oUltraGridGrid.DisplayLayout.Bands[0].ColumnFilters;
             m_szSuchSpalte = m_szHauptSpalte;
+            ultragrid = m_oUltraGridGrid;
 
             #region Füllt die Comboliste mit den Spalten aus dem Ultragrid (Eigenschaften>Spalten)
             List<string[]> liste = new List<string[]>();
@@ -365,14 +367,12 @@ namespace ReportOrganizer
                 }
             }
             // This changes the search type back to the first item, which may rebuild the operator
-            // through cboExakt_ValueChanged. It runs before the text is emptied, so the empty
-            // condition below uses that first search type (an "Equals" with empty text would hide
-            // every row).
+            // through cboExakt_ValueChanged.
             cboExakt.SelectedIndex = 0;
 
-            // Setting empty text raises ValueChanged, which adds a fresh tagged condition with
-            // empty text on the selected column. The remove button is hidden only afterwards, so
-            // its final state is hidden.
+            // Setting empty text raises ValueChanged, which clears the selected column's
+            // conditions and adds none. The remove button is hidden only afterwards, so its final
+            // state is hidden.
             txtSuche.Text = "";
             btnFilterEntfernen.Visible = false;
             
@@ -706,7 +706,7 @@ namespace ReportOrganizer
         /// </summary>
         private void cboSpalte_ValueChanged(object sender, EventArgs e)
         {
-            // Clearing the text raises txtSuche_ValueChanged, which puts an empty condition on the
+            // Clearing the text raises txtSuche_ValueChanged, which clears the conditions on the
             // newly selected column.
             txtSuche.Text = "";
         }
@@ -733,11 +733,12 @@ namespace ReportOrganizer
             // stacks filters.
             if (myColumnFilter.Count > 0)
                 myColumnFilter[cboSpalte.SelectedItem.DataValue.ToString()].FilterConditions.Clear();
-            // The condition is added even when the text is empty. Like every condition added here,
-            // it carries the "ucSuche" tag, which fFilterEntfernen uses to tell this control's
-            // conditions from others. This line needs a selected item in cboSpalte, so fSet must
-            // have filled and marked the combo first.
-            myColumnFilter[cboSpalte.SelectedItem.DataValue.ToString()].FilterConditions.Add(m_eFilterOperator, txtSuche.Text).Tag= "ucSuche";
+            // An empty text adds no condition, so clearing the box shows all rows whatever the
+            // search type. Like every condition added here, it carries the "ucSuche" tag, which
+            // fFilterEntfernen uses to tell this control's conditions from others. This line needs
+            // a selected item in cboSpalte, so fSet must have filled and marked the combo first.
+            if (txtSuche.Text != "")
+                myColumnFilter[cboSpalte.SelectedItem.DataValue.ToString()].FilterConditions.Add(m_eFilterOperator, txtSuche.Text).Tag= "ucSuche";
             btnFilterEntfernen.Visible = true;
         }
         /// <summary>
@@ -804,8 +805,7 @@ namespace ReportOrganizer
         /// </summary>
         private void mnuAktualisieren_Click(object sender, EventArgs e)
         {
-            // The null check covers the case where the grid was never set through fSet(grid,
-            // column).
+            // The null check covers the case where the grid was never set through fSet.
             if(ultragrid!=null)
             {
                 // This redraws the grid and then auto-sizes the columns, the same steps

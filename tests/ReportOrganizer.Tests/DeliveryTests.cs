@@ -230,6 +230,29 @@ namespace ReportOrganizer.Tests
             Assert.Contains("Customer = \"ACME\", \"Globex\"", line);
             Assert.EndsWith("records=2", line);
             Assert.Contains(Logs(id), l => l.Name == "Papierausdruck" && l.Text == "Drucker: Buero 2. OG");
+
+            // Printing a job directly gives the report the job's parameter values too.
+            using (var rom = new ReportOrganizerManager())
+                rom.JobExportToPrinter(id, "Buero 2. OG");
+            Assert.Contains("Period = 2024-01-01 .. 2024-01-31", File.ReadAllLines(spool).Last());
+        }
+
+        [Fact]
+        public void Delivery_SubreportParameters_ReachTheSubreport()
+        {
+            Job job = SalesJob("Regions.rpt", new JobDestination { szPath = Folder("s"), szFileName = "Regions", FormatText = true });
+            job.JobConnection.Add(new JobConnection { ServerName = "DBSRV", DatabaseName = "Items2024", IntegratedSecurity = true });
+            job.JobParameter = new List<JobParameter>
+            {
+                new JobParameter { Name = "Region", ReportName = "Details", Type = "Text", DiscreteOrRangeKind = "DiscreteValue", String = "Nord" },
+                new JobParameter { Name = "Period", ReportName = "Details", Type = "Date", DiscreteOrRangeKind = "Range", DateRangeStart = new DateTime(2024, 1, 1), DateRangeEnd = new DateTime(2024, 1, 31) }
+            };
+            Deliver(Save(job));
+
+            string text = File.ReadAllText(Path.Combine(folder, "s", "Regions.txt"));
+            Assert.Contains("parameter: Region = \"Nord\"", text);
+            Assert.Contains("parameter: Period = 2024-01-01 .. 2024-01-31", text);
+            Assert.Contains("records: 1 of 3", text);
         }
 
         public static TheoryData<string, int, Func<DateTime, DateTime>> DynamicDates => new TheoryData<string, int, Func<DateTime, DateTime>>

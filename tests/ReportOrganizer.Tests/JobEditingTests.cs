@@ -136,17 +136,32 @@ namespace ReportOrganizer.Tests
                     Forms.Call(form, "sbEdit_Click");
 
                     Assert.Equal("SQLSRV01", shownServer);
-                    Assert.Equal("", shownPassword);
+                    Assert.Equal("*****", shownPassword);
                     using (var bll = new BusinessLayer(gates.ConnectionString))
                     {
                         Assert.All(bll.GetJobByID(id).JobConnection, c => Assert.Equal("SQLSRV02", c.ServerName));
+                        Assert.All(bll.GetJobByID(id).JobConnection, c => Assert.Equal("neu", TestJobs.Decrypt(gates, c.Password)));
+                    }
+
+                    // Changing only the server keeps the stored passwords.
+                    gates.Dialogs.On<frmJobConnectionAdd>(d =>
+                    {
+                        Forms.Field<UltraTextEditor>(d, "txtServerName").Text = "SQLSRV03";
+                        Forms.Call(d, "btnSave_Click");
+                    });
+                    foreach (UltraGridRow row in grid.Rows)
+                        row.Selected = ((JobConnectionViewModel)row.ListObject).JobName == "Umsatz";
+                    Forms.Call(form, "sbEdit_Click");
+                    using (var bll = new BusinessLayer(gates.ConnectionString))
+                    {
+                        Assert.All(bll.GetJobByID(id).JobConnection, c => Assert.Equal("SQLSRV03", c.ServerName));
                         Assert.All(bll.GetJobByID(id).JobConnection, c => Assert.Equal("neu", TestJobs.Decrypt(gates, c.Password)));
                     }
                     // The search box filters on the job's name.
                     Forms.Field<UltraTextEditor>(Forms.Field<ucSuche>(form, "ucSuche1"), "txtSuche").Text = "Ums";
                     var shown = grid.Rows.GetFilteredInNonGroupByRows().Select(r => (JobConnectionViewModel)r.ListObject).ToList();
                     Assert.Equal(2, shown.Count);
-                    Assert.All(shown, c => Assert.Equal("SQLSRV02", c.ServerName));
+                    Assert.All(shown, c => Assert.Equal("SQLSRV03", c.ServerName));
                 }
             }
         }

@@ -36,6 +36,20 @@ namespace ReportOrganizer.Tests
                     var grid = (Infragistics.Win.UltraWinGrid.UltraGrid)typeof(frmJob).GetField("ultraGrid1", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form);
                     Ui.PumpUntil(() => grid.Rows.Count == 2);
                     Assert.Equal(new[] { "Lager", "Umsatz" }, grid.Rows.Select(r => ((JobViewModel)r.ListObject).Name).OrderBy(n => n));
+
+                    // A refresh that fails (the database cannot be opened) does not block later ones.
+                    Ui.PumpUntil(() => !form.IsUpdating);
+                    gates.Settings.ConnectionString = "Data Source=" + Path.Combine(gates.DatabaseFile + ".missing", "x.sqlite");
+                    form.fensterBenachrichtigen();
+                    Ui.PumpUntil(() => !form.IsUpdating);
+                    gates.Settings.ConnectionString = "Data Source=" + gates.DatabaseFile;
+                    using (var bll = new BusinessLayer(gates.ConnectionString))
+                    {
+                        bll.AddJob(new Job { Name = "Post", Active = true });
+                        bll._SaveChanges();
+                    }
+                    form.fensterBenachrichtigen();
+                    Ui.PumpUntil(() => grid.Rows.Count == 3);
                 }
             }
         }
@@ -194,6 +208,28 @@ namespace ReportOrganizer.Tests
         }
 
         [Fact]
+        public void ExportEachJobAsTask_ExportsAndShowsItsStatusLines()
+        {
+            using (var gates = new JobWindowGates())
+            {
+                int id = TestJobs.Add(gates, "Umsatz");
+                string folder = Path.GetDirectoryName(SourceFile(gates, id));
+                using (var window = JobWindow.Open(gates))
+                {
+                    window.Select("Umsatz");
+
+                    window.Call("ultraButtonForeach_Click_Copy");
+
+                    Ui.PumpUntil(() => gates.MainWindow.bsStatus.Cast<StatusViewModel>().Any(s => s.Value.EndsWith(id + " ok")), 30000);
+                    string[] lines = gates.MainWindow.bsStatus.Cast<StatusViewModel>().Select(s => s.Value).ToArray();
+                    Assert.Equal(2, lines.Length);
+                    Assert.All(lines, l => Assert.StartsWith("Task ID: ", l));
+                    Assert.Single(Directory.GetFiles(folder, "Umsatz*.pdf"));
+                }
+            }
+        }
+
+        [Fact]
         public void ExportListToExcel_WritesTheListsRowsIntoAWorkbook()
         {
             using (var gates = new JobWindowGates())
@@ -282,6 +318,73 @@ namespace ReportOrganizer.Tests
                     string pdf = Directory.GetFiles(folder, "*.pdf").Single();
                     Assert.Contains("parameter: MinAmount = 100", File.ReadAllText(pdf));
                 }
+            }
+        }
+
+        [Fact]
+        public void CreateHtmlBody_ParameterMissingOnTheReport_StopsTheJobAndLogsTheStep()
+        {
+            using (var gates = new JobWindowGates())
+            {
+                int id = TestJobs.Add(gates, "Umsatz", j => j.JobParameter.Add(new JobParameter { Name = "Gibtsnicht", Type = "Number", DiscreteOrRangeKind = "DiscreteValue", Number = 1, Value = "1" }));
+                string folder = Path.GetDirectoryName(SourceFile(gates, id));
+                using (var window = JobWindow.Open(gates))
+                {
+                    window.Select("Umsatz");
+
+                    Assert.Throws<ArgumentException>(() => window.Call("tsmiCreateHTMLBody_Click"));
+
+                    Assert.Empty(Directory.GetFiles(folder, "*.pdf"));
+                    using (var bll = new BusinessLayer(gates.ConnectionString))
+                        Assert.Equal("ParameterÜberschreiben", Assert.Single(bll.GetAllLog()).Name);
+                }
+            }
+        }
+
+        [Fact]
+        public void JobMaster_SetsSubreportParametersAndBurstsOnANumberColumn()
+        {
+            using (var gates = new JobWindowGates())
+            {
+                string folder = Path.GetDirectoryName(gates.CopySampleReport());
+                string report = Path.Combine(folder, "Regions.rpt");
+                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", "Regions.rpt"), report);
+                int id = TestJobs.Add(gates, "Regionen", j =>
+                {
+                    j.SourceFile = report;
+                    j.JobDestination[0].szPath = folder;
+                    j.JobParameter = new List<JobParameter>
+                    {
+                        new JobParameter { Name = "Region", ReportName = "Details", Type = "Text", DiscreteOrRangeKind = "DiscreteValue", String = "Nord" },
+                        new JobParameter { Name = "Period", ReportName = "Details", Type = "Date", DiscreteOrRangeKind = "Range", DateRangeStart = new DateTime(2024, 1, 1), DateRangeEnd = new DateTime(2024, 1, 31) }
+                    };
+                });
+                using (var window = JobWindow.Open(gates))
+                {
+                    window.Select("Regionen");
+
+                    window.Call("tsmiCreateHTMLBody_Click");
+
+                    string pdf = File.ReadAllText(Path.Combine(folder, "Regionen.pdf"));
+                    Assert.Contains("parameter: Region = \"Nord\"", pdf);
+                    Assert.Contains("parameter: Period = 2024-01-01 .. 2024-01-31", pdf);
+                    Assert.Contains("records: 1 of 3", pdf);
+                }
+
+                // Bursting on the first column, a number: one file per value with only its record.
+                string burst = Directory.CreateDirectory(Path.Combine(folder, "burst")).FullName;
+                var jm = new ReportOrganizer.WinFrm.Classes.JobMaster(id);
+                jm.GetTop5Parameters();
+                jm.LoadDocument();
+                jm.AnmeldeinformationenÜberschreiben();
+                jm.ParameterÜberschreiben();
+                jm.BurstingVorbereiten();
+                jm.BurstingExportAll(burst + Path.DirectorySeparatorChar);
+                jm.Dispose();
+
+                string[] files = Directory.GetFiles(burst, "Regionen_*.pdf");
+                Assert.Equal(2, files.Length);
+                Assert.All(files, f => Assert.Contains("records: 1 of 2", File.ReadAllText(f)));
             }
         }
 

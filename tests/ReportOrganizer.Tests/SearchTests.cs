@@ -22,6 +22,25 @@ namespace ReportOrganizer.Tests
 
                 window.Search.fFilterEntfernen();
                 Assert.Equal(new[] { "Nord", "Nordwest", "Süd", "Ost" }, window.ShownNames());
+
+                // Clearing the box of an exact search shows all rows too.
+                window.Field<UltraComboEditor>("cboExakt").SelectedIndex = 1;
+                window.Field<UltraTextEditor>("txtSuche").Text = "nord";
+                window.Field<UltraTextEditor>("txtSuche").Text = "";
+                Assert.Equal(new[] { "Nord", "Nordwest", "Süd", "Ost" }, window.ShownNames());
+            }
+        }
+
+        [Fact]
+        public void Enter_AfterTheGridWasSetThroughItsProperties_ActivatesTheFirstMatchingRow()
+        {
+            using (var window = new SearchWindow(false, "Nord", "Süd"))
+            {
+                window.Field<UltraTextEditor>("txtSuche").Text = "Süd";
+
+                typeof(ucSuche).GetMethod("txtSuche_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(window.Search, new object[] { null, new KeyEventArgs(Keys.Enter) });
+
+                Assert.Equal("Süd", ((Region)window.Grid.ActiveRow.ListObject).Name);
             }
         }
 
@@ -44,13 +63,18 @@ namespace ReportOrganizer.Tests
         }
 
         /// <summary>A window with a grid bound to a list of names and the search row on it, as the
-        /// connection window joins them (fSet with the grid and its "Name" column).</summary>
+        /// connection window joins them (fSet with the grid and its "Name" column), or through the
+        /// Grid and HauptSpalte properties and fSet().</summary>
         private sealed class SearchWindow : IDisposable
         {
             private readonly Form form = new Form();
             private readonly UltraGrid grid = new UltraGrid { Dock = DockStyle.Fill };
 
-            public SearchWindow(params string[] names)
+            public SearchWindow(params string[] names) : this(true, names)
+            {
+            }
+
+            public SearchWindow(bool withArguments, params string[] names)
             {
                 Search = new ucSuche { Dock = DockStyle.Top };
                 form.Controls.Add(grid);
@@ -58,10 +82,21 @@ namespace ReportOrganizer.Tests
                 grid.DataSource = new BindingList<Region>(names.Select(n => new Region { Name = n }).ToList());
                 form.Show();
                 Ui.PumpUntil(() => grid.Rows.Count == names.Length);
-                Search.fSet(grid, "Name");
+                if (withArguments)
+                {
+                    Search.fSet(grid, "Name");
+                }
+                else
+                {
+                    Search.Grid = grid;
+                    Search.HauptSpalte = "Name";
+                    Search.fSet();
+                }
             }
 
             public ucSuche Search { get; }
+
+            public UltraGrid Grid => grid;
 
             public T Field<T>(string name)
             {

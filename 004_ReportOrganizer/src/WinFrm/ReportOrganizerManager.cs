@@ -339,8 +339,9 @@ namespace ReportOrganizer.WinFrm
         /// <returns>Returns binindlist of log </returns>
         public BindingList<LogViewModel> GetAllLogViewModel(System.Linq.Expressions.Expression<Func<Log, bool>> predicate = null)
         {
-             // Each call replaces the businessLayer field with a new instance. Dispose acts on
-             // whichever instance was assigned last.
+             // Each call replaces the businessLayer field with a new instance; the one it replaces
+             // is disposed first.
+             businessLayer.Dispose();
              businessLayer = new ReportOrganizer.BLL.BusinessLayer(global::ReportOrganizer.WinFrm.Properties.Settings.Default.ReportOrganizerConnectionString);
             // A null predicate is passed straight to GetAllLogQueryable. The empty-name filter and
             // the ordering below are applied in either case.
@@ -1342,14 +1343,17 @@ namespace ReportOrganizer.WinFrm
             object vars)
         {
             // The parameter is looked up by name within the given report or subreport, so a
-            // missing parameter fails here with a clear message. The value itself is then set by
-            // name only.
+            // missing parameter fails here with a clear message. The value is then set in that
+            // same report or subreport.
             var parameterField = rptDoc.ParameterFields[strParameterfeldName, reportName];
 
             if (parameterField == null)
                 throw new ArgumentException("Im Report ist kein Parameter mit dem Namen " + strParameterfeldName + " vorhanden.", nameof(reportName));
 
-            rptDoc.SetParameterValue(strParameterfeldName, vars);
+            if (string.IsNullOrEmpty(reportName))
+                rptDoc.SetParameterValue(strParameterfeldName, vars);
+            else
+                rptDoc.SetParameterValue(strParameterfeldName, vars, reportName);
         }
 
         /// <summary>
@@ -1370,7 +1374,10 @@ namespace ReportOrganizer.WinFrm
             if (paraField == null)
                 throw new ArgumentException("Im Report ist kein Parameter mit dem Namen " + strParameterfeldName + " vorhanden.", nameof(reportName));
 
-            rptDoc.SetParameterValue(strParameterfeldName, pv);
+            if (string.IsNullOrEmpty(reportName))
+                rptDoc.SetParameterValue(strParameterfeldName, pv);
+            else
+                rptDoc.SetParameterValue(strParameterfeldName, pv, reportName);
         }
     
 
@@ -2227,6 +2234,10 @@ namespace ReportOrganizer.WinFrm
                 // without output. A null name passes this check.
                 if (szPrinterName != "")
                 {
+                    // The job's logon details and parameter values go into the report before it
+                    // prints, as for the viewer.
+                    AnmeldeinformationenÜberschreiben(job, cryRpt);
+                    ParameterÜberschreiben(job, cryRpt);
                     cryRpt.PrintToPrinter(1, false, 0, 0);
                 }
             }

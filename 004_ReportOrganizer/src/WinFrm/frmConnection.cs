@@ -60,20 +60,27 @@ namespace ReportOrganizer.WinFrm
             if (uGridJobConnectionOverview.Selected.Rows.Count == 0) return;
             var jobConnectionVM = ((JobConnectionViewModel)uGridJobConnectionOverview.Selected.Rows[0].ListObject);
             var jobConnection = bll.GetJobConnectionByID(jobConnectionVM.ID);
-            // The password is blanked before the dialog opens, so the stored encrypted value is
-            // never shown. Whatever the user types becomes the new password.
-            jobConnection.Password = "";
+            // The password is replaced by the five-asterisk mask before the dialog opens, so the
+            // stored encrypted value is never shown. Whatever the user types becomes the new
+            // password; a password left as the mask keeps each connection's stored one.
+            string storedPassword = jobConnection.Password;
+            jobConnection.Password = "*****";
             var encHelper = new StringCipher.StringCipher();
 
             //2. den ganzen Mumm der Connection Klasse übergeben
             frmJobConnectionAdd frmCon = new frmJobConnectionAdd();
             frmCon.JobConnectionOverride = jobConnection;
             //fje nach Ausgang des Dialogs die POCO Daten zurückschreiben.
-            if (frmCon.ShowDialog() == DialogResult.OK)
+            DialogResult dialogResult = frmCon.ShowDialog();
+            // The mask goes back to the stored password also after Cancel, so a later save of
+            // this business layer does not write it.
+            bool keepPassword = frmCon.JobConnectionOverride.Password == "*****";
+            if (keepPassword) frmCon.JobConnectionOverride.Password = storedPassword;
+            if (dialogResult == DialogResult.OK)
             {
 
                 //doch nicht wegen Speicherung: 4. reencrypt
-                var encryptPassword = encHelper.AddFlower(frmCon.JobConnectionOverride.Password, AppState.ApplicationContext.Instance.GetSettings().LicenseConnectionStringPw);
+                var encryptPassword = keepPassword ? null : encHelper.AddFlower(frmCon.JobConnectionOverride.Password, AppState.ApplicationContext.Instance.GetSettings().LicenseConnectionStringPw);
 
                 // Dialog values are applied to every selected row, not only the first one that
                 // seeded the dialog. Each entity is reloaded by ID so that only these five fields
@@ -87,7 +94,7 @@ namespace ReportOrganizer.WinFrm
                     jobConnection = bll.GetJobConnectionByID(jobConnectionVM1.ID);
                     jobConnection.DatabaseName = frmCon.JobConnectionOverride.DatabaseName;
                     jobConnection.IntegratedSecurity = frmCon.JobConnectionOverride.IntegratedSecurity;
-                    jobConnection.Password = encryptPassword;
+                    if (!keepPassword) jobConnection.Password = encryptPassword;
                     jobConnection.ServerName = frmCon.JobConnectionOverride.ServerName;
                     jobConnection.UserID = frmCon.JobConnectionOverride.UserID;
 

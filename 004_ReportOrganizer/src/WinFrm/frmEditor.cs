@@ -153,7 +153,7 @@ namespace ReportOrganizer.WinFrm
 			{
 				textEditor.TreatValueAs = TreatValueAs.FormattedText;
 			}
-			else if (key == LookupString(35432))
+			else if (key == LookupString(35988))
 			{
 				textEditor.TreatValueAs = TreatValueAs.URL;
 			}
@@ -700,10 +700,13 @@ namespace ReportOrganizer.WinFrm
 			colorSchemeLabel.SharedPropsInternal.Caption = LookupString(36820);
 			colorScheme1.Key = LookupString(36142);
 			colorScheme1.Text = LookupString(36142);
+			colorScheme1.Value = Office2007ColorScheme.Blue;
 			colorScheme2.Key = LookupString(36156);
 			colorScheme2.Text = LookupString(36156);
+			colorScheme2.Value = Office2007ColorScheme.Black;
 			colorScheme3.Key = LookupString(36168);
 			colorScheme3.Text = LookupString(36168);
+			colorScheme3.Value = Office2007ColorScheme.Silver;
 			colorSchemeList.ListToolItemsInternal.Add(colorScheme1);
 			colorSchemeList.ListToolItemsInternal.Add(colorScheme2);
 			colorSchemeList.ListToolItemsInternal.Add(colorScheme3);

@@ -116,14 +116,15 @@ namespace ReportOrganizer.WinFrm
             // that comes in after this line sets it again and causes exactly one more pass.
             IsUpdatingAusständig = false; //AusstänigeAufrufe dürfen nur zurückgesetzt werden, wenn das Update gestartet wird
 
+            // IsUpdating is set here on the UI thread, before the task starts, so a second call
+            // right after this one only sets the pending flag. It is cleared on the UI thread
+            // inside the second Invoke below, or by the continuation when the task fails.
+            IsUpdating = true;
+
             // The refresh runs in a task so the database query does not block the UI. Only the
             // merge and the status panel changes go back to the UI thread through Invoke.
             Task.Factory.StartNew(() =>
             {
-                // IsUpdating is set on the worker thread and cleared on the UI thread inside the
-                // second Invoke below.
-                IsUpdating = true;
-
                 BindingList<JobViewModel> jobViewModels_Datenbank = new BindingList<JobViewModel>();
                 using (ReportOrganizerManager rom = new ReportOrganizerManager())
                 {
@@ -220,7 +221,7 @@ namespace ReportOrganizer.WinFrm
 
                 }
 
-            });
+            }).ContinueWith(t => this.BeginInvoke(new MethodInvoker(delegate { IsUpdating = false; })), TaskContinuationOptions.OnlyOnFaulted);
         }
 
         /// <summary>
@@ -1170,21 +1171,25 @@ namespace ReportOrganizer.WinFrm
             {
                 Job j = b.GetJobByID(vm.ID);
 
-                CrystalDecisions.CrystalReports.Engine.ReportDocument rd = new CrystalDecisions.CrystalReports.Engine.ReportDocument(); //funktioniert
-                rd.Load(vm.SourceFile);
+                using (CrystalDecisions.CrystalReports.Engine.ReportDocument rd = new CrystalDecisions.CrystalReports.Engine.ReportDocument()) //funktioniert
+                {
+                    rd.Load(vm.SourceFile);
 
-                ReportOrganizerManager rom = new ReportOrganizerManager();
-                rom.AnmeldeinformationenÜberschreiben(j, rd);
-                rom.ParameterÜberschreiben(j, rd);
+                    using (ReportOrganizerManager rom = new ReportOrganizerManager())
+                    {
+                        rom.AnmeldeinformationenÜberschreiben(j, rd);
+                        rom.ParameterÜberschreiben(j, rd);
+                    }
 
-                rd.Refresh();
+                    rd.Refresh();
 
 
-                // The bursting step works on the document after login data and parameters have
-                // been replaced and the report has been refreshed.
-                ReportBursting rb = new ReportBursting(rd, vm.SourceFile, "");
+                    // The bursting step works on the document after login data and parameters have
+                    // been replaced and the report has been refreshed.
+                    ReportBursting rb = new ReportBursting(rd, vm.SourceFile, "");
 
-                rb.ExportAll();
+                    rb.ExportAll();
+                }
 
 
 
@@ -1292,14 +1297,21 @@ namespace ReportOrganizer.WinFrm
                 {
                     using (ReportOrganizerManager rom = new ReportOrganizerManager())
                     {
+                        // The task's ID is read here on the worker thread; inside Invoke, on the
+                        // UI thread, there is none. The status list is bound to the main window,
+                        // so every entry is added on the UI thread.
+                        int? taskId = Task.CurrentId;
                         try
                         {
-                            BindingSource bsStatus = AppState.ApplicationContext.Instance.GetSettings().mainForm.bsStatus;
-                            bsStatus.Add(new StatusViewModel()
+                            this.Invoke(new MethodInvoker(delegate
                             {
-                                Datum = DateTime.Now,
-                                Value = "Task ID: " + Task.CurrentId + ResourceStrings.ResourceStrings.LookupString(65452) + job.ID + ResourceStrings.ResourceStrings.LookupString(65466) + iGes + ResourceStrings.ResourceStrings.LookupString(65496)
-                            });
+                                BindingSource bsStatus = AppState.ApplicationContext.Instance.GetSettings().mainForm.bsStatus;
+                                bsStatus.Add(new StatusViewModel()
+                                {
+                                    Datum = DateTime.Now,
+                                    Value = "Task ID: " + taskId + ResourceStrings.ResourceStrings.LookupString(65452) + job.ID + ResourceStrings.ResourceStrings.LookupString(65466) + iGes + ResourceStrings.ResourceStrings.LookupString(65496)
+                                });
+                            }));
                             // This variant also sets the delivered state and the next date, unlike
                             // Delivery1_ExportJob in executeJobs.
                             rom.Delivery_ExportJob_SetJobDelivered_SetJobNext(job.ID);
@@ -1312,7 +1324,7 @@ namespace ReportOrganizer.WinFrm
                                 bsStatus.Add(new StatusViewModel()
                                 {
                                     Datum = DateTime.Now,
-                                    Value = "Task ID: " + Task.CurrentId + ResourceStrings.ResourceStrings.LookupString(65452) + job.ID + ResourceStrings.ResourceStrings.LookupString(65510) + ex.Message
+                                    Value = "Task ID: " + taskId + ResourceStrings.ResourceStrings.LookupString(65452) + job.ID + ResourceStrings.ResourceStrings.LookupString(65510) + ex.Message
                                 });
                             };
                             this.Invoke(delEx);
@@ -1325,7 +1337,7 @@ namespace ReportOrganizer.WinFrm
                                 bsStatus.Add(new StatusViewModel()
                                 {
                                     Datum = DateTime.Now,
-                                    Value = "Task ID: " + Task.CurrentId + ResourceStrings.ResourceStrings.LookupString(65452) + job.ID + " ok"
+                                    Value = "Task ID: " + taskId + ResourceStrings.ResourceStrings.LookupString(65452) + job.ID + " ok"
                                 });
 
                                 AppState.ApplicationContext.Instance.GetSettings().mainForm.Update8_ObservablePattern();

@@ -745,9 +745,8 @@ namespace ReportOrganizer.WinFrm
             ParameterField parameterField = (ParameterField)parameterFieldGrid.ActiveRow.ListObject;
             List<ParameterDiscreteValue> cd = new List<ParameterDiscreteValue>();
             // The report's value collections are cast to ArrayList and copied into typed lists so
-            // the grids bind to ParameterDiscreteValue columns. An element of another type makes
-            // the foreach cast throw.
-            foreach (ParameterDiscreteValue item in (ArrayList)parameterField.CurrentValues)
+            // the grids bind to ParameterDiscreteValue columns; range values are left out.
+            foreach (ParameterDiscreteValue item in ((ArrayList)parameterField.CurrentValues).OfType<ParameterDiscreteValue>())
             {
                 cd.Add(item);
             }
@@ -755,7 +754,7 @@ namespace ReportOrganizer.WinFrm
             currentValuesGrid.DataBind();
             currentValuesGrid.DisplayLayout.PerformAutoResizeColumns(false, PerformAutoSizeType.None, true);
             List<ParameterDiscreteValue> dd = new List<ParameterDiscreteValue>();
-            foreach (ParameterDiscreteValue item2 in (ArrayList)parameterField.DefaultValues)
+            foreach (ParameterDiscreteValue item2 in ((ArrayList)parameterField.DefaultValues).OfType<ParameterDiscreteValue>())
             {
                 dd.Add(item2);
             }
@@ -1307,9 +1306,9 @@ namespace ReportOrganizer.WinFrm
             multipleTextEditor.SelectAll();
             }
           
-            if (selectedJobParameter.Type == "Number")
+            // An empty numeric editor holds no value, and nothing is added.
+            if (selectedJobParameter.Type == "Number" && multipleIntegerEditor.Value != null)
             {
-                // Value.ToString() throws if the numeric editor holds no value.
                 AddMultipleValue(multipleIntegerEditor.Value.ToString());
                 multipleIntegerEditor.Select();
                 multipleIntegerEditor.SelectAll();

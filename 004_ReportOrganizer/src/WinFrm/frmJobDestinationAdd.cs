@@ -339,11 +339,12 @@ namespace ReportOrganizer.WinFrm
             // changes made there show up on the destination without copying back.
             this.JobDestination.JobDestinationExcelFormatOption = jobDestinationExcelFormatOption;
 
-            frmJobDestinationEfoMod frm = new frmJobDestinationEfoMod();
+            using (frmJobDestinationEfoMod frm = new frmJobDestinationEfoMod())
+            {
+                frm.JobDestinationExcelFormatOption = jobDestinationExcelFormatOption;
 
-            frm.JobDestinationExcelFormatOption = jobDestinationExcelFormatOption;
-
-            frm.ShowDialog();
+                frm.ShowDialog();
+            }
         }
 
         #endregion

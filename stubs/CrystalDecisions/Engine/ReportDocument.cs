@@ -208,6 +208,18 @@ namespace CrystalDecisions.CrystalReports.Engine
             p.SetValues(ParameterState.ToValues(val), "SetParameterValue");
         }
 
+        /// <summary>Sets the current value(s) of a parameter of the named subreport, as above.</summary>
+        public void SetParameterValue(string name, object val, string subreport)
+        {
+            EnsureLoaded();
+            ParameterState p = null;
+            foreach (ReportDocument s in SubreportList)
+                if (s.ReportNameText == subreport) p = s.FindOwnParameter(name);
+            if (p == null)
+                throw new ArgumentException("Subreport '" + subreport + "' has no parameter named '" + name + "'.", "name");
+            p.SetValues(ParameterState.ToValues(val), "SetParameterValue");
+        }
+
         // ------------------------------------------------------------------ export
 
         public ExportOptions ExportOptions

@@ -10,6 +10,7 @@ using System.Data.SqlClient;
 using System.Linq;
 using System.Collections.Generic;
 using System.IO;
+using System.Globalization;
 using System.Text.RegularExpressions;
 
 namespace ReportOrganizer.WinFrm.Classes
@@ -369,7 +370,10 @@ namespace ReportOrganizer.WinFrm.Classes
                 throw new ArgumentException("Parameter '" + j + "' nicht auf dem Bericht vorhanden.", "parameters");
             }
 
-            e.SetParameterValue(j, p);
+            if (string.IsNullOrEmpty(o))
+                e.SetParameterValue(j, p);
+            else
+                e.SetParameterValue(j, p, o);
         }
 
         private static void SetMultiValueParameter(ReportDocument e, string j, List<string> o)
@@ -399,7 +403,10 @@ namespace ReportOrganizer.WinFrm.Classes
                 throw new ArgumentException("Parameter '" + j + "' nicht auf dem Bericht vorhanden.", "parameters");
             }
 
-            e.SetParameterValue(j, _ParameterRangeValue);
+            if (string.IsNullOrEmpty(o))
+                e.SetParameterValue(j, _ParameterRangeValue);
+            else
+                e.SetParameterValue(j, _ParameterRangeValue, o);
         }
 
         private bool IsValidFileNameOrPath(string name)
@@ -830,6 +837,7 @@ namespace ReportOrganizer.WinFrm.Classes
             catch(Exception ex)
             {
                 this.AddLog("LoadDocument", _Job.Name, _Parameter1Value, _Parameter2Value, _Parameter3Value, _Parameter4Value, _Parameter5Value, "", "", "", "Exception: " + ex.Message);
+                throw;
             }
         }
 
@@ -847,7 +855,10 @@ namespace ReportOrganizer.WinFrm.Classes
             }
             catch (Exception ex)
             {
-                this.AddLog("LoadDocument", _Job.Name, _Parameter1Value, _Parameter2Value, _Parameter3Value, _Parameter4Value, _Parameter5Value, "", "", "", "Exception: " + ex.Message);
+                // A parameter that cannot be set stops the job, so no report goes out with the
+                // remaining parameters left at their defaults.
+                this.AddLog("ParameterÜberschreiben", _Job.Name, _Parameter1Value, _Parameter2Value, _Parameter3Value, _Parameter4Value, _Parameter5Value, "", "", "", "Exception: " + ex.Message);
+                throw;
             }
         }
 
@@ -873,9 +884,14 @@ namespace ReportOrganizer.WinFrm.Classes
                     szFilter = _Bursting_OriginalFilter + " AND ";
                 }
 
-                if (s.GetType() == typeof(int))
+                if (s.GetType() == typeof(int) || s.GetType() == typeof(long) || s.GetType() == typeof(decimal) || s.GetType() == typeof(double))
                 {
-                    szFilter = szFilter + _Bursting_Gh1ColumnName + " = " + s;
+                    szFilter = szFilter + _Bursting_Gh1ColumnName + " = " + Convert.ToString(s, CultureInfo.InvariantCulture);
+                }
+
+                if (s.GetType() == typeof(DateTime))
+                {
+                    szFilter = szFilter + _Bursting_Gh1ColumnName + " = DateTime(" + ((DateTime)s).ToString("yyyy, M, d, H, m, s", CultureInfo.InvariantCulture) + ")";
                 }
 
                 if (s.GetType() == typeof(string))
