@@ -119,7 +119,7 @@ namespace ReportOrganizer.Tests
             Assert.Contains("format: RichText", File.ReadAllText(Path.Combine(b, written[0])));
             Assert.Contains("record: 1002\tGlobex\t2024-01-20\t75.00", File.ReadAllText(Path.Combine(b, written[1])));
 
-            Assert.Equal(new[] { "Excel-XLSX angelegt", "ExportAsPDF", "ExportAsTabSeparatedText", "ExportAsXsd" }, Logs(id).Select(l => l.Name).OrderBy(n => n, StringComparer.Ordinal));
+            Assert.Equal(new[] { "ExportAsPDF", "ExportAsTabSeparatedText", "ExportAsXsd", "Text-TSV angelegt" }, Logs(id).Select(l => l.Name).OrderBy(n => n, StringComparer.Ordinal));
         }
 
         [Fact]

@@ -864,11 +864,11 @@ namespace ReportOrganizer.WinFrm
             try
             {
                 reportDocument.Export();
-                WriteDetailedLog("Excel-XLS angelegt", jobDestination.Job.Name, jobDestination.JobID, inReportOrgId, auftrag, anmerkung, sqlOrderBy, empfängerJobDestinationID, ResourceStrings.ResourceStrings.LookupString(58986), ResourceStrings.ResourceStrings.LookupString(58996), "", ResourceStrings.ResourceStrings.LookupString(49340));
+                WriteDetailedLog("Crystal-RPT angelegt", jobDestination.Job.Name, jobDestination.JobID, inReportOrgId, auftrag, anmerkung, sqlOrderBy, empfängerJobDestinationID, ResourceStrings.ResourceStrings.LookupString(58986), ResourceStrings.ResourceStrings.LookupString(58996), "", ResourceStrings.ResourceStrings.LookupString(49340));
             }
             catch (Exception ex)
             {
-                WriteDetailedLog("Excel-XLS angelegt", jobDestination.Job.Name, jobDestination.JobID, inReportOrgId, auftrag, anmerkung, sqlOrderBy, empfängerJobDestinationID, ResourceStrings.ResourceStrings.LookupString(58986), ResourceStrings.ResourceStrings.LookupString(58996), "", ResourceStrings.ResourceStrings.LookupString(59022) + ex.Message);
+                WriteDetailedLog("Crystal-RPT angelegt", jobDestination.Job.Name, jobDestination.JobID, inReportOrgId, auftrag, anmerkung, sqlOrderBy, empfängerJobDestinationID, ResourceStrings.ResourceStrings.LookupString(58986), ResourceStrings.ResourceStrings.LookupString(58996), "", ResourceStrings.ResourceStrings.LookupString(59022) + ex.Message);
                 throw ex;
             }
             return datName;
@@ -895,11 +895,11 @@ namespace ReportOrganizer.WinFrm
             try
             {
                 reportDocument.Export();
-                WriteDetailedLog("Excel-XLSX angelegt", jobDestination.Job.Name, jobDestination.JobID, inReportOrgId, auftrag, anmerkung, sqlOrderBy, empfängerJobDestinationID, ResourceStrings.ResourceStrings.LookupString(58986), ResourceStrings.ResourceStrings.LookupString(58996), "", ResourceStrings.ResourceStrings.LookupString(49340));
+                WriteDetailedLog("Text-TSV angelegt", jobDestination.Job.Name, jobDestination.JobID, inReportOrgId, auftrag, anmerkung, sqlOrderBy, empfängerJobDestinationID, ResourceStrings.ResourceStrings.LookupString(58986), ResourceStrings.ResourceStrings.LookupString(58996), "", ResourceStrings.ResourceStrings.LookupString(49340));
             }
             catch (Exception ex)
             {
-                WriteDetailedLog("Excel-XLSX angelegt", jobDestination.Job.Name, jobDestination.JobID, inReportOrgId, auftrag, anmerkung, sqlOrderBy, empfängerJobDestinationID, ResourceStrings.ResourceStrings.LookupString(58986), ResourceStrings.ResourceStrings.LookupString(58996), "", ResourceStrings.ResourceStrings.LookupString(59022) + ex.Message);
+                WriteDetailedLog("Text-TSV angelegt", jobDestination.Job.Name, jobDestination.JobID, inReportOrgId, auftrag, anmerkung, sqlOrderBy, empfängerJobDestinationID, ResourceStrings.ResourceStrings.LookupString(58986), ResourceStrings.ResourceStrings.LookupString(58996), "", ResourceStrings.ResourceStrings.LookupString(59022) + ex.Message);
                 throw ex;
             }
             return datName;
