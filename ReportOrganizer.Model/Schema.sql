@@ -1,4 +1,4 @@
--- Tables of the current model (src/Models, ReportOrganizerContext) as EF6 maps them on SQLite:
+-- Tables of the current model (Models, ReportOrganizerContext) as EF6 maps them on SQLite:
 -- pluralizing off, so table names are the class names; column types as the System.Data.SQLite EF6
 -- provider manifest names them (int, bit, datetime, decimal, float, nvarchar); nullable columns for
 -- strings and Nullable<T>, NOT NULL for other value types; the keys and the foreign keys implied by
