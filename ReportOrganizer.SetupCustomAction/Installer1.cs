@@ -62,10 +62,10 @@ namespace ReportOrganizer.SetupCustomAction
                     }
                     catch (Exception ex)
                     {
-                        File.WriteAllText(szAssemblyLocation + @"\log0_exception.txt", ex.GetType().ToString() + ": " + ex.Message.ToString());
+                        File.WriteAllText(szAssemblyLocation + @"\log0_exception.txt", ex.GetType().ToString() + ": " + ex.Message);
                         if (ex.InnerException != null)
                         {
-                            File.WriteAllText(szAssemblyLocation + @"\log0_innerexception.txt", ex.GetType().ToString() + ": " + ex.InnerException.Message.ToString());
+                            File.WriteAllText(szAssemblyLocation + @"\log0_innerexception.txt", ex.GetType().ToString() + ": " + ex.InnerException.Message);
                         }
                     }
                 }
@@ -92,7 +92,7 @@ namespace ReportOrganizer.SetupCustomAction
                 {
                     using (StreamWriter w = File.AppendText(szLogFilePath))
                     {
-                        w.WriteLine(DateTime.Now.ToString() + " " + "Set Folder Permission: '\\Files': " + ex.GetType().ToString() + ": " + ex.Message.ToString());
+                        w.WriteLine(DateTime.Now.ToString() + " " + "Set Folder Permission: '\\Files': " + ex.GetType().ToString() + ": " + ex.Message);
                         if (ex.InnerException != null)
                         {
                             w.WriteLine(DateTime.Now.ToString() + " " + "Set Folder Permission: '\\Files': " + ex.GetType().ToString() + ": " + ex.InnerException.ToString());
@@ -105,9 +105,9 @@ namespace ReportOrganizer.SetupCustomAction
             try
             {
                 // Set permissions for database, database log and config files
-                string szFileNameDB = szAssemblyLocation + @"\Db.mdf";
-                string szFileNameDB_log = szAssemblyLocation + @"\Db_log.ldf";
-                string szFileNameConfig = szAssemblyLocation + @"\Smart Report Organizer.exe.config";
+                string szFileNameDB = szAssemblyLocation + @"\" + szDatabaseName;
+                string szFileNameDB_log = szAssemblyLocation + @"\" + szDatabaseLogName;
+                string szFileNameConfig = szAssemblyLocation + @"\" + szConfigName;
 
                 SetFolderPermission(szFileNameDB, securityIdentifier, FileSystemRights.Modify, AccessControlType.Allow);
                 SetFolderPermission(szFileNameDB_log, securityIdentifier, FileSystemRights.Modify, AccessControlType.Allow);
@@ -127,7 +127,7 @@ namespace ReportOrganizer.SetupCustomAction
                 {
                     using (StreamWriter w = File.AppendText(szLogFilePath))
                     {
-                        w.WriteLine(DateTime.Now.ToString() + " " + "Set File Permission: 'Db.mdf & Db_log.ldf': " + ex.GetType().ToString() + ": " + ex.Message.ToString());
+                        w.WriteLine(DateTime.Now.ToString() + " " + "Set File Permission: 'Db.mdf & Db_log.ldf': " + ex.GetType().ToString() + ": " + ex.Message);
                         if (ex.InnerException != null)
                         {
                             w.WriteLine(DateTime.Now.ToString() + " " + "Set File Permission: 'Db.mdf & Db_log.ldf': " + ex.GetType().ToString() + ": " + ex.InnerException.ToString());
