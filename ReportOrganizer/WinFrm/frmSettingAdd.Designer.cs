@@ -44,41 +44,41 @@ namespace ReportOrganizer.WinFrm
             this.generalGroupBox = new Infragistics.Win.Misc.UltraGroupBox();
             this.autoStartCheckBox = new System.Windows.Forms.CheckBox();
             this.deliveryTasksLabel = new Infragistics.Win.Misc.UltraLabel();
-            this.retryNumeric = new Infragistics.Win.UltraWinEditors.UltraNumericEditor();
+            this.deliveryTasksNumeric = new Infragistics.Win.UltraWinEditors.UltraNumericEditor();
             this.networkTabPage = new Infragistics.Win.UltraWinTabControl.UltraTabPageControl();
-            this.sslGroupBox = new Infragistics.Win.Misc.UltraGroupBox();
+            this.smtpGroupBox = new Infragistics.Win.Misc.UltraGroupBox();
             this.hostLabel = new Infragistics.Win.Misc.UltraLabel();
             this.hostEditor = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
             this.portLabel = new Infragistics.Win.Misc.UltraLabel();
-            this.intervalNumeric = new Infragistics.Win.UltraWinEditors.UltraNumericEditor();
+            this.portNumeric = new Infragistics.Win.UltraWinEditors.UltraNumericEditor();
             this.useSslCheck = new Infragistics.Win.UltraWinEditors.UltraCheckEditor();
             this.userLabel = new Infragistics.Win.Misc.UltraLabel();
             this.userEditor = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
             this.passwordLabel = new Infragistics.Win.Misc.UltraLabel();
-            this.nameEditor = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
+            this.passwordEditor = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
             this.emailTabPage = new Infragistics.Win.UltraWinTabControl.UltraTabPageControl();
             this.fromEmailLabel = new Infragistics.Win.Misc.UltraLabel();
             this.lastFromEmailEditor = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
             this.toEmailLabel = new Infragistics.Win.Misc.UltraLabel();
             this.lastToEmailEditor = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
-            this.sendMailCheckBox = new System.Windows.Forms.CheckBox();
-            this.launchButton = new Infragistics.Win.Misc.UltraButton();
+            this.htmlMailCheckBox = new System.Windows.Forms.CheckBox();
+            this.testMailButton = new Infragistics.Win.Misc.UltraButton();
             this.reportTabPage = new Infragistics.Win.UltraWinTabControl.UltraTabPageControl();
             this.reportFolderLabel = new Infragistics.Win.Misc.UltraLabel();
-            this.sourceEditor = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
+            this.reportFolderEditor = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
             this.exportFolderLabel = new Infragistics.Win.Misc.UltraLabel();
-            this.formatEditor = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
+            this.exportFolderEditor = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
             this.crystalReportsLabel = new Infragistics.Win.Misc.UltraLabel();
             this.pathEditor = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
             this.browseButton = new Infragistics.Win.Misc.UltraButton();
             this.optionsGroupBox = new Infragistics.Win.Misc.UltraGroupBox();
             this.modeOptionSet = new Infragistics.Win.UltraWinEditors.UltraOptionSet();
             this.subjectLabel = new Infragistics.Win.Misc.UltraLabel();
-            this.modeValueEditor = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
+            this.subjectEditor = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
             this.bodyLabel = new Infragistics.Win.Misc.UltraLabel();
-            this.secondaryModeEditor = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
+            this.bodyEditor = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
             this.advancedTabPage = new Infragistics.Win.UltraWinTabControl.UltraTabPageControl();
-            this.settingCheck = new Infragistics.Win.UltraWinEditors.UltraCheckEditor();
+            this.wakeUpCheck = new Infragistics.Win.UltraWinEditors.UltraCheckEditor();
             this.suspendLabel = new Infragistics.Win.Misc.UltraLabel();
             this.suspendButton = new Infragistics.Win.Misc.UltraButton();
             this.suspendTimeLabel = new Infragistics.Win.Misc.UltraLabel();
@@ -108,23 +108,23 @@ namespace ReportOrganizer.WinFrm
             ((System.ComponentModel.ISupportInitialize)(this.navigationExplorerBar)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.settingsTabControl)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.generalGroupBox)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.retryNumeric)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.sslGroupBox)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.deliveryTasksNumeric)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.smtpGroupBox)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.hostEditor)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.intervalNumeric)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.portNumeric)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.useSslCheck)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.userEditor)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.nameEditor)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.passwordEditor)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.lastFromEmailEditor)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.lastToEmailEditor)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.sourceEditor)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.formatEditor)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.reportFolderEditor)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.exportFolderEditor)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.pathEditor)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.optionsGroupBox)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.modeOptionSet)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.modeValueEditor)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.secondaryModeEditor)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.settingCheck)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.subjectEditor)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.bodyEditor)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.wakeUpCheck)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.licenseGroupBox)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.generatedUidEditor)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.licenseEditor)).BeginInit();
@@ -139,7 +139,7 @@ namespace ReportOrganizer.WinFrm
             this.generalTabPage.SuspendLayout();
             this.generalGroupBox.SuspendLayout();
             this.networkTabPage.SuspendLayout();
-            this.sslGroupBox.SuspendLayout();
+            this.smtpGroupBox.SuspendLayout();
             this.emailTabPage.SuspendLayout();
             this.reportTabPage.SuspendLayout();
             this.optionsGroupBox.SuspendLayout();
@@ -327,7 +327,7 @@ namespace ReportOrganizer.WinFrm
             // 
             this.generalGroupBox.Controls.Add(this.autoStartCheckBox);
             this.generalGroupBox.Controls.Add(this.deliveryTasksLabel);
-            this.generalGroupBox.Controls.Add(this.retryNumeric);
+            this.generalGroupBox.Controls.Add(this.deliveryTasksNumeric);
             this.generalGroupBox.Location = new System.Drawing.Point(12, 12);
             this.generalGroupBox.Name = "generalGroupBox";
             this.generalGroupBox.Size = new System.Drawing.Size(590, 100);
@@ -351,39 +351,39 @@ namespace ReportOrganizer.WinFrm
             this.deliveryTasksLabel.TabIndex = 1;
             this.deliveryTasksLabel.Text = "Gleichzeitige Zustellungen:";
             // 
-            // retryNumeric
+            // deliveryTasksNumeric
             // 
-            this.retryNumeric.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.settingBindingSource, "DeliveryTasks", true));
-            this.retryNumeric.Location = new System.Drawing.Point(190, 58);
-            this.retryNumeric.MaxValue = 100;
-            this.retryNumeric.MinValue = 1;
-            this.retryNumeric.Name = "retryNumeric";
-            this.retryNumeric.Size = new System.Drawing.Size(80, 21);
-            this.retryNumeric.TabIndex = 2;
+            this.deliveryTasksNumeric.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.settingBindingSource, "DeliveryTasks", true));
+            this.deliveryTasksNumeric.Location = new System.Drawing.Point(190, 58);
+            this.deliveryTasksNumeric.MaxValue = 100;
+            this.deliveryTasksNumeric.MinValue = 1;
+            this.deliveryTasksNumeric.Name = "deliveryTasksNumeric";
+            this.deliveryTasksNumeric.Size = new System.Drawing.Size(80, 21);
+            this.deliveryTasksNumeric.TabIndex = 2;
             // 
             // networkTabPage
             // 
-            this.networkTabPage.Controls.Add(this.sslGroupBox);
+            this.networkTabPage.Controls.Add(this.smtpGroupBox);
             this.networkTabPage.Location = new System.Drawing.Point(0, 0);
             this.networkTabPage.Name = "networkTabPage";
             this.networkTabPage.Size = new System.Drawing.Size(620, 494);
             // 
-            // sslGroupBox
+            // smtpGroupBox
             // 
-            this.sslGroupBox.Controls.Add(this.hostLabel);
-            this.sslGroupBox.Controls.Add(this.hostEditor);
-            this.sslGroupBox.Controls.Add(this.portLabel);
-            this.sslGroupBox.Controls.Add(this.intervalNumeric);
-            this.sslGroupBox.Controls.Add(this.useSslCheck);
-            this.sslGroupBox.Controls.Add(this.userLabel);
-            this.sslGroupBox.Controls.Add(this.userEditor);
-            this.sslGroupBox.Controls.Add(this.passwordLabel);
-            this.sslGroupBox.Controls.Add(this.nameEditor);
-            this.sslGroupBox.Location = new System.Drawing.Point(12, 12);
-            this.sslGroupBox.Name = "sslGroupBox";
-            this.sslGroupBox.Size = new System.Drawing.Size(590, 160);
-            this.sslGroupBox.TabIndex = 0;
-            this.sslGroupBox.Text = "SMTP-Server";
+            this.smtpGroupBox.Controls.Add(this.hostLabel);
+            this.smtpGroupBox.Controls.Add(this.hostEditor);
+            this.smtpGroupBox.Controls.Add(this.portLabel);
+            this.smtpGroupBox.Controls.Add(this.portNumeric);
+            this.smtpGroupBox.Controls.Add(this.useSslCheck);
+            this.smtpGroupBox.Controls.Add(this.userLabel);
+            this.smtpGroupBox.Controls.Add(this.userEditor);
+            this.smtpGroupBox.Controls.Add(this.passwordLabel);
+            this.smtpGroupBox.Controls.Add(this.passwordEditor);
+            this.smtpGroupBox.Location = new System.Drawing.Point(12, 12);
+            this.smtpGroupBox.Name = "smtpGroupBox";
+            this.smtpGroupBox.Size = new System.Drawing.Size(590, 160);
+            this.smtpGroupBox.TabIndex = 0;
+            this.smtpGroupBox.Text = "SMTP-Server";
             // 
             // hostLabel
             // 
@@ -409,18 +409,18 @@ namespace ReportOrganizer.WinFrm
             this.portLabel.TabIndex = 2;
             this.portLabel.Text = "Port:";
             // 
-            // intervalNumeric
+            // portNumeric
             // 
-            this.intervalNumeric.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.settingBindingSource, "SmtpPort", true));
+            this.portNumeric.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.settingBindingSource, "SmtpPort", true));
             // SmtpPort is int?: an emptied editor stores null (Mono would pass DBNull and keep the old port).
-            this.intervalNumeric.DataBindings["Value"].DataSourceNullValue = null;
-            this.intervalNumeric.Location = new System.Drawing.Point(130, 57);
-            this.intervalNumeric.MaxValue = 65535;
-            this.intervalNumeric.MinValue = 0;
-            this.intervalNumeric.Name = "intervalNumeric";
-            this.intervalNumeric.Nullable = true;
-            this.intervalNumeric.Size = new System.Drawing.Size(80, 21);
-            this.intervalNumeric.TabIndex = 3;
+            this.portNumeric.DataBindings["Value"].DataSourceNullValue = null;
+            this.portNumeric.Location = new System.Drawing.Point(130, 57);
+            this.portNumeric.MaxValue = 65535;
+            this.portNumeric.MinValue = 0;
+            this.portNumeric.Name = "portNumeric";
+            this.portNumeric.Nullable = true;
+            this.portNumeric.Size = new System.Drawing.Size(80, 21);
+            this.portNumeric.TabIndex = 3;
             // 
             // useSslCheck
             // 
@@ -455,14 +455,14 @@ namespace ReportOrganizer.WinFrm
             this.passwordLabel.TabIndex = 7;
             this.passwordLabel.Text = "Passwort:";
             // 
-            // nameEditor
+            // passwordEditor
             // 
-            this.nameEditor.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.settingBindingSource, "SmtpPassword", true));
-            this.nameEditor.Location = new System.Drawing.Point(130, 117);
-            this.nameEditor.Name = "nameEditor";
-            this.nameEditor.PasswordChar = '*';
-            this.nameEditor.Size = new System.Drawing.Size(300, 21);
-            this.nameEditor.TabIndex = 8;
+            this.passwordEditor.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.settingBindingSource, "SmtpPassword", true));
+            this.passwordEditor.Location = new System.Drawing.Point(130, 117);
+            this.passwordEditor.Name = "passwordEditor";
+            this.passwordEditor.PasswordChar = '*';
+            this.passwordEditor.Size = new System.Drawing.Size(300, 21);
+            this.passwordEditor.TabIndex = 8;
             // 
             // emailTabPage
             // 
@@ -470,8 +470,8 @@ namespace ReportOrganizer.WinFrm
             this.emailTabPage.Controls.Add(this.lastFromEmailEditor);
             this.emailTabPage.Controls.Add(this.toEmailLabel);
             this.emailTabPage.Controls.Add(this.lastToEmailEditor);
-            this.emailTabPage.Controls.Add(this.sendMailCheckBox);
-            this.emailTabPage.Controls.Add(this.launchButton);
+            this.emailTabPage.Controls.Add(this.htmlMailCheckBox);
+            this.emailTabPage.Controls.Add(this.testMailButton);
             this.emailTabPage.Location = new System.Drawing.Point(0, 0);
             this.emailTabPage.Name = "emailTabPage";
             this.emailTabPage.Size = new System.Drawing.Size(620, 494);
@@ -508,30 +508,30 @@ namespace ReportOrganizer.WinFrm
             this.lastToEmailEditor.Size = new System.Drawing.Size(300, 21);
             this.lastToEmailEditor.TabIndex = 3;
             // 
-            // sendMailCheckBox
+            // htmlMailCheckBox
             // 
-            this.sendMailCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.settingBindingSource, "IsBodyHtml", true));
-            this.sendMailCheckBox.Location = new System.Drawing.Point(130, 78);
-            this.sendMailCheckBox.Name = "sendMailCheckBox";
-            this.sendMailCheckBox.Size = new System.Drawing.Size(300, 20);
-            this.sendMailCheckBox.TabIndex = 4;
-            this.sendMailCheckBox.Text = "E-Mails als HTML senden";
+            this.htmlMailCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.settingBindingSource, "IsBodyHtml", true));
+            this.htmlMailCheckBox.Location = new System.Drawing.Point(130, 78);
+            this.htmlMailCheckBox.Name = "htmlMailCheckBox";
+            this.htmlMailCheckBox.Size = new System.Drawing.Size(300, 20);
+            this.htmlMailCheckBox.TabIndex = 4;
+            this.htmlMailCheckBox.Text = "E-Mails als HTML senden";
             // 
-            // launchButton
+            // testMailButton
             // 
-            this.launchButton.Location = new System.Drawing.Point(130, 110);
-            this.launchButton.Name = "launchButton";
-            this.launchButton.Size = new System.Drawing.Size(150, 28);
-            this.launchButton.TabIndex = 5;
-            this.launchButton.Text = "Testmail senden";
-            this.launchButton.Click += new System.EventHandler(this.SendTestEmail);
+            this.testMailButton.Location = new System.Drawing.Point(130, 110);
+            this.testMailButton.Name = "testMailButton";
+            this.testMailButton.Size = new System.Drawing.Size(150, 28);
+            this.testMailButton.TabIndex = 5;
+            this.testMailButton.Text = "Testmail senden";
+            this.testMailButton.Click += new System.EventHandler(this.SendTestEmail);
             // 
             // reportTabPage
             // 
             this.reportTabPage.Controls.Add(this.reportFolderLabel);
-            this.reportTabPage.Controls.Add(this.sourceEditor);
+            this.reportTabPage.Controls.Add(this.reportFolderEditor);
             this.reportTabPage.Controls.Add(this.exportFolderLabel);
-            this.reportTabPage.Controls.Add(this.formatEditor);
+            this.reportTabPage.Controls.Add(this.exportFolderEditor);
             this.reportTabPage.Controls.Add(this.crystalReportsLabel);
             this.reportTabPage.Controls.Add(this.pathEditor);
             this.reportTabPage.Controls.Add(this.browseButton);
@@ -548,13 +548,13 @@ namespace ReportOrganizer.WinFrm
             this.reportFolderLabel.TabIndex = 0;
             this.reportFolderLabel.Text = "Berichtsordner:";
             // 
-            // sourceEditor
+            // reportFolderEditor
             // 
-            this.sourceEditor.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.settingBindingSource, "LastReportFolder", true));
-            this.sourceEditor.Location = new System.Drawing.Point(170, 17);
-            this.sourceEditor.Name = "sourceEditor";
-            this.sourceEditor.Size = new System.Drawing.Size(380, 21);
-            this.sourceEditor.TabIndex = 1;
+            this.reportFolderEditor.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.settingBindingSource, "LastReportFolder", true));
+            this.reportFolderEditor.Location = new System.Drawing.Point(170, 17);
+            this.reportFolderEditor.Name = "reportFolderEditor";
+            this.reportFolderEditor.Size = new System.Drawing.Size(380, 21);
+            this.reportFolderEditor.TabIndex = 1;
             // 
             // exportFolderLabel
             // 
@@ -564,13 +564,13 @@ namespace ReportOrganizer.WinFrm
             this.exportFolderLabel.TabIndex = 2;
             this.exportFolderLabel.Text = "Exportordner:";
             // 
-            // formatEditor
+            // exportFolderEditor
             // 
-            this.formatEditor.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.settingBindingSource, "LastExportFolder", true));
-            this.formatEditor.Location = new System.Drawing.Point(170, 47);
-            this.formatEditor.Name = "formatEditor";
-            this.formatEditor.Size = new System.Drawing.Size(380, 21);
-            this.formatEditor.TabIndex = 3;
+            this.exportFolderEditor.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.settingBindingSource, "LastExportFolder", true));
+            this.exportFolderEditor.Location = new System.Drawing.Point(170, 47);
+            this.exportFolderEditor.Name = "exportFolderEditor";
+            this.exportFolderEditor.Size = new System.Drawing.Size(380, 21);
+            this.exportFolderEditor.TabIndex = 3;
             // 
             // crystalReportsLabel
             // 
@@ -601,9 +601,9 @@ namespace ReportOrganizer.WinFrm
             // 
             this.optionsGroupBox.Controls.Add(this.modeOptionSet);
             this.optionsGroupBox.Controls.Add(this.subjectLabel);
-            this.optionsGroupBox.Controls.Add(this.modeValueEditor);
+            this.optionsGroupBox.Controls.Add(this.subjectEditor);
             this.optionsGroupBox.Controls.Add(this.bodyLabel);
-            this.optionsGroupBox.Controls.Add(this.secondaryModeEditor);
+            this.optionsGroupBox.Controls.Add(this.bodyEditor);
             this.optionsGroupBox.Location = new System.Drawing.Point(12, 115);
             this.optionsGroupBox.Name = "optionsGroupBox";
             this.optionsGroupBox.Size = new System.Drawing.Size(590, 270);
@@ -642,13 +642,13 @@ namespace ReportOrganizer.WinFrm
             this.subjectLabel.TabIndex = 1;
             this.subjectLabel.Text = "Betreff:";
             // 
-            // modeValueEditor
+            // subjectEditor
             // 
-            this.modeValueEditor.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.settingBindingSource, "EmptyReportNotifySubject", true));
-            this.modeValueEditor.Location = new System.Drawing.Point(100, 130);
-            this.modeValueEditor.Name = "modeValueEditor";
-            this.modeValueEditor.Size = new System.Drawing.Size(470, 21);
-            this.modeValueEditor.TabIndex = 2;
+            this.subjectEditor.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.settingBindingSource, "EmptyReportNotifySubject", true));
+            this.subjectEditor.Location = new System.Drawing.Point(100, 130);
+            this.subjectEditor.Name = "subjectEditor";
+            this.subjectEditor.Size = new System.Drawing.Size(470, 21);
+            this.subjectEditor.TabIndex = 2;
             // 
             // bodyLabel
             // 
@@ -658,19 +658,19 @@ namespace ReportOrganizer.WinFrm
             this.bodyLabel.TabIndex = 3;
             this.bodyLabel.Text = "Text:";
             // 
-            // secondaryModeEditor
+            // bodyEditor
             // 
-            this.secondaryModeEditor.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.settingBindingSource, "EmptyReportNotifyBody", true));
-            this.secondaryModeEditor.Location = new System.Drawing.Point(100, 160);
-            this.secondaryModeEditor.Multiline = true;
-            this.secondaryModeEditor.Name = "secondaryModeEditor";
-            this.secondaryModeEditor.Scrollbars = System.Windows.Forms.ScrollBars.Vertical;
-            this.secondaryModeEditor.Size = new System.Drawing.Size(470, 95);
-            this.secondaryModeEditor.TabIndex = 4;
+            this.bodyEditor.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.settingBindingSource, "EmptyReportNotifyBody", true));
+            this.bodyEditor.Location = new System.Drawing.Point(100, 160);
+            this.bodyEditor.Multiline = true;
+            this.bodyEditor.Name = "bodyEditor";
+            this.bodyEditor.Scrollbars = System.Windows.Forms.ScrollBars.Vertical;
+            this.bodyEditor.Size = new System.Drawing.Size(470, 95);
+            this.bodyEditor.TabIndex = 4;
             // 
             // advancedTabPage
             // 
-            this.advancedTabPage.Controls.Add(this.settingCheck);
+            this.advancedTabPage.Controls.Add(this.wakeUpCheck);
             this.advancedTabPage.Controls.Add(this.suspendLabel);
             this.advancedTabPage.Controls.Add(this.suspendButton);
             this.advancedTabPage.Controls.Add(this.suspendTimeLabel);
@@ -679,14 +679,14 @@ namespace ReportOrganizer.WinFrm
             this.advancedTabPage.Name = "advancedTabPage";
             this.advancedTabPage.Size = new System.Drawing.Size(620, 494);
             // 
-            // settingCheck
+            // wakeUpCheck
             // 
-            this.settingCheck.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.settingBindingSource, "bWakeUp", true));
-            this.settingCheck.Location = new System.Drawing.Point(16, 20);
-            this.settingCheck.Name = "settingCheck";
-            this.settingCheck.Size = new System.Drawing.Size(560, 20);
-            this.settingCheck.TabIndex = 0;
-            this.settingCheck.Text = "Rechner zur nächsten Ausführung aus dem Ruhezustand wecken";
+            this.wakeUpCheck.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.settingBindingSource, "bWakeUp", true));
+            this.wakeUpCheck.Location = new System.Drawing.Point(16, 20);
+            this.wakeUpCheck.Name = "wakeUpCheck";
+            this.wakeUpCheck.Size = new System.Drawing.Size(560, 20);
+            this.wakeUpCheck.TabIndex = 0;
+            this.wakeUpCheck.Text = "Rechner zur nächsten Ausführung aus dem Ruhezustand wecken";
             // 
             // suspendLabel
             // 
@@ -928,23 +928,23 @@ namespace ReportOrganizer.WinFrm
             ((System.ComponentModel.ISupportInitialize)(this.navigationExplorerBar)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.settingsTabControl)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.generalGroupBox)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.retryNumeric)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.sslGroupBox)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.deliveryTasksNumeric)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.smtpGroupBox)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.hostEditor)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.intervalNumeric)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.portNumeric)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.useSslCheck)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.userEditor)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.nameEditor)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.passwordEditor)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.lastFromEmailEditor)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.lastToEmailEditor)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.sourceEditor)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.formatEditor)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.reportFolderEditor)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.exportFolderEditor)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pathEditor)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.optionsGroupBox)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.modeOptionSet)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.modeValueEditor)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.secondaryModeEditor)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.settingCheck)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.subjectEditor)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.bodyEditor)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.wakeUpCheck)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.licenseGroupBox)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.generatedUidEditor)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.licenseEditor)).EndInit();
@@ -959,8 +959,8 @@ namespace ReportOrganizer.WinFrm
             this.generalTabPage.ResumeLayout(false);
             this.generalGroupBox.ResumeLayout(false);
             this.networkTabPage.ResumeLayout(false);
-            this.sslGroupBox.ResumeLayout(false);
-            this.sslGroupBox.PerformLayout();
+            this.smtpGroupBox.ResumeLayout(false);
+            this.smtpGroupBox.PerformLayout();
             this.emailTabPage.ResumeLayout(false);
             this.emailTabPage.PerformLayout();
             this.reportTabPage.ResumeLayout(false);

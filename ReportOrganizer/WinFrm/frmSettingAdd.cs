@@ -44,28 +44,28 @@ namespace ReportOrganizer.WinFrm
         private BindingSource settingBindingSource;
         private UltraTabbedMdiManager tabbedMdiManager;
         private OpenFileDialog reportPathDialog;
-        private UltraTextEditor nameEditor;
+        private UltraTextEditor passwordEditor;
         private UltraTextEditor pathEditor;
         private UltraTextEditor descriptionEditor;
-        private UltraTextEditor formatEditor;
+        private UltraTextEditor exportFolderEditor;
         private UltraTextEditor expirationEditor;
         private UltraTextEditor companyEditor;
         private UltraTextEditor addressEditor;
         private UltraButton browseButton;
         private UltraLabel resumeTimeLabel;
         private UltraLabel suspendTimeLabel;
-        private UltraCheckEditor settingCheck;
+        private UltraCheckEditor wakeUpCheck;
         private UltraTextEditor notesEditor;
         private System.Windows.Forms.CheckBox autoStartCheckBox;
         private UltraFormattedLinkLabel helpLinkLabel;
-        private UltraNumericEditor intervalNumeric;
+        private UltraNumericEditor portNumeric;
         private UltraButton refreshButton;
         private UltraTextEditor hostEditor;
-        private System.Windows.Forms.CheckBox sendMailCheckBox;
+        private System.Windows.Forms.CheckBox htmlMailCheckBox;
         private UltraOptionSet modeOptionSet;
-        private UltraTextEditor modeValueEditor;
-        private UltraTextEditor secondaryModeEditor;
-        private UltraTextEditor sourceEditor;
+        private UltraTextEditor subjectEditor;
+        private UltraTextEditor bodyEditor;
+        private UltraTextEditor reportFolderEditor;
         private UltraTextEditor userEditor;
         private UltraCheckEditor useSslCheck;
         private UltraButton saveButton;
@@ -91,7 +91,7 @@ namespace ReportOrganizer.WinFrm
         private UltraFormattedLinkLabel websiteLinkLabel;
         private UltraGroupBox licenseGroupBox;
         private UltraTextEditor licenseEditor;
-        private UltraGroupBox sslGroupBox;
+        private UltraGroupBox smtpGroupBox;
         private LinkLabel forumLinkLabel;
         private UltraTextEditor generatedUidEditor;
         private UltraGroupBox linksGroupBox;
@@ -103,7 +103,7 @@ namespace ReportOrganizer.WinFrm
         private ListBox diagnosticsListBox;
         private LinkLabel docsLinkLabel;
         private UltraTextEditor uidEditor;
-        private UltraButton launchButton;
+        private UltraButton testMailButton;
         private UltraTabPageControl diagnosticsTabPage;
         private UltraPanel logoPanel;
         private UltraPanel imagePanel;
@@ -130,7 +130,7 @@ namespace ReportOrganizer.WinFrm
         private UltraTabPageControl advancedTabPage;
         private UltraPanel advancedPanel;
         private UltraPictureBox advancedPictureBox;
-        private UltraNumericEditor retryNumeric;
+        private UltraNumericEditor deliveryTasksNumeric;
         private UltraCheckEditor debugCheck;
 
         private Setting GetCurrentSetting()
@@ -302,8 +302,8 @@ namespace ReportOrganizer.WinFrm
 
         private void HandleModeOptionChanged(object sender, EventArgs e)
         {
-            modeValueEditor.Enabled = (int)modeOptionSet.CheckedItem.DataValue == 3;
-            secondaryModeEditor.Enabled = (int)modeOptionSet.CheckedItem.DataValue == 3;
+            subjectEditor.Enabled = (int)modeOptionSet.CheckedItem.DataValue == 3;
+            bodyEditor.Enabled = (int)modeOptionSet.CheckedItem.DataValue == 3;
         }
 
         private void LoadLicenseInfo()

@@ -24,7 +24,7 @@ namespace ReportOrganizer.Tests
             using (var dialog = new SettingsDialog())
             {
                 dialog.Type("hostEditor", "mail.example.test");
-                dialog.Type("intervalNumeric", "2525");
+                dialog.Type("portNumeric", "2525");
                 dialog.Type("userEditor", "versand");
                 dialog.Type("lastFromEmailEditor", "berichte@example.test");
                 dialog.Click("HandleSaveClick");
@@ -65,7 +65,7 @@ namespace ReportOrganizer.Tests
             using (var dialog = new SettingsDialog())
             {
                 dialog.Type("hostEditor", "127.0.0.1");
-                dialog.Type("intervalNumeric", smtp.Port.ToString());
+                dialog.Type("portNumeric", smtp.Port.ToString());
                 dialog.Type("lastFromEmailEditor", "berichte@example.test");
                 dialog.Type("lastToEmailEditor", "chef@example.test");
                 dialog.Click("SendTestEmail");
@@ -84,7 +84,7 @@ namespace ReportOrganizer.Tests
             using (var dialog = new SettingsDialog())
             {
                 dialog.Type("hostEditor", "127.0.0.1");
-                dialog.Type("intervalNumeric", smtp.Port.ToString());
+                dialog.Type("portNumeric", smtp.Port.ToString());
                 dialog.Type("lastFromEmailEditor", "berichte@example.test");
                 dialog.Type("lastToEmailEditor", "kein Empfänger");
                 dialog.Click("SendTestEmail");
