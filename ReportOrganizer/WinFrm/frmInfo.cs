@@ -88,11 +88,11 @@ namespace ReportOrganizer.WinFrm
             }
         }
 
-        private void frmInfo_Load(object e, EventArgs j)
+        private void frmInfo_Load(object sender, EventArgs e)
         {
             lbl_ProductName.Text = Application.ProductName;
             lbl_ProductInfo.Text = Constant.FormProductInfoMgsText + System.DateTime.Now.Year.ToString() + Constant.FormProductInfoMgsText2;
-            lbl_Version.Text = Constant.FormVersionMsgText + System.Windows.Forms.Application.ProductVersion.ToString();
+            lbl_Version.Text = Constant.FormVersionMsgText + System.Windows.Forms.Application.ProductVersion;
             LicenseMgr LicMgr = new LicenseMgr(Constant.LicenseFilePassword, Constant.LicenseFileName, Constant.LicensePublicKey, typeof(EasyReportLicense));
             // The checks short-circuit in order: the file must exist, parse as valid, and match
             // this system's UID. If any check fails, the license and expiry boxes stay empty.
@@ -139,7 +139,7 @@ namespace ReportOrganizer.WinFrm
         /// Removes the installed license file, then tells the user and closes the form. If the file
         /// is already absent, the message is still shown and the form still closes.
         /// </summary>
-        private void btnCloseSolution_Click(object e, EventArgs j)
+        private void btnCloseSolution_Click(object sender, EventArgs e)
         {
             if (File.Exists(Constant.LicenseFileName))
             {
@@ -149,7 +149,7 @@ namespace ReportOrganizer.WinFrm
             Close();
         }
 
-        private void ultraFormattedLinkLabel2_LinkClicked(object e, Infragistics.Win.FormattedLinkLabel.LinkClickedEventArgs j)
+        private void ultraFormattedLinkLabel2_LinkClicked(object sender, Infragistics.Win.FormattedLinkLabel.LinkClickedEventArgs e)
         {
         }
 
