@@ -79,8 +79,7 @@ namespace ReportOrganizer.WinFrm
 			}
 			else if (key == LookupString(35148))
 			{
-				string selectedText = textEditor.EditInfo.Editor.SelectedText;
-				spellChecker.CheckText(selectedText);
+				spellChecker.CheckText(textEditor.EditInfo.Editor.SelectedText);
 			}
 			else if (key == LookupString(35182))
 			{

@@ -167,9 +167,7 @@ namespace ReportOrganizer.WinFrm
 
         public void Bearbeiten()
         {
-            Setting oEntity = settingsLogic.GetSetting();
-
-            SetCurrentSetting(oEntity);
+            SetCurrentSetting(settingsLogic.GetSetting());
 
             this.settingBindingSource.Add(GetCurrentSetting());
         }
