@@ -130,7 +130,7 @@ namespace ReportOrganizer
 			}
 			catch (Exception ex)
 			{
-				MessageBox.Show(ex.Message.ToString());
+				MessageBox.Show(ex.Message);
 			}
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -142,11 +142,9 @@ namespace ReportOrganizer
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private static void AddDecimalKeyMapping(Infragistics.Win.UltraWinGrid.UltraGrid grid)
 		{
-			GridKeyActionMappings keyActionMappings = grid.KeyActionMappings;
 			// Keys.Decimal enters edit mode on the active cell only when the grid is not already
 			// adding a new row or editing a cell.
-			GridKeyActionMapping value = new GridKeyActionMapping(Keys.Decimal, UltraGridAction.EnterEditMode, UltraGridState.AddNew | UltraGridState.InCellEditMode, UltraGridState.Cell, SpecialKeys.All, SpecialKeys.None);
-			keyActionMappings.Add(value);
+			grid.KeyActionMappings.Add(new GridKeyActionMapping(Keys.Decimal, UltraGridAction.EnterEditMode, UltraGridState.AddNew | UltraGridState.InCellEditMode, UltraGridState.Cell, SpecialKeys.All, SpecialKeys.None));
 		}
 		/// <summary>
 		/// Gibt alle Ctrls(Controls) zurück auch Container wie Panels etc. Methode rekursiv!
@@ -160,8 +158,7 @@ namespace ReportOrganizer
 			foreach (Control item in ctrls)
 			{
 				list.Add(item);
-				List<Control> collection = Styler.GetAllControls(item.Controls);
-				list.AddRange(collection);
+				list.AddRange(Styler.GetAllControls(item.Controls));
 			}
 			return list;
 		}

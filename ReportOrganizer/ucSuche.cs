@@ -196,12 +196,12 @@ namespace ReportOrganizer
             foreach (UltraGridColumn col in m_oUltraGridGrid.Rows.Band.Columns)
             {
                 if (!col.Hidden || col.Header.Caption == "IDReport")
-                    liste.Add(new string[] { col.ToString(), col.Header.Caption.ToString() });
+                    liste.Add(new string[] { col.ToString(), col.Header.Caption });
             }
             ValueListItem[] CColumnname = new ValueListItem[liste.Count];
             for (int i = 0; i < liste.Count; i++)
             {
-                CColumnname[i] = new ValueListItem(liste[i][0].ToString(), liste[i][1].ToString());
+                CColumnname[i] = new ValueListItem(liste[i][0], liste[i][1]);
             }
 
             cboSpalte.Items.AddRange(CColumnname);
@@ -248,12 +248,12 @@ namespace ReportOrganizer
 
             foreach (UltraGridColumn col in grid.Rows.Band.Columns)
             {
-                liste.Add(new string[] { col.Key, col.Header.Caption.ToString() });
+                liste.Add(new string[] { col.Key, col.Header.Caption });
             }
             ValueListItem[] CColumnname = new ValueListItem[liste.Count];
             for (int i = 0; i < liste.Count; i++)
             {
-                CColumnname[i] = new ValueListItem(liste[i][0].ToString(), liste[i][1].ToString());
+                CColumnname[i] = new ValueListItem(liste[i][0], liste[i][1]);
             }
 
             cboSpalte.Items.AddRange(CColumnname);
