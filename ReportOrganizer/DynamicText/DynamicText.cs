@@ -239,8 +239,7 @@ namespace DynamicText
          if (dateFormat == ResourceStrings.LookupString(63290))
          {
             DateTimeFormatInfo currentInfo = DateTimeFormatInfo.CurrentInfo;
-            Calendar calendar = currentInfo.Calendar;
-            return szText.Replace(szGetText, calendar.GetWeekOfYear(date, currentInfo.CalendarWeekRule, currentInfo.FirstDayOfWeek).ToString());
+            return szText.Replace(szGetText, currentInfo.Calendar.GetWeekOfYear(date, currentInfo.CalendarWeekRule, currentInfo.FirstDayOfWeek).ToString());
          }
 
          if (dateFormat == ResourceStrings.LookupString(63298))

@@ -26,19 +26,17 @@ namespace ReportOrganizer.WinFrm
 
         private void txtInput_ValueChanged(object sender, EventArgs e)
         {
-            var inputTxt = txtInput.Text;
             // A malformed keyword shows its error in the output instead of throwing on every
             // refresh tick.
-            try { txtOutput.Text = DynamicText.DynamicText.GetText(inputTxt); }
+            try { txtOutput.Text = DynamicText.DynamicText.GetText(txtInput.Text); }
             catch (Exception ex) { txtOutput.Text = ex.Message; }
         }
 
         private void txtSampleInput_ValueChanged(object sender, EventArgs e)
         {
-            var inputTxt = txtSampleInput.Text;
             // A malformed keyword shows its error in the output instead of throwing on every
             // refresh tick.
-            try { txtSampleOutput.Text = DynamicText.DynamicText.GetText(inputTxt); }
+            try { txtSampleOutput.Text = DynamicText.DynamicText.GetText(txtSampleInput.Text); }
             catch (Exception ex) { txtSampleOutput.Text = ex.Message; }
         }
 
