@@ -15,7 +15,7 @@ namespace StringCipher
         private const int SaltSize = 16;
         private const int Iterations = 1000;
 
-        public string AddFlower(string plainText, string passPhrase)
+        public string Encrypt(string plainText, string passPhrase)
         {
             byte[] salt = new byte[SaltSize];
             using (var rng = RandomNumberGenerator.Create())
@@ -39,7 +39,7 @@ namespace StringCipher
             }
         }
 
-        public string RemoveFlower(string cipherText, string passPhrase)
+        public string Decrypt(string cipherText, string passPhrase)
         {
             byte[] all = Convert.FromBase64String(cipherText);
             byte[] salt = new byte[SaltSize];

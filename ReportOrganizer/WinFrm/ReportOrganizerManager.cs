@@ -973,7 +973,7 @@ namespace ReportOrganizer.WinFrm
                     // A null or empty stored password is passed as an empty string. Any other
                     // value is stored encrypted and is turned back into the password using the
                     // license connection-string setting.
-                    var p4 = jobConnection.Password == null || jobConnection.Password == "" ? "" : cipher.RemoveFlower(jobConnection.Password, AppState.ApplicationContext.Instance.GetSettings().LicenseConnectionStringPw);
+                    var p4 = jobConnection.Password == null || jobConnection.Password == "" ? "" : cipher.Decrypt(jobConnection.Password, AppState.ApplicationContext.Instance.GetSettings().LicenseConnectionStringPw);
                     var p5 = jobConnection.IntegratedSecurity;
 
                     // Integrated security is used only when the flag is set and true. Null or

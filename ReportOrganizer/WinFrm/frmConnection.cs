@@ -80,7 +80,7 @@ namespace ReportOrganizer.WinFrm
             {
 
                 //doch nicht wegen Speicherung: 4. reencrypt
-                var encryptPassword = keepPassword ? null : encHelper.AddFlower(frmCon.JobConnectionOverride.Password, AppState.ApplicationContext.Instance.GetSettings().LicenseConnectionStringPw);
+                var encryptPassword = keepPassword ? null : encHelper.Encrypt(frmCon.JobConnectionOverride.Password, AppState.ApplicationContext.Instance.GetSettings().LicenseConnectionStringPw);
 
                 // Dialog values are applied to every selected row, not only the first one that
                 // seeded the dialog. Each entity is reloaded by ID so that only these five fields

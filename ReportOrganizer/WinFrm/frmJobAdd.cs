@@ -435,7 +435,7 @@ namespace ReportOrganizer.WinFrm
                   // Any other non-null password is treated as newly entered plain text and is
                   // passed through the cipher with the license connection-string password before
                   // saving; null stays null.
-                  item.Password = item.Password == null ? null : stringCipher.AddFlower(item.Password, AppState.ApplicationContext.AppContext.GetLicenseOptions().LicenseConnectionStringPw);
+                  item.Password = item.Password == null ? null : stringCipher.Encrypt(item.Password, AppState.ApplicationContext.AppContext.GetLicenseOptions().LicenseConnectionStringPw);
                }
             }
          }

@@ -41,7 +41,7 @@ namespace ReportOrganizer.Tests
                 JobConnection = new List<JobConnection>
                 {
                     new JobConnection { ServerName = "DBSRV", DatabaseName = "Sales2024", UserID = "report", IntegratedSecurity = false,
-                        Password = new StringCipher.StringCipher().AddFlower("geheim", gates.Settings.LicenseConnectionStringPw) },
+                        Password = new StringCipher.StringCipher().Encrypt("geheim", gates.Settings.LicenseConnectionStringPw) },
                     new JobConnection { ServerName = "DBSRV", DatabaseName = "Items2024", IntegratedSecurity = true }
                 },
                 JobParameter = new List<JobParameter>

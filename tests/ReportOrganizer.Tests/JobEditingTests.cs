@@ -240,7 +240,7 @@ namespace ReportOrganizer.Tests
             job.JobParameter.Add(customer);
             job.JobParameter.Add(new JobParameter { Name = "MinAmount", Type = "Number", DiscreteOrRangeKind = "DiscreteValue", Number = 100, Value = "100" });
             for (int i = 0; i < 2; i++)
-                job.JobConnection.Add(new JobConnection { ServerName = "SQLSRV01", DatabaseName = "SalesDb", UserID = "reporter", IntegratedSecurity = false, Password = new StringCipher.StringCipher().AddFlower("geheim", gates.Settings.LicenseConnectionStringPw) });
+                job.JobConnection.Add(new JobConnection { ServerName = "SQLSRV01", DatabaseName = "SalesDb", UserID = "reporter", IntegratedSecurity = false, Password = new StringCipher.StringCipher().Encrypt("geheim", gates.Settings.LicenseConnectionStringPw) });
             job.JobDestination.Add(new JobDestination
             {
                 szPath = Path.GetDirectoryName(report), szFileName = name, FormatPdf = true,
@@ -263,7 +263,7 @@ namespace ReportOrganizer.Tests
 
         public static string Decrypt(BehindTheGates gates, string password)
         {
-            return new StringCipher.StringCipher().RemoveFlower(password, gates.Settings.LicenseConnectionStringPw);
+            return new StringCipher.StringCipher().Decrypt(password, gates.Settings.LicenseConnectionStringPw);
         }
     }
 

@@ -101,7 +101,7 @@ namespace ReportOrganizer.WinFrm.Classes
                     string szReportServerName = _JobConnection.ServerName;
                     string szReportDatabaseName = _JobConnection.DatabaseName;
                     string szReportUserID = _JobConnection.UserID;
-                    string szReportPassword = (_JobConnection.Password == null || _JobConnection.Password == "") ? "" : _StringCipherKey.RemoveFlower(_JobConnection.Password, AppState.ApplicationContext.AppContext.GetLicenseOptions().LicenseConnectionStringPw);
+                    string szReportPassword = (_JobConnection.Password == null || _JobConnection.Password == "") ? "" : _StringCipherKey.Decrypt(_JobConnection.Password, AppState.ApplicationContext.AppContext.GetLicenseOptions().LicenseConnectionStringPw);
 
                     if (_JobConnection.IntegratedSecurity == true)
                     {
