@@ -33,8 +33,7 @@ namespace ReportOrganizer.DAL.Repositories
         {
             // ToList runs the query now, so the caller gets an in-memory list that no longer
             // depends on the context.
-            var list = _context.Job.Select(j => j).ToList();
-            return list;
+            return _context.Job.Select(j => j).ToList();
         }
 
         /// <summary>
@@ -42,8 +41,7 @@ namespace ReportOrganizer.DAL.Repositories
         /// </summary>        
         public IQueryable<Job> GetAllQueryable()
         {
-            var list = _context.Job.Select(j => j);
-            return list;
+            return _context.Job.Select(j => j);
         }
 
         /// <summary>
@@ -53,8 +51,7 @@ namespace ReportOrganizer.DAL.Repositories
         {
             // Despite the name, nothing runs here; the query is deferred until the caller
             // enumerates it.
-            var list = _context.Job.Select(j => j);
-            return list;
+            return _context.Job.Select(j => j);
         }
 
         /// <summary>
@@ -64,8 +61,7 @@ namespace ReportOrganizer.DAL.Repositories
         {
             // Single throws when no job has this ID or when more than one matches, so callers must
             // be sure the ID exists; a missing ID is an exception, not null.
-            var item = _context.Job.Where(j => j.ID == ID).Single();
-            return item;
+            return _context.Job.Where(j => j.ID == ID).Single();
         }
 
         /// <summary>
