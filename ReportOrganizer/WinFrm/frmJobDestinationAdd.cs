@@ -299,10 +299,9 @@ namespace ReportOrganizer.WinFrm
         /// <param name="e">Instances of the EventArgs class.</param>
         private void ButtonDynamicTextFolder_Click(object sender, System.EventArgs e)
         {
-            frmDynamicText frmDynamicText = new frmDynamicText();
             // The dynamic text window opens non-modally, so the user can keep editing the file
             // name while it is open.
-            frmDynamicText.Show();
+            new frmDynamicText().Show();
         }
 
         /// <summary>
