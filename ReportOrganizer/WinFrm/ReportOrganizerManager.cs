@@ -2453,7 +2453,7 @@ namespace ReportOrganizer.WinFrm
         /// export a job to the job destinations and send mails
         /// </summary>
         /// <param name="jobID"></param>
-        public void Delivery1_ExportJob(int jobID)
+        public void ExportJob(int jobID)
         {
             // jobid means the ID of ReportOrganizer.Model.Models.Job (= Druckauftrag)
 
@@ -2999,7 +2999,7 @@ namespace ReportOrganizer.WinFrm
                     WriteDetailedLog("Failed", jobItem.Name, jobItem.ID, sP1, sP2, sP3, sP4, sP5, "", "", "", "No Destination exists");
                 }
 
-                // The job is stamped with the time here. Delivery2 then overwrites it with the
+                // The job is stamped with the time here. SetJobDelivered then overwrites it with the
                 // time passed in.
                 jobItem.DatumLastExport = DateTime.Now;
                 this.businessLayer._SaveChanges();
@@ -3011,7 +3011,7 @@ namespace ReportOrganizer.WinFrm
         /// </summary>
         /// <param name="jobID"></param>
         /// <param name="dtAusgehendVon">exported from</param>
-        public void Delivery2_SetJobDelivered(int jobID, DateTime dtAusgehendVon)
+        public void SetJobDelivered(int jobID, DateTime dtAusgehendVon)
         {
             Job jobItem = this.businessLayer.GetJobByID(jobID);
 
@@ -3027,7 +3027,7 @@ namespace ReportOrganizer.WinFrm
         /// </summary>
         /// <param name="jobID"></param>
         /// <param name="dtAusgehendVon">exported from</param>
-        public void Delivery3_SetJobNext(int jobID, DateTime dtAusgehendVon)
+        public void SetJobNext(int jobID, DateTime dtAusgehendVon)
         {
             Job jobItem = this.businessLayer.GetJobByID(jobID);
 
@@ -3046,9 +3046,9 @@ namespace ReportOrganizer.WinFrm
             // The order matters. The export must succeed first, because an exception in it stops
             // the two steps that follow. Each step reads DateTime.Now on its own, so the two
             // timestamps can differ slightly.
-            this.Delivery1_ExportJob(jobID);
-            this.Delivery2_SetJobDelivered(jobID, DateTime.Now);
-            this.Delivery3_SetJobNext(jobID, DateTime.Now);
+            this.ExportJob(jobID);
+            this.SetJobDelivered(jobID, DateTime.Now);
+            this.SetJobNext(jobID, DateTime.Now);
         }
 
         /// <summary>

@@ -566,7 +566,7 @@ namespace ReportOrganizer.WinFrm
                 {
                     try
                     {
-                        rom.Delivery1_ExportJob(job.ID);
+                        rom.ExportJob(job.ID);
                     }
                     catch (Exception ex)
                     {
@@ -1313,7 +1313,7 @@ namespace ReportOrganizer.WinFrm
                                 });
                             }));
                             // This variant also sets the delivered state and the next date, unlike
-                            // Delivery1_ExportJob in executeJobs.
+                            // ExportJob in executeJobs.
                             rom.Delivery_ExportJob_SetJobDelivered_SetJobNext(job.ID);
                         }
                         catch (Exception ex)

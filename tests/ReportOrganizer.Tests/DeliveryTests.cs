@@ -11,7 +11,7 @@ using Xunit;
 namespace ReportOrganizer.Tests
 {
     /// <summary>
-    /// Running a job (ReportOrganizerManager.Delivery1_ExportJob, as the job window's export and the
+    /// Running a job (ReportOrganizerManager.ExportJob, as the job window's export and the
     /// scheduler call it) through the Crystal stand-in: exports, mail to the local SMTP listener,
     /// empty reports, printing to the stand-in's spool, and the logs.
     /// </summary>
@@ -79,7 +79,7 @@ namespace ReportOrganizer.Tests
         private static void Deliver(int jobId)
         {
             using (var rom = new ReportOrganizerManager())
-                rom.Delivery1_ExportJob(jobId);
+                rom.ExportJob(jobId);
         }
 
         private List<Log> Logs(int jobId)
