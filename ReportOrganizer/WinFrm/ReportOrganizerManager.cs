@@ -609,7 +609,7 @@ namespace ReportOrganizer.WinFrm
         /// <param name="location">location</param>
         /// <param name="jobDestinationID">jobdestination id</param>
         /// <returns></returns>
-        private string ExportRtf(ReportDocument report, JobDestination j, string folderName, string fileName, string convertedExportPath, string Area, string controller, string location, string jobDestinationID)
+        private string ExportWord(ReportDocument report, JobDestination j, string folderName, string fileName, string convertedExportPath, string Area, string controller, string location, string jobDestinationID)
         {
             string fileLocation = "";
             // The Word for Windows format is written under the .doc extension.
@@ -767,7 +767,7 @@ namespace ReportOrganizer.WinFrm
 
         /// <returns></returns>
 
-        private string ExportXsd(ReportDocument report, JobDestination j, string folderName, string fileName, string convertedExportPath, string Area, string controller, string location, string jobDestinationID)
+        private string ExportRichText(ReportDocument report, JobDestination j, string folderName, string fileName, string convertedExportPath, string Area, string controller, string location, string jobDestinationID)
         {
             string fileLocation = "";
             // Rich text is written under the .rtf extension.
@@ -879,7 +879,7 @@ namespace ReportOrganizer.WinFrm
         /// Writes tab-separated text to a path ending in ".tsv". The file name and the
         /// logging follow the same rules as ExportReportToDisk.
         /// </summary>
-        string ExportReportToExcel(ReportDocument reportDocument, JobDestination jobDestination, string ausgabeVerzeichnis, string rootName, string inReportOrgId, string auftrag, string anmerkung, string sqlOrderBy, string empfängerJobDestinationID)
+        string ExportTabSeparatedText(ReportDocument reportDocument, JobDestination jobDestination, string ausgabeVerzeichnis, string rootName, string inReportOrgId, string auftrag, string anmerkung, string sqlOrderBy, string empfängerJobDestinationID)
         {
             var datName = "";
             datName = ausgabeVerzeichnis + rootName + ".tsv";
@@ -2705,7 +2705,7 @@ namespace ReportOrganizer.WinFrm
                     // Export the Word file
                     if (jobt.szPath != null && jobt.szPath != "")
                         if (jobt.FormatWord == true)
-                            sWORD = ExportRtf(crReport, jobt, path, sReportNameNew, sP1, sP2, sP3, sP4, sP5);
+                            sWORD = ExportWord(crReport, jobt, path, sReportNameNew, sP1, sP2, sP3, sP4, sP5);
 
                     // Export the XML file
                     if (jobt.szPath != null && jobt.szPath != "")
@@ -2735,12 +2735,12 @@ namespace ReportOrganizer.WinFrm
                     // Export the RTF file
                     if (jobt.szPath != null && jobt.szPath != "")
                         if (jobt.FormatRtf == true)
-                            sRTF = ExportXsd(crReport, jobt, path, sReportNameNew, sP1, sP2, sP3, sP4, sP5);
+                            sRTF = ExportRichText(crReport, jobt, path, sReportNameNew, sP1, sP2, sP3, sP4, sP5);
 
                     // Export the Tab Separated Text
                     if (jobt.szPath != null && jobt.szPath != "")
                         if (jobt.FormatTabSeparatedText == true)
-                            sTabSeparatedText = ExportReportToExcel(crReport, jobt, path, sReportNameNew, sP1, sP2, sP3, sP4, sP5);
+                            sTabSeparatedText = ExportTabSeparatedText(crReport, jobt, path, sReportNameNew, sP1, sP2, sP3, sP4, sP5);
 
                     // Print the report
                     if (jobt.PrinterName != null && jobt.PrinterName != "")
