@@ -967,26 +967,26 @@ namespace ReportOrganizer.WinFrm
                 {
                     var jobConnection = job.JobConnection[iJobConnection];
 
-                    var p1 = jobConnection.ServerName;
-                    var p2 = jobConnection.DatabaseName;
-                    var p3 = jobConnection.UserID;
+                    var serverName = jobConnection.ServerName;
+                    var databaseName = jobConnection.DatabaseName;
+                    var userId = jobConnection.UserID;
                     // A null or empty stored password is passed as an empty string. Any other
                     // value is stored encrypted and is turned back into the password using the
                     // license connection-string setting.
-                    var p4 = jobConnection.Password == null || jobConnection.Password == "" ? "" : cipher.RemoveFlower(jobConnection.Password, AppState.ApplicationContext.Instance.GetSettings().LicenseConnectionStringPw);
-                    var p5 = jobConnection.IntegratedSecurity;
+                    var password = jobConnection.Password == null || jobConnection.Password == "" ? "" : cipher.RemoveFlower(jobConnection.Password, AppState.ApplicationContext.Instance.GetSettings().LicenseConnectionStringPw);
+                    var integratedSecurity = jobConnection.IntegratedSecurity;
 
                     // Integrated security is used only when the flag is set and true. Null or
                     // false falls through to SQL login with user ID and password.
-                    if (p5.GetValueOrDefault() == true & p5.HasValue)
+                    if (integratedSecurity.GetValueOrDefault() == true & integratedSecurity.HasValue)
                     {
-                        l_report[o].DataSourceConnections[i].SetConnection(p1, p2, true);
+                        l_report[o].DataSourceConnections[i].SetConnection(serverName, databaseName, true);
                     }
                     else
                     {
                         l_report[o].DataSourceConnections[i].IntegratedSecurity = false;
-                        l_report[o].DataSourceConnections[i].SetConnection(p1, p2, p3, p4);
-                        l_report[o].DataSourceConnections[i].SetConnection(p1, p2, p3, p4);
+                        l_report[o].DataSourceConnections[i].SetConnection(serverName, databaseName, userId, password);
+                        l_report[o].DataSourceConnections[i].SetConnection(serverName, databaseName, userId, password);
                     }
 
                     iJobConnection = iJobConnection + 1;
