@@ -1288,8 +1288,7 @@ namespace ReportOrganizer.WinFrm
                             // instead.
                             default:
                                 {
-                                    var x = new DateTime(1981, 3, 27);
-                                    Crystal_übergebeParameter(document, jobParameter.Name, jobParameter.ReportName, x);
+                                    Crystal_übergebeParameter(document, jobParameter.Name, jobParameter.ReportName, new DateTime(1981, 3, 27));
                                     break;
                                 }
                         }
