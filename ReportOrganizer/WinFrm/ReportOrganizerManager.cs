@@ -609,7 +609,7 @@ namespace ReportOrganizer.WinFrm
         /// <param name="location">location</param>
         /// <param name="jobDestinationID">jobdestination id</param>
         /// <returns></returns>
-        private string ExportRtf(ReportDocument report, JobDestination j, string folderName, string fileName, string convertedExportPath, string Area, string controller, string location, string jobDestinationID)
+        private string ExportWord(ReportDocument report, JobDestination j, string folderName, string fileName, string convertedExportPath, string Area, string controller, string location, string jobDestinationID)
         {
             string fileLocation = "";
             // The Word for Windows format is written under the .doc extension.
@@ -767,7 +767,7 @@ namespace ReportOrganizer.WinFrm
 
         /// <returns></returns>
 
-        private string ExportXsd(ReportDocument report, JobDestination j, string folderName, string fileName, string convertedExportPath, string Area, string controller, string location, string jobDestinationID)
+        private string ExportRichText(ReportDocument report, JobDestination j, string folderName, string fileName, string convertedExportPath, string Area, string controller, string location, string jobDestinationID)
         {
             string fileLocation = "";
             // Rich text is written under the .rtf extension.
@@ -879,7 +879,7 @@ namespace ReportOrganizer.WinFrm
         /// Writes tab-separated text to a path ending in ".tsv". The file name and the
         /// logging follow the same rules as ExportReportToDisk.
         /// </summary>
-        string ExportReportToExcel(ReportDocument reportDocument, JobDestination jobDestination, string ausgabeVerzeichnis, string rootName, string inReportOrgId, string auftrag, string anmerkung, string sqlOrderBy, string empfängerJobDestinationID)
+        string ExportTabSeparatedText(ReportDocument reportDocument, JobDestination jobDestination, string ausgabeVerzeichnis, string rootName, string inReportOrgId, string auftrag, string anmerkung, string sqlOrderBy, string empfängerJobDestinationID)
         {
             var datName = "";
             datName = ausgabeVerzeichnis + rootName + ".tsv";
@@ -967,26 +967,26 @@ namespace ReportOrganizer.WinFrm
                 {
                     var jobConnection = job.JobConnection[iJobConnection];
 
-                    var p1 = jobConnection.ServerName;
-                    var p2 = jobConnection.DatabaseName;
-                    var p3 = jobConnection.UserID;
+                    var serverName = jobConnection.ServerName;
+                    var databaseName = jobConnection.DatabaseName;
+                    var userId = jobConnection.UserID;
                     // A null or empty stored password is passed as an empty string. Any other
                     // value is stored encrypted and is turned back into the password using the
                     // license connection-string setting.
-                    var p4 = jobConnection.Password == null || jobConnection.Password == "" ? "" : cipher.Decrypt(jobConnection.Password, AppState.ApplicationContext.Instance.GetSettings().LicenseConnectionStringPw);
-                    var p5 = jobConnection.IntegratedSecurity;
+                    var password = jobConnection.Password == null || jobConnection.Password == "" ? "" : cipher.Decrypt(jobConnection.Password, AppState.ApplicationContext.Instance.GetSettings().LicenseConnectionStringPw);
+                    var integratedSecurity = jobConnection.IntegratedSecurity;
 
                     // Integrated security is used only when the flag is set and true. Null or
                     // false falls through to SQL login with user ID and password.
-                    if (p5.GetValueOrDefault() == true & p5.HasValue)
+                    if (integratedSecurity.GetValueOrDefault() == true & integratedSecurity.HasValue)
                     {
-                        l_report[o].DataSourceConnections[i].SetConnection(p1, p2, true);
+                        l_report[o].DataSourceConnections[i].SetConnection(serverName, databaseName, true);
                     }
                     else
                     {
                         l_report[o].DataSourceConnections[i].IntegratedSecurity = false;
-                        l_report[o].DataSourceConnections[i].SetConnection(p1, p2, p3, p4);
-                        l_report[o].DataSourceConnections[i].SetConnection(p1, p2, p3, p4);
+                        l_report[o].DataSourceConnections[i].SetConnection(serverName, databaseName, userId, password);
+                        l_report[o].DataSourceConnections[i].SetConnection(serverName, databaseName, userId, password);
                     }
 
                     iJobConnection = iJobConnection + 1;
@@ -1288,8 +1288,7 @@ namespace ReportOrganizer.WinFrm
                             // instead.
                             default:
                                 {
-                                    var x = new DateTime(1981, 3, 27);
-                                    Crystal_übergebeParameter(document, jobParameter.Name, jobParameter.ReportName, x);
+                                    Crystal_übergebeParameter(document, jobParameter.Name, jobParameter.ReportName, new DateTime(1981, 3, 27));
                                     break;
                                 }
                         }
@@ -2453,7 +2452,7 @@ namespace ReportOrganizer.WinFrm
         /// export a job to the job destinations and send mails
         /// </summary>
         /// <param name="jobID"></param>
-        public void Delivery1_ExportJob(int jobID)
+        public void ExportJob(int jobID)
         {
             // jobid means the ID of ReportOrganizer.Model.Models.Job (= Druckauftrag)
 
@@ -2705,7 +2704,7 @@ namespace ReportOrganizer.WinFrm
                     // Export the Word file
                     if (jobt.szPath != null && jobt.szPath != "")
                         if (jobt.FormatWord == true)
-                            sWORD = ExportRtf(crReport, jobt, path, sReportNameNew, sP1, sP2, sP3, sP4, sP5);
+                            sWORD = ExportWord(crReport, jobt, path, sReportNameNew, sP1, sP2, sP3, sP4, sP5);
 
                     // Export the XML file
                     if (jobt.szPath != null && jobt.szPath != "")
@@ -2735,12 +2734,12 @@ namespace ReportOrganizer.WinFrm
                     // Export the RTF file
                     if (jobt.szPath != null && jobt.szPath != "")
                         if (jobt.FormatRtf == true)
-                            sRTF = ExportXsd(crReport, jobt, path, sReportNameNew, sP1, sP2, sP3, sP4, sP5);
+                            sRTF = ExportRichText(crReport, jobt, path, sReportNameNew, sP1, sP2, sP3, sP4, sP5);
 
                     // Export the Tab Separated Text
                     if (jobt.szPath != null && jobt.szPath != "")
                         if (jobt.FormatTabSeparatedText == true)
-                            sTabSeparatedText = ExportReportToExcel(crReport, jobt, path, sReportNameNew, sP1, sP2, sP3, sP4, sP5);
+                            sTabSeparatedText = ExportTabSeparatedText(crReport, jobt, path, sReportNameNew, sP1, sP2, sP3, sP4, sP5);
 
                     // Print the report
                     if (jobt.PrinterName != null && jobt.PrinterName != "")
@@ -2999,7 +2998,7 @@ namespace ReportOrganizer.WinFrm
                     WriteDetailedLog("Failed", jobItem.Name, jobItem.ID, sP1, sP2, sP3, sP4, sP5, "", "", "", "No Destination exists");
                 }
 
-                // The job is stamped with the time here. Delivery2 then overwrites it with the
+                // The job is stamped with the time here. SetJobDelivered then overwrites it with the
                 // time passed in.
                 jobItem.DatumLastExport = DateTime.Now;
                 this.businessLayer._SaveChanges();
@@ -3011,7 +3010,7 @@ namespace ReportOrganizer.WinFrm
         /// </summary>
         /// <param name="jobID"></param>
         /// <param name="dtAusgehendVon">exported from</param>
-        public void Delivery2_SetJobDelivered(int jobID, DateTime dtAusgehendVon)
+        public void SetJobDelivered(int jobID, DateTime dtAusgehendVon)
         {
             Job jobItem = this.businessLayer.GetJobByID(jobID);
 
@@ -3027,7 +3026,7 @@ namespace ReportOrganizer.WinFrm
         /// </summary>
         /// <param name="jobID"></param>
         /// <param name="dtAusgehendVon">exported from</param>
-        public void Delivery3_SetJobNext(int jobID, DateTime dtAusgehendVon)
+        public void SetJobNext(int jobID, DateTime dtAusgehendVon)
         {
             Job jobItem = this.businessLayer.GetJobByID(jobID);
 
@@ -3046,9 +3045,9 @@ namespace ReportOrganizer.WinFrm
             // The order matters. The export must succeed first, because an exception in it stops
             // the two steps that follow. Each step reads DateTime.Now on its own, so the two
             // timestamps can differ slightly.
-            this.Delivery1_ExportJob(jobID);
-            this.Delivery2_SetJobDelivered(jobID, DateTime.Now);
-            this.Delivery3_SetJobNext(jobID, DateTime.Now);
+            this.ExportJob(jobID);
+            this.SetJobDelivered(jobID, DateTime.Now);
+            this.SetJobNext(jobID, DateTime.Now);
         }
 
         /// <summary>
