@@ -66,7 +66,7 @@ namespace ReportOrganizer.WinFrm
             // InitializeComponent.
             Styler.Standards(this.Controls, ReportOrganizer.Einstellung.ZahlenNichtsRechtsbündig);
             bllCopySettings = new BLL.BusinessLayer(AppState.ApplicationContext.Instance.GetSettings().ConnectionString);
-            Update1_BerechtigungenAnhandLizenz();
+            UpdateBerechtigungenAnhandLizenz();
             // The grid is bound to the form's own list. Update later merges into this same list
             // and never replaces it.
             bindingSourceJobs.DataSource = jobViewModels;
@@ -82,7 +82,7 @@ namespace ReportOrganizer.WinFrm
         {
             // Other windows call this after every database save so that this list stays current.
             Update();
-            Update1_BerechtigungenAnhandLizenz();
+            UpdateBerechtigungenAnhandLizenz();
         }
 
         /// <summary>
@@ -241,10 +241,10 @@ namespace ReportOrganizer.WinFrm
 
 
         /// <summary>
-        /// Update1, damit nur die Berechtigungen anhand der Lizenz aktualisiert werden
+        /// Nur die Berechtigungen anhand der Lizenz aktualisieren
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public void Update1_BerechtigungenAnhandLizenz()
+        public void UpdateBerechtigungenAnhandLizenz()
         {
             // Licence feature 10 controls the visibility of the extra menu items. This runs at
             // construction and again on every notification.
@@ -575,7 +575,7 @@ namespace ReportOrganizer.WinFrm
                     finally
                     {
                         // um das Haupt-UI im fehlerfreien Zustand zu halten bitten wir es die Daten zu holen
-                        MethodInvoker delFrmMainUpdate2_GridContent = new MethodInvoker(() =>
+                        MethodInvoker delFrmMainUpdateGridContent = new MethodInvoker(() =>
                         {
                             AppState.ApplicationContext.Instance.GetNotifier().FensterBenachrichtigen();
 
@@ -590,7 +590,7 @@ namespace ReportOrganizer.WinFrm
 
                         // Invoke blocks the worker until the UI has run the notifier. Because this
                         // sits in finally, the "ok" status entry is also written after a failure.
-                        this.Invoke(delFrmMainUpdate2_GridContent);
+                        this.Invoke(delFrmMainUpdateGridContent);
 
                     }
                 }
@@ -760,7 +760,7 @@ namespace ReportOrganizer.WinFrm
             bllCopySettings = new BLL.BusinessLayer(AppState.ApplicationContext.Instance.GetSettings().ConnectionString);
             Model.Models.Job jobOriginal = bllCopySettings.GetJobByID(((JobViewModel)ultraGrid1.ActiveRow.ListObject).ID);
             JobCopySettings = AutoMapper.Mapper.Map<Model.Models.Job, Model.Models.Job>(jobOriginal);
-            // The paste items can only be reached once a template has been taken. The Bulk methods
+            // The paste items can only be reached once a template has been taken. The paste methods
             // read jobCopySettings without their own check.
             tsmiPasteSettings.Enabled = true;
         }
@@ -769,7 +769,7 @@ namespace ReportOrganizer.WinFrm
         /// Die Einstellungen abspeichern
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void Bulk01_Einstellung(object sender, EventArgs e) //Bulk01_Einstellung
+        private void ZeitplanEinfügen(object sender, EventArgs e)
         {
             if (ultraGrid1.ActiveRow == null) { return; }
             using (BLL.BusinessLayer db = new BLL.BusinessLayer(AppState.ApplicationContext.Instance.GetSettings().ConnectionString))
@@ -847,7 +847,7 @@ namespace ReportOrganizer.WinFrm
         /// Die Einstellungen abspeichern
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void Bulk02_Einstellung(object sender, EventArgs e)
+        private void MailEinfügen(object sender, EventArgs e)
         {
             if (ultraGrid1.ActiveRow == null) { return; }
             using (BLL.BusinessLayer db = new BLL.BusinessLayer(AppState.ApplicationContext.Instance.GetSettings().ConnectionString))
@@ -875,7 +875,7 @@ namespace ReportOrganizer.WinFrm
         /// Die Einstellungen abspeichern
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void Bulk03_Einstellung(object sender, EventArgs e)
+        private void DestinationsEinfügen(object sender, EventArgs e)
         {
             if (ultraGrid1.ActiveRow == null) { return; }
 
@@ -1331,7 +1331,7 @@ namespace ReportOrganizer.WinFrm
                         }
                         finally
                         {
-                            MethodInvoker delFrmMainUpdate2_GridContent = () =>
+                            MethodInvoker delFrmMainUpdateGridContent = () =>
                             {
                                 BindingSource bsStatus = AppState.ApplicationContext.Instance.GetSettings().mainForm.bsStatus;
                                 bsStatus.Add(new StatusViewModel()
@@ -1344,7 +1344,7 @@ namespace ReportOrganizer.WinFrm
                             };
                             // Because this runs in finally, the "ok" entry and the main form
                             // refresh also follow a failed export.
-                            this.Invoke(delFrmMainUpdate2_GridContent);
+                            this.Invoke(delFrmMainUpdateGridContent);
                         }
                     }
                 });
@@ -1588,21 +1588,21 @@ namespace ReportOrganizer.WinFrm
             this.tsmiPasteSchedule.Name = ResourceStrings.ResourceStrings.LookupString(16944);
             this.tsmiPasteSchedule.Size = new System.Drawing.Size(209, 22);
             this.tsmiPasteSchedule.Text = ResourceStrings.ResourceStrings.LookupString(17040);
-            this.tsmiPasteSchedule.Click += new System.EventHandler(this.Bulk01_Einstellung);
+            this.tsmiPasteSchedule.Click += new System.EventHandler(this.ZeitplanEinfügen);
             // 
             // tsmiPasteMail
             // 
             this.tsmiPasteMail.Name = ResourceStrings.ResourceStrings.LookupString(17092);
             this.tsmiPasteMail.Size = new System.Drawing.Size(209, 22);
             this.tsmiPasteMail.Text = ResourceStrings.ResourceStrings.LookupString(17166);
-            this.tsmiPasteMail.Click += new System.EventHandler(this.Bulk02_Einstellung);
+            this.tsmiPasteMail.Click += new System.EventHandler(this.MailEinfügen);
             // 
             // tsmiPasteDestinations
             // 
             this.tsmiPasteDestinations.Name = ResourceStrings.ResourceStrings.LookupString(17210);
             this.tsmiPasteDestinations.Size = new System.Drawing.Size(209, 22);
             this.tsmiPasteDestinations.Text = ResourceStrings.ResourceStrings.LookupString(17292);
-            this.tsmiPasteDestinations.Click += new System.EventHandler(this.Bulk03_Einstellung);
+            this.tsmiPasteDestinations.Click += new System.EventHandler(this.DestinationsEinfügen);
             // 
             // toolStripSeparator3
             // 

@@ -131,7 +131,7 @@ namespace ReportOrganizer.Tests
         [Fact]
         public void PasteSchedule_GivesTheSelectedJobTheTemplatesSchedule()
         {
-            Job target = PasteFromTemplate("Bulk01_Einstellung", template =>
+            Job target = PasteFromTemplate("ZeitplanEinfügen", template =>
             {
                 template.Daily_Time = DateTime.Today.AddHours(6);
                 template.Daily_Weekday_Saturday = false;
@@ -145,7 +145,7 @@ namespace ReportOrganizer.Tests
         [Fact]
         public void PasteMail_GivesTheSelectedJobTheTemplatesMailFields()
         {
-            Job target = PasteFromTemplate("Bulk02_Einstellung", template =>
+            Job target = PasteFromTemplate("MailEinfügen", template =>
             {
                 template.MailFrom = "von@example.org";
                 template.MailTo = "chef@example.org";
@@ -159,7 +159,7 @@ namespace ReportOrganizer.Tests
         [Fact]
         public void PasteDestinations_ReplacesTheSelectedJobsDestinationsWithCopiesOfTheTemplates()
         {
-            Job target = PasteFromTemplate("Bulk03_Einstellung", template =>
+            Job target = PasteFromTemplate("DestinationsEinfügen", template =>
             {
                 template.JobDestination[0].szPath = "/tmp/vorlage";
                 template.JobDestination[0].FormatCsv = true;
