@@ -363,50 +363,50 @@ namespace ReportOrganizer.WinFrm.Classes
             }
         }
 
-        private static void SetParameter(ReportDocument e, string j, string o, object p)
+        private static void SetParameter(ReportDocument report, string parameterName, string reportName, object value)
         {
-            if (e.ParameterFields[j, o] == null)
+            if (report.ParameterFields[parameterName, reportName] == null)
             {
-                throw new ArgumentException("Parameter '" + j + "' nicht auf dem Bericht vorhanden.", "parameters");
+                throw new ArgumentException("Parameter '" + parameterName + "' nicht auf dem Bericht vorhanden.", "parameters");
             }
 
-            if (string.IsNullOrEmpty(o))
-                e.SetParameterValue(j, p);
+            if (string.IsNullOrEmpty(reportName))
+                report.SetParameterValue(parameterName, value);
             else
-                e.SetParameterValue(j, p, o);
+                report.SetParameterValue(parameterName, value, reportName);
         }
 
-        private static void SetMultiValueParameter(ReportDocument e, string j, List<string> o)
+        private static void SetMultiValueParameter(ReportDocument report, string parameterName, List<string> values)
         {
-            e.DataDefinition.ParameterFields[j].CurrentValues.Clear();
+            report.DataDefinition.ParameterFields[parameterName].CurrentValues.Clear();
 
-            foreach (string v in o)
+            foreach (string v in values)
             {
                 ParameterDiscreteValue _ParameterDiscreteValue = new ParameterDiscreteValue();
                 _ParameterDiscreteValue.Value = v;
 
-                e.DataDefinition.ParameterFields[j].CurrentValues.Add(_ParameterDiscreteValue);
+                report.DataDefinition.ParameterFields[parameterName].CurrentValues.Add(_ParameterDiscreteValue);
             }
 
-            e.DataDefinition.ParameterFields[j].ApplyCurrentValues(e.DataDefinition.ParameterFields[j].CurrentValues);
+            report.DataDefinition.ParameterFields[parameterName].ApplyCurrentValues(report.DataDefinition.ParameterFields[parameterName].CurrentValues);
         }
 
-        private static void SetRangeParameter(ReportDocument e, string j, string o, object p, object r)
+        private static void SetRangeParameter(ReportDocument report, string parameterName, string reportName, object startValue, object endValue)
         {
-            ParameterField _ParameterField = e.ParameterFields[j, o];
+            ParameterField _ParameterField = report.ParameterFields[parameterName, reportName];
             ParameterRangeValue _ParameterRangeValue = new ParameterRangeValue();
-            _ParameterRangeValue.StartValue = p;
-            _ParameterRangeValue.EndValue = r;
+            _ParameterRangeValue.StartValue = startValue;
+            _ParameterRangeValue.EndValue = endValue;
 
             if (_ParameterField == null)
             {
-                throw new ArgumentException("Parameter '" + j + "' nicht auf dem Bericht vorhanden.", "parameters");
+                throw new ArgumentException("Parameter '" + parameterName + "' nicht auf dem Bericht vorhanden.", "parameters");
             }
 
-            if (string.IsNullOrEmpty(o))
-                e.SetParameterValue(j, _ParameterRangeValue);
+            if (string.IsNullOrEmpty(reportName))
+                report.SetParameterValue(parameterName, _ParameterRangeValue);
             else
-                e.SetParameterValue(j, _ParameterRangeValue, o);
+                report.SetParameterValue(parameterName, _ParameterRangeValue, reportName);
         }
 
         private bool IsValidFileNameOrPath(string name)
@@ -444,319 +444,319 @@ namespace ReportOrganizer.WinFrm.Classes
             _BLL._SaveChanges();
         }
 
-        private string ExportToDiskReport(ReportDocument e, JobDestination j, string o, string p, string r, string s, string v, string controller, string action)
+        private string ExportToDiskReport(ReportDocument report, JobDestination destination, string folderName, string fileName, string p1, string p2, string p3, string p4, string p5)
         {
             string szExportName = "";
-            szExportName = o + p + ".pdf";
+            szExportName = folderName + fileName + ".pdf";
 
             DiskFileDestinationOptions _DiskFileDestinationOptions = new DiskFileDestinationOptions();
             _DiskFileDestinationOptions.DiskFileName = szExportName;
 
-            e.ExportOptions.ExportDestinationType = ExportDestinationType.DiskFile;
-            e.ExportOptions.ExportFormatType = ExportFormatType.PortableDocFormat;
-            e.ExportOptions.DestinationOptions = _DiskFileDestinationOptions;
-            e.ExportOptions.FormatOptions = new PdfRtfWordFormatOptions();
+            report.ExportOptions.ExportDestinationType = ExportDestinationType.DiskFile;
+            report.ExportOptions.ExportFormatType = ExportFormatType.PortableDocFormat;
+            report.ExportOptions.DestinationOptions = _DiskFileDestinationOptions;
+            report.ExportOptions.FormatOptions = new PdfRtfWordFormatOptions();
 
             try
             {
-                e.Export();
-                this.AddLog("ExportToDiskReport", j.Job.Name, r, s, v, controller, action, "", "", "", "OK");
+                report.Export();
+                this.AddLog("ExportToDiskReport", destination.Job.Name, p1, p2, p3, p4, p5, "", "", "", "OK");
             }
             catch (Exception ex)
             {
-                this.AddLog("ExportToDiskReport", j.Job.Name, r, s, v, controller, action, "", "", "", "Exception: " + ex.Message);
+                this.AddLog("ExportToDiskReport", destination.Job.Name, p1, p2, p3, p4, p5, "", "", "", "Exception: " + ex.Message);
             }
 
             return szExportName;
         }
 
-        private string ExportReportToExcel(ReportDocument e, JobDestination j, string o, string p, string r, string s, string v, string controller, string action)
+        private string ExportReportToExcel(ReportDocument report, JobDestination destination, string folderName, string fileName, string p1, string p2, string p3, string p4, string p5)
         {
             string szExportName = "";
-            szExportName = o + p + ".xls";
+            szExportName = folderName + fileName + ".xls";
 
             DiskFileDestinationOptions _DiskFileDestinationOptions = new DiskFileDestinationOptions();
             _DiskFileDestinationOptions.DiskFileName = szExportName;
 
-            e.ExportOptions.ExportDestinationType = ExportDestinationType.DiskFile;
-            e.ExportOptions.ExportFormatType = ExportFormatType.Excel;
-            e.ExportOptions.DestinationOptions = _DiskFileDestinationOptions;
-            e.ExportOptions.FormatOptions = new ExcelFormatOptions();
+            report.ExportOptions.ExportDestinationType = ExportDestinationType.DiskFile;
+            report.ExportOptions.ExportFormatType = ExportFormatType.Excel;
+            report.ExportOptions.DestinationOptions = _DiskFileDestinationOptions;
+            report.ExportOptions.FormatOptions = new ExcelFormatOptions();
 
             try
             {
-                e.Export();
-                this.AddLog("ExportToDiskReport", j.Job.Name, r, s, v, controller, action, "", "", "", "OK");
-            }
-            catch (Exception ex)
-            {
-                Console.WriteLine(ex.Message);
-                this.AddLog("ExportToDiskReport", j.Job.Name, r, s, v, controller, action, "", "", "", "Exception: " + ex.Message);
-            }
-
-            return szExportName;
-        }
-
-        private string ExportReportToExcelWorkbook(ReportDocument e, JobDestination j, string o, string p, string r, string s, string v, string controller, string action)
-        {
-            string szExportName = "";
-            szExportName = o + p + ".xlsx";
-
-            DiskFileDestinationOptions _DiskFileDestinationOptions = new DiskFileDestinationOptions();
-            _DiskFileDestinationOptions.DiskFileName = szExportName;
-
-            e.ExportOptions.ExportDestinationType = ExportDestinationType.DiskFile;
-            e.ExportOptions.ExportFormatType = ExportFormatType.ExcelWorkbook;
-            e.ExportOptions.DestinationOptions = _DiskFileDestinationOptions;
-            e.ExportOptions.FormatOptions = new ExcelFormatOptions();
-
-            try
-            {
-                e.Export();
-                this.AddLog("ExportToDiskReport", j.Job.Name, r, s, v, controller, action, "", "", "", "OK");
+                report.Export();
+                this.AddLog("ExportToDiskReport", destination.Job.Name, p1, p2, p3, p4, p5, "", "", "", "OK");
             }
             catch (Exception ex)
             {
                 Console.WriteLine(ex.Message);
-                this.AddLog("ExportToDiskReport", j.Job.Name, r, s, v, controller, action, "", "", "", "Exception: " + ex.Message);
+                this.AddLog("ExportToDiskReport", destination.Job.Name, p1, p2, p3, p4, p5, "", "", "", "Exception: " + ex.Message);
             }
 
             return szExportName;
         }
 
-        private string ExportReportToExcelDataOnly(ReportDocument e, JobDestination j, string o, string p, string r, string s, string v, string controller, string action)
+        private string ExportReportToExcelWorkbook(ReportDocument report, JobDestination destination, string folderName, string fileName, string p1, string p2, string p3, string p4, string p5)
         {
             string szExportName = "";
-            szExportName = o + p + "_DataOnly.xls";
+            szExportName = folderName + fileName + ".xlsx";
 
             DiskFileDestinationOptions _DiskFileDestinationOptions = new DiskFileDestinationOptions();
             _DiskFileDestinationOptions.DiskFileName = szExportName;
 
-            e.ExportOptions.ExportDestinationType = ExportDestinationType.DiskFile;
-            e.ExportOptions.ExportFormatType = ExportFormatType.ExcelRecord;
-            e.ExportOptions.DestinationOptions = _DiskFileDestinationOptions;
-            e.ExportOptions.FormatOptions = new ExcelDataOnlyFormatOptions();
+            report.ExportOptions.ExportDestinationType = ExportDestinationType.DiskFile;
+            report.ExportOptions.ExportFormatType = ExportFormatType.ExcelWorkbook;
+            report.ExportOptions.DestinationOptions = _DiskFileDestinationOptions;
+            report.ExportOptions.FormatOptions = new ExcelFormatOptions();
 
             try
             {
-                e.Export();
-                this.AddLog("ExportToDiskReport", j.Job.Name, r, s, v, controller, action, "", "", "", "OK");
+                report.Export();
+                this.AddLog("ExportToDiskReport", destination.Job.Name, p1, p2, p3, p4, p5, "", "", "", "OK");
             }
             catch (Exception ex)
             {
-                this.AddLog("ExportToDiskReport", j.Job.Name, r, s, v, controller, action, "", "", "", "Exception: " + ex.Message);
+                Console.WriteLine(ex.Message);
+                this.AddLog("ExportToDiskReport", destination.Job.Name, p1, p2, p3, p4, p5, "", "", "", "Exception: " + ex.Message);
             }
 
             return szExportName;
         }
 
-        private string ExportReportToPdfXml(ReportDocument e, JobDestination j, string o, string p, string r, string s, string v, string controller, string action)
+        private string ExportReportToExcelDataOnly(ReportDocument report, JobDestination destination, string folderName, string fileName, string p1, string p2, string p3, string p4, string p5)
         {
             string szExportName = "";
-            szExportName = o + p + "_Xml.xml";
+            szExportName = folderName + fileName + "_DataOnly.xls";
 
             DiskFileDestinationOptions _DiskFileDestinationOptions = new DiskFileDestinationOptions();
             _DiskFileDestinationOptions.DiskFileName = szExportName;
 
-            e.ExportOptions.ExportDestinationType = ExportDestinationType.DiskFile;
-            e.ExportOptions.ExportFormatType = ExportFormatType.Xml;
-            e.ExportOptions.DestinationOptions = _DiskFileDestinationOptions;
-            e.ExportOptions.FormatOptions = new XmlExportFormatOptions();
+            report.ExportOptions.ExportDestinationType = ExportDestinationType.DiskFile;
+            report.ExportOptions.ExportFormatType = ExportFormatType.ExcelRecord;
+            report.ExportOptions.DestinationOptions = _DiskFileDestinationOptions;
+            report.ExportOptions.FormatOptions = new ExcelDataOnlyFormatOptions();
 
             try
             {
-                e.Export();
-                this.AddLog("ExportToDiskReport", j.Job.Name, r, s, v, controller, action, "", "", "", "OK");
+                report.Export();
+                this.AddLog("ExportToDiskReport", destination.Job.Name, p1, p2, p3, p4, p5, "", "", "", "OK");
             }
             catch (Exception ex)
             {
-                this.AddLog("ExportToDiskReport", j.Job.Name, r, s, v, controller, action, "", "", "", "Exception: " + ex.Message);
+                this.AddLog("ExportToDiskReport", destination.Job.Name, p1, p2, p3, p4, p5, "", "", "", "Exception: " + ex.Message);
             }
 
             return szExportName;
         }
 
-        private string ExportReportToDelimitedText(ReportDocument e, JobDestination j, string o, string p, string r, string s, string v, string controller, string action)
+        private string ExportReportToPdfXml(ReportDocument report, JobDestination destination, string folderName, string fileName, string p1, string p2, string p3, string p4, string p5)
         {
             string szExportName = "";
-            szExportName = o + p + ".csv";
+            szExportName = folderName + fileName + "_Xml.xml";
 
             DiskFileDestinationOptions _DiskFileDestinationOptions = new DiskFileDestinationOptions();
             _DiskFileDestinationOptions.DiskFileName = szExportName;
 
-            e.ExportOptions.ExportDestinationType = ExportDestinationType.DiskFile;
-            e.ExportOptions.ExportFormatType = ExportFormatType.CharacterSeparatedValues;
-            e.ExportOptions.DestinationOptions = _DiskFileDestinationOptions;
-            e.ExportOptions.FormatOptions = new CharacterSeparatedValuesFormatOptions();
-            ((CharacterSeparatedValuesFormatOptions)e.ExportOptions.FormatOptions).SeparatorText = ";";
+            report.ExportOptions.ExportDestinationType = ExportDestinationType.DiskFile;
+            report.ExportOptions.ExportFormatType = ExportFormatType.Xml;
+            report.ExportOptions.DestinationOptions = _DiskFileDestinationOptions;
+            report.ExportOptions.FormatOptions = new XmlExportFormatOptions();
 
             try
             {
-                e.Export();
-                this.AddLog("ExportToDiskReport", j.Job.Name, r, s, v, controller, action, "", "", "", "OK");
+                report.Export();
+                this.AddLog("ExportToDiskReport", destination.Job.Name, p1, p2, p3, p4, p5, "", "", "", "OK");
             }
             catch (Exception ex)
             {
-                this.AddLog("ExportToDiskReport", j.Job.Name, r, s, v, controller, action, "", "", "", "Exception: " + ex.Message);
+                this.AddLog("ExportToDiskReport", destination.Job.Name, p1, p2, p3, p4, p5, "", "", "", "Exception: " + ex.Message);
             }
 
             return szExportName;
         }
 
-        private string ExportReportToText(ReportDocument e, JobDestination j, string o, string p, string r, string s, string v, string controller, string action)
+        private string ExportReportToDelimitedText(ReportDocument report, JobDestination destination, string folderName, string fileName, string p1, string p2, string p3, string p4, string p5)
         {
             string szExportName = "";
-            szExportName = o + p + ".txt";
+            szExportName = folderName + fileName + ".csv";
 
             DiskFileDestinationOptions _DiskFileDestinationOptions = new DiskFileDestinationOptions();
             _DiskFileDestinationOptions.DiskFileName = szExportName;
 
-            e.ExportOptions.ExportDestinationType = ExportDestinationType.DiskFile;
-            e.ExportOptions.ExportFormatType = ExportFormatType.Text;
-            e.ExportOptions.DestinationOptions = _DiskFileDestinationOptions;
-            e.ExportOptions.FormatOptions = new TextFormatOptions();
-            ((TextFormatOptions)e.ExportOptions.FormatOptions).CharactersPerInch = 16;
-            ((TextFormatOptions)e.ExportOptions.FormatOptions).LinesPerPage = 50;
+            report.ExportOptions.ExportDestinationType = ExportDestinationType.DiskFile;
+            report.ExportOptions.ExportFormatType = ExportFormatType.CharacterSeparatedValues;
+            report.ExportOptions.DestinationOptions = _DiskFileDestinationOptions;
+            report.ExportOptions.FormatOptions = new CharacterSeparatedValuesFormatOptions();
+            ((CharacterSeparatedValuesFormatOptions)report.ExportOptions.FormatOptions).SeparatorText = ";";
 
             try
             {
-                e.Export();
-                this.AddLog("ExportToDiskReport", j.Job.Name, r, s, v, controller, action, "", "", "", "OK");
+                report.Export();
+                this.AddLog("ExportToDiskReport", destination.Job.Name, p1, p2, p3, p4, p5, "", "", "", "OK");
             }
             catch (Exception ex)
             {
-                this.AddLog("ExportToDiskReport", j.Job.Name, r, s, v, controller, action, "", "", "", "Exception: " + ex.Message);
+                this.AddLog("ExportToDiskReport", destination.Job.Name, p1, p2, p3, p4, p5, "", "", "", "Exception: " + ex.Message);
             }
 
             return szExportName;
         }
 
-        private string ExportReportToRichText(ReportDocument e, JobDestination j, string o, string p, string r, string s, string v, string controller, string action)
+        private string ExportReportToText(ReportDocument report, JobDestination destination, string folderName, string fileName, string p1, string p2, string p3, string p4, string p5)
         {
             string szExportName = "";
-            szExportName = o + p + ".rtf";
+            szExportName = folderName + fileName + ".txt";
 
             DiskFileDestinationOptions _DiskFileDestinationOptions = new DiskFileDestinationOptions();
             _DiskFileDestinationOptions.DiskFileName = szExportName;
 
-            e.ExportOptions.ExportDestinationType = ExportDestinationType.DiskFile;
-            e.ExportOptions.ExportFormatType = ExportFormatType.RichText;
-            e.ExportOptions.DestinationOptions = _DiskFileDestinationOptions;
-            e.ExportOptions.FormatOptions = null;
+            report.ExportOptions.ExportDestinationType = ExportDestinationType.DiskFile;
+            report.ExportOptions.ExportFormatType = ExportFormatType.Text;
+            report.ExportOptions.DestinationOptions = _DiskFileDestinationOptions;
+            report.ExportOptions.FormatOptions = new TextFormatOptions();
+            ((TextFormatOptions)report.ExportOptions.FormatOptions).CharactersPerInch = 16;
+            ((TextFormatOptions)report.ExportOptions.FormatOptions).LinesPerPage = 50;
 
             try
             {
-                e.Export();
-                this.AddLog("ExportToDiskReport", j.Job.Name, r, s, v, controller, action, "", "", "", "OK");
+                report.Export();
+                this.AddLog("ExportToDiskReport", destination.Job.Name, p1, p2, p3, p4, p5, "", "", "", "OK");
             }
             catch (Exception ex)
             {
-                this.AddLog("ExportToDiskReport", j.Job.Name, r, s, v, controller, action, "", "", "", "Exception: " + ex.Message);
+                this.AddLog("ExportToDiskReport", destination.Job.Name, p1, p2, p3, p4, p5, "", "", "", "Exception: " + ex.Message);
             }
 
             return szExportName;
         }
 
-        private string ExportReportToWord(ReportDocument e, JobDestination j, string o, string p, string r, string s, string v, string controller, string action)
+        private string ExportReportToRichText(ReportDocument report, JobDestination destination, string folderName, string fileName, string p1, string p2, string p3, string p4, string p5)
         {
             string szExportName = "";
-            szExportName = o + p + ".doc";
+            szExportName = folderName + fileName + ".rtf";
 
             DiskFileDestinationOptions _DiskFileDestinationOptions = new DiskFileDestinationOptions();
             _DiskFileDestinationOptions.DiskFileName = szExportName;
 
-            e.ExportOptions.ExportDestinationType = ExportDestinationType.DiskFile;
-            e.ExportOptions.ExportFormatType = ExportFormatType.WordForWindows;
-            e.ExportOptions.DestinationOptions = _DiskFileDestinationOptions;
-            e.ExportOptions.FormatOptions = new PdfRtfWordFormatOptions();
+            report.ExportOptions.ExportDestinationType = ExportDestinationType.DiskFile;
+            report.ExportOptions.ExportFormatType = ExportFormatType.RichText;
+            report.ExportOptions.DestinationOptions = _DiskFileDestinationOptions;
+            report.ExportOptions.FormatOptions = null;
 
             try
             {
-                e.Export();
-                this.AddLog("ExportToDiskReport", j.Job.Name, r, s, v, controller, action, "", "", "", "OK");
+                report.Export();
+                this.AddLog("ExportToDiskReport", destination.Job.Name, p1, p2, p3, p4, p5, "", "", "", "OK");
             }
             catch (Exception ex)
             {
-                this.AddLog("ExportToDiskReport", j.Job.Name, r, s, v, controller, action, "", "", "", "Exception: " + ex.Message);
+                this.AddLog("ExportToDiskReport", destination.Job.Name, p1, p2, p3, p4, p5, "", "", "", "Exception: " + ex.Message);
             }
 
             return szExportName;
         }
 
-        private string ExportReportToHtml(ReportDocument e, JobDestination j, string o, string p, string r, string s, string v, string controller, string action)
+        private string ExportReportToWord(ReportDocument report, JobDestination destination, string folderName, string fileName, string p1, string p2, string p3, string p4, string p5)
         {
             string szExportName = "";
-            szExportName = o + p + ".htm";
+            szExportName = folderName + fileName + ".doc";
 
             DiskFileDestinationOptions _DiskFileDestinationOptions = new DiskFileDestinationOptions();
             _DiskFileDestinationOptions.DiskFileName = szExportName;
 
-            e.ExportOptions.ExportDestinationType = ExportDestinationType.DiskFile;
-            e.ExportOptions.ExportFormatType = ExportFormatType.HTML40;
-            e.ExportOptions.DestinationOptions = _DiskFileDestinationOptions;
-            e.ExportOptions.FormatOptions = new HTMLFormatOptions();
-            ((HTMLFormatOptions)e.ExportOptions.FormatOptions).HTMLFileName = p + ".htm";
-            ((HTMLFormatOptions)e.ExportOptions.FormatOptions).HTMLBaseFolderName = o;
-            ((HTMLFormatOptions)e.ExportOptions.FormatOptions).HTMLEnableSeparatedPages = false;
-            ((HTMLFormatOptions)e.ExportOptions.FormatOptions).HTMLHasPageNavigator = false;
+            report.ExportOptions.ExportDestinationType = ExportDestinationType.DiskFile;
+            report.ExportOptions.ExportFormatType = ExportFormatType.WordForWindows;
+            report.ExportOptions.DestinationOptions = _DiskFileDestinationOptions;
+            report.ExportOptions.FormatOptions = new PdfRtfWordFormatOptions();
 
             try
             {
-                e.Export();
-                this.AddLog("ExportToDiskReport", j.Job.Name, r, s, v, controller, action, "", "", "", "OK");
+                report.Export();
+                this.AddLog("ExportToDiskReport", destination.Job.Name, p1, p2, p3, p4, p5, "", "", "", "OK");
             }
             catch (Exception ex)
             {
-                this.AddLog("ExportToDiskReport", j.Job.Name, r, s, v, controller, action, "", "", "", "Exception: " + ex.Message);
+                this.AddLog("ExportToDiskReport", destination.Job.Name, p1, p2, p3, p4, p5, "", "", "", "Exception: " + ex.Message);
             }
 
             return szExportName;
         }
 
-        private string ExportReportToEditableRemove(ReportDocument e, JobDestination j, string o, string p, string r, string s, string v, string controller, string action)
+        private string ExportReportToHtml(ReportDocument report, JobDestination destination, string folderName, string fileName, string p1, string p2, string p3, string p4, string p5)
         {
             string szExportName = "";
-            szExportName = o + p + ".rpt";
+            szExportName = folderName + fileName + ".htm";
 
             DiskFileDestinationOptions _DiskFileDestinationOptions = new DiskFileDestinationOptions();
             _DiskFileDestinationOptions.DiskFileName = szExportName;
 
-            e.ExportOptions.ExportDestinationType = ExportDestinationType.DiskFile;
-            e.ExportOptions.ExportFormatType = ExportFormatType.CrystalReport;
-            e.ExportOptions.DestinationOptions = _DiskFileDestinationOptions;
-            e.ExportOptions.FormatOptions = null;
+            report.ExportOptions.ExportDestinationType = ExportDestinationType.DiskFile;
+            report.ExportOptions.ExportFormatType = ExportFormatType.HTML40;
+            report.ExportOptions.DestinationOptions = _DiskFileDestinationOptions;
+            report.ExportOptions.FormatOptions = new HTMLFormatOptions();
+            ((HTMLFormatOptions)report.ExportOptions.FormatOptions).HTMLFileName = fileName + ".htm";
+            ((HTMLFormatOptions)report.ExportOptions.FormatOptions).HTMLBaseFolderName = folderName;
+            ((HTMLFormatOptions)report.ExportOptions.FormatOptions).HTMLEnableSeparatedPages = false;
+            ((HTMLFormatOptions)report.ExportOptions.FormatOptions).HTMLHasPageNavigator = false;
 
             try
             {
-                e.Export();
-                this.AddLog("ExportToDiskReport", j.Job.Name, r, s, v, controller, action, "", "", "", "OK");
+                report.Export();
+                this.AddLog("ExportToDiskReport", destination.Job.Name, p1, p2, p3, p4, p5, "", "", "", "OK");
             }
             catch (Exception ex)
             {
-                this.AddLog("ExportToDiskReport", j.Job.Name, r, s, v, controller, action, "", "", "", "Exception: " + ex.Message);
+                this.AddLog("ExportToDiskReport", destination.Job.Name, p1, p2, p3, p4, p5, "", "", "", "Exception: " + ex.Message);
             }
 
             return szExportName;
         }
 
-        private void ExportReportToPrinter(ReportDocument e, JobDestination j, string o, string p, string r, string s, string v, string controller, string action)
+        private string ExportReportToEditableRemove(ReportDocument report, JobDestination destination, string folderName, string fileName, string p1, string p2, string p3, string p4, string p5)
         {
-            PageMargins _PageMargins = e.PrintOptions.PageMargins;
+            string szExportName = "";
+            szExportName = folderName + fileName + ".rpt";
+
+            DiskFileDestinationOptions _DiskFileDestinationOptions = new DiskFileDestinationOptions();
+            _DiskFileDestinationOptions.DiskFileName = szExportName;
+
+            report.ExportOptions.ExportDestinationType = ExportDestinationType.DiskFile;
+            report.ExportOptions.ExportFormatType = ExportFormatType.CrystalReport;
+            report.ExportOptions.DestinationOptions = _DiskFileDestinationOptions;
+            report.ExportOptions.FormatOptions = null;
+
+            try
+            {
+                report.Export();
+                this.AddLog("ExportToDiskReport", destination.Job.Name, p1, p2, p3, p4, p5, "", "", "", "OK");
+            }
+            catch (Exception ex)
+            {
+                this.AddLog("ExportToDiskReport", destination.Job.Name, p1, p2, p3, p4, p5, "", "", "", "Exception: " + ex.Message);
+            }
+
+            return szExportName;
+        }
+
+        private void ExportReportToPrinter(ReportDocument report, JobDestination destination, string folderName, string fileName, string p1, string p2, string p3, string p4, string p5)
+        {
+            PageMargins _PageMargins = report.PrintOptions.PageMargins;
             _PageMargins.bottomMargin = 350;
             _PageMargins.leftMargin = 350;
             _PageMargins.rightMargin = 350;
             _PageMargins.topMargin = 350;
-            e.PrintOptions.ApplyPageMargins(_PageMargins);
+            report.PrintOptions.ApplyPageMargins(_PageMargins);
 
             try
             {
-                e.PrintOptions.PrinterName = j.PrinterName;
-                e.PrintToPrinter(1, false, 0, 0);
-                this.AddLog("ExportReportToPrinter", j.Job.Name, r, s, v, controller, action, "", "", "Drucker: " + j.PrinterName, "OK");
+                report.PrintOptions.PrinterName = destination.PrinterName;
+                report.PrintToPrinter(1, false, 0, 0);
+                this.AddLog("ExportReportToPrinter", destination.Job.Name, p1, p2, p3, p4, p5, "", "", "Drucker: " + destination.PrinterName, "OK");
             }
             catch (Exception ex)
             {
-                this.AddLog("ExportToDiskReport", j.Job.Name, r, s, v, controller, action, "", "", "", "Exception: " + ex.Message);
+                this.AddLog("ExportToDiskReport", destination.Job.Name, p1, p2, p3, p4, p5, "", "", "", "Exception: " + ex.Message);
             }
         }
 
@@ -914,24 +914,24 @@ namespace ReportOrganizer.WinFrm.Classes
         {
             foreach (JobDestination d in _Job.JobDestination)
             {
-                string o = d.szPath + @"\";
-                string p = Path.GetFileNameWithoutExtension(DynamicText.DynamicText.GetText(d.szFileName ?? _Job.Name).Replace(" ", "_"));
-                string r = _Parameter1Value, s = _Parameter2Value, v = _Parameter3Value, c = _Parameter4Value, a = _Parameter5Value;
+                string folderName = d.szPath + @"\";
+                string fileName = Path.GetFileNameWithoutExtension(DynamicText.DynamicText.GetText(d.szFileName ?? _Job.Name).Replace(" ", "_"));
+                string p1 = _Parameter1Value, p2 = _Parameter2Value, p3 = _Parameter3Value, p4 = _Parameter4Value, p5 = _Parameter5Value;
                 if (!string.IsNullOrEmpty(d.szPath))
                 {
-                    if (d.FormatPdf == true) ExportToDiskReport(document, d, o, p, r, s, v, c, a);
-                    if (d.FormatExcel == true) ExportReportToExcel(document, d, o, p, r, s, v, c, a);
-                    if (d.FormatExcelWorkbook == true) ExportReportToExcelWorkbook(document, d, o, p, r, s, v, c, a);
-                    if (d.FormatExcelDataOnly == true) ExportReportToExcelDataOnly(document, d, o, p, r, s, v, c, a);
-                    if (d.FormatXml == true) ExportReportToPdfXml(document, d, o, p, r, s, v, c, a);
-                    if (d.FormatCsv == true) ExportReportToDelimitedText(document, d, o, p, r, s, v, c, a);
-                    if (d.FormatText == true) ExportReportToText(document, d, o, p, r, s, v, c, a);
-                    if (d.FormatRtf == true) ExportReportToRichText(document, d, o, p, r, s, v, c, a);
-                    if (d.FormatWord == true) ExportReportToWord(document, d, o, p, r, s, v, c, a);
-                    if (d.FormatHtml == true) ExportReportToHtml(document, d, o, p, r, s, v, c, a);
-                    if (d.FormatRpt == true) ExportReportToEditableRemove(document, d, o, p, r, s, v, c, a);
+                    if (d.FormatPdf == true) ExportToDiskReport(document, d, folderName, fileName, p1, p2, p3, p4, p5);
+                    if (d.FormatExcel == true) ExportReportToExcel(document, d, folderName, fileName, p1, p2, p3, p4, p5);
+                    if (d.FormatExcelWorkbook == true) ExportReportToExcelWorkbook(document, d, folderName, fileName, p1, p2, p3, p4, p5);
+                    if (d.FormatExcelDataOnly == true) ExportReportToExcelDataOnly(document, d, folderName, fileName, p1, p2, p3, p4, p5);
+                    if (d.FormatXml == true) ExportReportToPdfXml(document, d, folderName, fileName, p1, p2, p3, p4, p5);
+                    if (d.FormatCsv == true) ExportReportToDelimitedText(document, d, folderName, fileName, p1, p2, p3, p4, p5);
+                    if (d.FormatText == true) ExportReportToText(document, d, folderName, fileName, p1, p2, p3, p4, p5);
+                    if (d.FormatRtf == true) ExportReportToRichText(document, d, folderName, fileName, p1, p2, p3, p4, p5);
+                    if (d.FormatWord == true) ExportReportToWord(document, d, folderName, fileName, p1, p2, p3, p4, p5);
+                    if (d.FormatHtml == true) ExportReportToHtml(document, d, folderName, fileName, p1, p2, p3, p4, p5);
+                    if (d.FormatRpt == true) ExportReportToEditableRemove(document, d, folderName, fileName, p1, p2, p3, p4, p5);
                 }
-                if (!string.IsNullOrEmpty(d.PrinterName)) ExportReportToPrinter(document, d, o, p, r, s, v, c, a);
+                if (!string.IsNullOrEmpty(d.PrinterName)) ExportReportToPrinter(document, d, folderName, fileName, p1, p2, p3, p4, p5);
             }
         }
 
