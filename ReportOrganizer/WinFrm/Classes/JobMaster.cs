@@ -356,8 +356,7 @@ namespace ReportOrganizer.WinFrm.Classes
                 if (_JobParameter.JobParameterMultipleValue.Count > 0)
                 {
                     #region JobParameterMultipleValue
-                    var _JobParameterMultipleValue = _JobParameter.JobParameterMultipleValue.Select(v => v.Value);
-                    SetMultiValueParameter(document, _JobParameter.Name, _JobParameterMultipleValue.ToList());
+                    SetMultiValueParameter(document, _JobParameter.Name, _JobParameter.JobParameterMultipleValue.Select(v => v.Value).ToList());
                     #endregion
                 }
             }
@@ -550,7 +549,7 @@ namespace ReportOrganizer.WinFrm.Classes
             return szExportName;
         }
 
-        private string ExportReportToPdfXml(ReportDocument report, JobDestination destination, string folderName, string fileName, string p1, string p2, string p3, string p4, string p5)
+        private string ExportReportToXml(ReportDocument report, JobDestination destination, string folderName, string fileName, string p1, string p2, string p3, string p4, string p5)
         {
             string szExportName = "";
             szExportName = folderName + fileName + "_Xml.xml";
@@ -713,7 +712,7 @@ namespace ReportOrganizer.WinFrm.Classes
             return szExportName;
         }
 
-        private string ExportReportToEditableRemove(ReportDocument report, JobDestination destination, string folderName, string fileName, string p1, string p2, string p3, string p4, string p5)
+        private string ExportReportToCrystalReport(ReportDocument report, JobDestination destination, string folderName, string fileName, string p1, string p2, string p3, string p4, string p5)
         {
             string szExportName = "";
             szExportName = folderName + fileName + ".rpt";
@@ -923,13 +922,13 @@ namespace ReportOrganizer.WinFrm.Classes
                     if (d.FormatExcel == true) ExportReportToExcel(document, d, folderName, fileName, p1, p2, p3, p4, p5);
                     if (d.FormatExcelWorkbook == true) ExportReportToExcelWorkbook(document, d, folderName, fileName, p1, p2, p3, p4, p5);
                     if (d.FormatExcelDataOnly == true) ExportReportToExcelDataOnly(document, d, folderName, fileName, p1, p2, p3, p4, p5);
-                    if (d.FormatXml == true) ExportReportToPdfXml(document, d, folderName, fileName, p1, p2, p3, p4, p5);
+                    if (d.FormatXml == true) ExportReportToXml(document, d, folderName, fileName, p1, p2, p3, p4, p5);
                     if (d.FormatCsv == true) ExportReportToDelimitedText(document, d, folderName, fileName, p1, p2, p3, p4, p5);
                     if (d.FormatText == true) ExportReportToText(document, d, folderName, fileName, p1, p2, p3, p4, p5);
                     if (d.FormatRtf == true) ExportReportToRichText(document, d, folderName, fileName, p1, p2, p3, p4, p5);
                     if (d.FormatWord == true) ExportReportToWord(document, d, folderName, fileName, p1, p2, p3, p4, p5);
                     if (d.FormatHtml == true) ExportReportToHtml(document, d, folderName, fileName, p1, p2, p3, p4, p5);
-                    if (d.FormatRpt == true) ExportReportToEditableRemove(document, d, folderName, fileName, p1, p2, p3, p4, p5);
+                    if (d.FormatRpt == true) ExportReportToCrystalReport(document, d, folderName, fileName, p1, p2, p3, p4, p5);
                 }
                 if (!string.IsNullOrEmpty(d.PrinterName)) ExportReportToPrinter(document, d, folderName, fileName, p1, p2, p3, p4, p5);
             }
