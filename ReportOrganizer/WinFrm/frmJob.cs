@@ -66,7 +66,7 @@ namespace ReportOrganizer.WinFrm
             // InitializeComponent.
             Styler.Standards(this.Controls, ReportOrganizer.Einstellung.ZahlenNichtsRechtsbündig);
             bllCopySettings = new BLL.BusinessLayer(AppState.ApplicationContext.Instance.GetSettings().ConnectionString);
-            UpdateBerechtigungenAnhandLizenz();
+            Update1_BerechtigungenAnhandLizenz();
             // The grid is bound to the form's own list. Update later merges into this same list
             // and never replaces it.
             bindingSourceJobs.DataSource = jobViewModels;
@@ -82,7 +82,7 @@ namespace ReportOrganizer.WinFrm
         {
             // Other windows call this after every database save so that this list stays current.
             Update();
-            UpdateBerechtigungenAnhandLizenz();
+            Update1_BerechtigungenAnhandLizenz();
         }
 
         /// <summary>
@@ -241,10 +241,10 @@ namespace ReportOrganizer.WinFrm
 
 
         /// <summary>
-        /// Nur die Berechtigungen anhand der Lizenz aktualisieren
+        /// Update1, damit nur die Berechtigungen anhand der Lizenz aktualisiert werden
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public void UpdateBerechtigungenAnhandLizenz()
+        public void Update1_BerechtigungenAnhandLizenz()
         {
             // Licence feature 10 controls the visibility of the extra menu items. This runs at
             // construction and again on every notification.
