@@ -1340,7 +1340,7 @@ namespace ReportOrganizer.WinFrm
                                     Value = "Task ID: " + taskId + ResourceStrings.ResourceStrings.LookupString(65452) + job.ID + " ok"
                                 });
 
-                                AppState.ApplicationContext.Instance.GetSettings().mainForm.Update8_ObservablePattern();
+                                AppState.ApplicationContext.Instance.GetSettings().mainForm.NotifyWindows();
                             };
                             // Because this runs in finally, the "ok" entry and the main form
                             // refresh also follow a failed export.

@@ -12,7 +12,7 @@ namespace ReportOrganizer.WinFrm
         /// <summary>
         /// Aktualisiere die Statusleiste unten im Hauptbildschirm
         /// </summary>
-        public void Update3_Statusbar()
+        public void UpdateStatusbar()
         {
             System.Collections.Generic.List<Infragistics.Win.UltraWinStatusBar.UltraStatusPanel> existingPanels;
             Infragistics.Win.UltraWinStatusBar.UltraStatusPanel hostPanel;
@@ -297,7 +297,7 @@ namespace ReportOrganizer.WinFrm
             platformPanel.SizingMode = Infragistics.Win.UltraWinStatusBar.PanelSizingMode.Automatic;
         }
 
-        public void Update8_ObservablePattern()
+        public void NotifyWindows()
         {
             AppState.ApplicationContext.Instance.GetNotifier().FensterBenachrichtigen(); //Fenster neu zeichnen lassen
         }
@@ -305,7 +305,7 @@ namespace ReportOrganizer.WinFrm
         /// <summary>
         /// Änder das Ribbon je nach gewähltem Reiter.
         /// </summary>
-        public void Update9_RibbonUpdate()
+        public void UpdateRibbon()
         {
             //Die Buttons nach dem Tab-Reiter freigeben oder sperren.
             bool primaryTabActive = false, secondaryTabActive = false;

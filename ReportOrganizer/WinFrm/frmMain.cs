@@ -248,7 +248,7 @@ namespace ReportOrganizer.WinFrm
         /// If no Setting row exists, the current values stay unchanged. The business layer is
         /// disposed when the block ends.
         /// </summary>
-        public void Update1_Settings()
+        public void UpdateSettings()
         {
             using (BusinessLayer bll = new BusinessLayer(AppState.ApplicationContext.Instance.GetSettings().ConnectionString))
             {
@@ -362,12 +362,12 @@ namespace ReportOrganizer.WinFrm
                 db._SaveChanges();
             }
 
-            Update1_Settings();
-            Update3_Statusbar();
+            UpdateSettings();
+            UpdateStatusbar();
             // The status timer starts only after the first status bar update has filled the
             // panels.
             statusTimer.Enabled = true;
-            Update9_RibbonUpdate();
+            UpdateRibbon();
 
             Update11_BerechtigungenAnhandLizenz();
 
@@ -410,8 +410,8 @@ namespace ReportOrganizer.WinFrm
 
                 if (f.ShowDialog() == DialogResult.OK)
                 {
-                    Update1_Settings();
-                    Update3_Statusbar();
+                    UpdateSettings();
+                    UpdateStatusbar();
                     Update10_LizenzEinlesen_MeldungenAusgeben();
                     Update11_BerechtigungenAnhandLizenz();
                 }
@@ -670,8 +670,8 @@ namespace ReportOrganizer.WinFrm
                         {
                             // The settings, status bar, license messages and permissions are
                             // refreshed in this order, and only when the dialog returns OK.
-                            Update1_Settings();
-                            Update3_Statusbar();
+                            UpdateSettings();
+                            UpdateStatusbar();
                             Update10_LizenzEinlesen_MeldungenAusgeben();
                             Update11_BerechtigungenAnhandLizenz();
                         }
@@ -883,12 +883,12 @@ namespace ReportOrganizer.WinFrm
 
         private void ultraTabbedMdiManager1_MdiTabSelected(object sender, Infragistics.Win.UltraWinTabbedMdi.MdiTabEventArgs e)
         {
-            Update9_RibbonUpdate();
+            UpdateRibbon();
         }
 
         private void ultraTabbedMdiManager1_MdiTabRemoved(object sender, Infragistics.Win.UltraWinTabbedMdi.MdiTabEventArgs e)
         {
-            Update9_RibbonUpdate();
+            UpdateRibbon();
         }
 
         private void timerAdminZugriffVersuch_Tick(object sender, EventArgs e)

@@ -10,7 +10,7 @@ namespace ReportOrganizer.Tests
 {
     /// <summary>
     /// BehindTheGates plus the main window as Load registers it (settings.mainForm) with its status
-    /// bar built by Update3_Statusbar. The job window reads the main window's refresh panel under a
+    /// bar built by UpdateStatusbar. The job window reads the main window's refresh panel under a
     /// literal key, which the real start creates from the hidden string table; that value is not
     /// available here, so the panel is added under the key the job window reads.
     /// </summary>
@@ -23,7 +23,7 @@ namespace ReportOrganizer.Tests
             Dialogs = new ModalDialogs();
             MainWindow = new frmMain();
             Settings.mainForm = MainWindow;
-            MainWindow.Update3_Statusbar();
+            MainWindow.UpdateStatusbar();
             var refreshPanel = MainWindow.ultraStatusBar1.Panels.Add(PanelStyle.Text);
             refreshPanel.Key = "k141392f375484573b89ae7fca69d312d";
             refreshPanel.Text = "0";

@@ -217,7 +217,7 @@ namespace ReportOrganizer.Tests
                 Gates = new BehindTheGates();
                 Main = new frmMain();
                 Gates.Settings.mainForm = Main;
-                Main.Update3_Statusbar();
+                Main.UpdateStatusbar();
                 Form = new frmSettingAdd();
                 Form.Bearbeiten();
                 Form.Show();
