@@ -496,8 +496,8 @@ namespace ReportOrganizer.WinFrm
             this.jobGrid = new Infragistics.Win.UltraWinGrid.UltraGrid();
             this.JobBindingSource = new System.Windows.Forms.BindingSource(this.components);
             this.explorerBar = new Infragistics.Win.UltraWinExplorerBar.UltraExplorerBar();
-            this.FileMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
-            this.contextMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.themeMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.defaultThemeMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.AutoRefreshMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.ultraStatusBar1 = new Infragistics.Win.UltraWinStatusBar.UltraStatusBar();
             this.mainSplitter = new Infragistics.Win.Misc.UltraSplitter();
@@ -521,7 +521,7 @@ namespace ReportOrganizer.WinFrm
             this.StartMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.StopMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.trayMenuSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.showMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.exitMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.secondarySplitter = new Infragistics.Win.Misc.UltraSplitter();
             this.MemoryTimer = new System.Windows.Forms.Timer(this.components);
             this.QueueTimer = new System.Windows.Forms.Timer(this.components);
@@ -534,7 +534,7 @@ namespace ReportOrganizer.WinFrm
             ((System.ComponentModel.ISupportInitialize)(this.jobGrid)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.JobBindingSource)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.explorerBar)).BeginInit();
-            this.FileMenu.SuspendLayout();
+            this.themeMenu.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.ultraStatusBar1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.toolbarsManager)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.tabbedMdiManager)).BeginInit();
@@ -647,7 +647,7 @@ namespace ReportOrganizer.WinFrm
             // 
             // explorerBar
             // 
-            this.explorerBar.ContextMenuStrip = this.FileMenu;
+            this.explorerBar.ContextMenuStrip = this.themeMenu;
             resources.ApplyResources(this.explorerBar, ResourceStrings.ResourceStrings.LookupString(46214));
             ultraExplorerBarItem1.Key = ResourceStrings.ResourceStrings.LookupString(6442);
             appearance21.Image = global::ReportOrganizer.WinFrm.Properties.Resources.GreenStop;
@@ -692,26 +692,26 @@ namespace ReportOrganizer.WinFrm
             this.explorerBar.SettingsKey = ResourceStrings.ResourceStrings.LookupString(46530);
             this.explorerBar.ItemClick += new Infragistics.Win.UltraWinExplorerBar.ItemClickEventHandler(this.eWindowsChanged);
             // 
-            // FileMenu
+            // themeMenu
             // 
-            this.FileMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.contextMenuItem,
+            this.themeMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.defaultThemeMenuItem,
             this.AutoRefreshMenuItem});
-            this.FileMenu.Name = ResourceStrings.ResourceStrings.LookupString(2872);
-            resources.ApplyResources(this.FileMenu, ResourceStrings.ResourceStrings.LookupString(46584));
-            this.FileMenu.Opening += new System.ComponentModel.CancelEventHandler(this.contextMenuStrip1_Opening);
+            this.themeMenu.Name = ResourceStrings.ResourceStrings.LookupString(2872);
+            resources.ApplyResources(this.themeMenu, ResourceStrings.ResourceStrings.LookupString(46584));
+            this.themeMenu.Opening += new System.ComponentModel.CancelEventHandler(this.contextMenuStrip1_Opening);
             // 
-            // contextMenuItem
+            // defaultThemeMenuItem
             // 
-            this.contextMenuItem.Name = ResourceStrings.ResourceStrings.LookupString(46604);
-            resources.ApplyResources(this.contextMenuItem, ResourceStrings.ResourceStrings.LookupString(46604));
-            this.contextMenuItem.Click += new System.EventHandler(this.DefaultTheme_Click);
+            this.defaultThemeMenuItem.Name = ResourceStrings.ResourceStrings.LookupString(46604);
+            resources.ApplyResources(this.defaultThemeMenuItem, ResourceStrings.ResourceStrings.LookupString(46604));
+            this.defaultThemeMenuItem.Click += new System.EventHandler(this.DefaultTheme_Click);
             // 
             // AutoRefreshMenuItem
             // 
             this.AutoRefreshMenuItem.Name = ResourceStrings.ResourceStrings.LookupString(46660);
             resources.ApplyResources(this.AutoRefreshMenuItem, ResourceStrings.ResourceStrings.LookupString(46660));
-            this.AutoRefreshMenuItem.Click += new System.EventHandler(this.timerAdminZugriffVersuch_Tick);
+            this.AutoRefreshMenuItem.Click += new System.EventHandler(this.AutoRefreshMenuItem_Click);
             // 
             // ultraStatusBar1
             // 
@@ -1071,7 +1071,7 @@ namespace ReportOrganizer.WinFrm
             this.StartMenuItem,
             this.StopMenuItem,
             this.trayMenuSeparator,
-            this.showMenuItem});
+            this.exitMenuItem});
             this.trayContextMenu.Name = ResourceStrings.ResourceStrings.LookupString(48958);
             resources.ApplyResources(this.trayContextMenu, ResourceStrings.ResourceStrings.LookupString(48996));
             // 
@@ -1091,7 +1091,7 @@ namespace ReportOrganizer.WinFrm
             this.StartMenuItem.Image = global::ReportOrganizer.WinFrm.Properties.Resources.GreenPlay;
             this.StartMenuItem.Name = ResourceStrings.ResourceStrings.LookupString(49078);
             resources.ApplyResources(this.StartMenuItem, ResourceStrings.ResourceStrings.LookupString(49078));
-            this.StartMenuItem.Click += new System.EventHandler(this.menuMainServiteStarten_Click);
+            this.StartMenuItem.Click += new System.EventHandler(this.menuMainServiceStarten_Click);
             // 
             // StopMenuItem
             // 
@@ -1105,12 +1105,12 @@ namespace ReportOrganizer.WinFrm
             this.trayMenuSeparator.Name = ResourceStrings.ResourceStrings.LookupString(16546);
             resources.ApplyResources(this.trayMenuSeparator, ResourceStrings.ResourceStrings.LookupString(16546));
             // 
-            // showMenuItem
+            // exitMenuItem
             // 
-            this.showMenuItem.Image = global::ReportOrganizer.WinFrm.Properties.Resources._16Exit;
-            this.showMenuItem.Name = ResourceStrings.ResourceStrings.LookupString(49172);
-            resources.ApplyResources(this.showMenuItem, ResourceStrings.ResourceStrings.LookupString(49172));
-            this.showMenuItem.Click += new System.EventHandler(this.menuMainBeenden_Click);
+            this.exitMenuItem.Image = global::ReportOrganizer.WinFrm.Properties.Resources._16Exit;
+            this.exitMenuItem.Name = ResourceStrings.ResourceStrings.LookupString(49172);
+            resources.ApplyResources(this.exitMenuItem, ResourceStrings.ResourceStrings.LookupString(49172));
+            this.exitMenuItem.Click += new System.EventHandler(this.menuMainBeenden_Click);
             // 
             // secondarySplitter
             // 
@@ -1284,11 +1284,11 @@ namespace ReportOrganizer.WinFrm
             this.Name = ResourceStrings.ResourceStrings.LookupString(49322);
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
             this.Load += new System.EventHandler(this.OnMainFormLoad);
-            this.Resize += new System.EventHandler(this.frmMain_FormClosing);
+            this.Resize += new System.EventHandler(this.frmMain_Resize);
             ((System.ComponentModel.ISupportInitialize)(this.jobGrid)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.JobBindingSource)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.explorerBar)).EndInit();
-            this.FileMenu.ResumeLayout(false);
+            this.themeMenu.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.ultraStatusBar1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.toolbarsManager)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.tabbedMdiManager)).EndInit();

@@ -63,8 +63,8 @@ namespace ReportOrganizer.WinFrm
         private UltraToolbarsDockArea rightDockArea;
         private UltraTabbedMdiManager tabbedMdiManager;
         private BindingSource JobBindingSource;
-        private ContextMenuStrip FileMenu;
-        private ToolStripMenuItem contextMenuItem;
+        private ContextMenuStrip themeMenu;
+        private ToolStripMenuItem defaultThemeMenuItem;
         public System.Windows.Forms.Timer timerDbÄnderungenAnzeiger;
         private System.Windows.Forms.Timer AutoRefreshTimer;
         private ToolStripMenuItem AutoRefreshMenuItem;
@@ -76,7 +76,7 @@ namespace ReportOrganizer.WinFrm
         private ToolStripMenuItem StartMenuItem;
         private ToolStripMenuItem StopMenuItem;
         private ToolStripSeparator trayMenuSeparator;
-        private ToolStripMenuItem showMenuItem;
+        private ToolStripMenuItem exitMenuItem;
         private UltraSplitter secondarySplitter;
         private System.Windows.Forms.Timer MemoryTimer;
         public UltraStatusBar ultraStatusBar1;
@@ -283,7 +283,7 @@ namespace ReportOrganizer.WinFrm
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void OnMainFormLoad(object e, EventArgs j)
+        private void OnMainFormLoad(object sender, EventArgs e)
         {
 
             // The count includes this process, so more than one means another copy is running. The
@@ -605,7 +605,7 @@ namespace ReportOrganizer.WinFrm
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void frmMain_FormClosing(object e, EventArgs t)
+        private void frmMain_Resize(object sender, EventArgs e)
         {
             if (FormWindowState.Minimized == WindowState)
             {
@@ -833,10 +833,10 @@ namespace ReportOrganizer.WinFrm
         {
             #region Remove all
 
-            // The items are collected first because removing from FileMenu.Items while enumerating
+            // The items are collected first because removing from themeMenu.Items while enumerating
             // it would throw.
             List<ToolStripMenuItem> sToolStip = new List<ToolStripMenuItem>();
-            foreach (var item in FileMenu.Items)
+            foreach (var item in themeMenu.Items)
             {
                 if (item.GetType() == typeof(ToolStripMenuItem))
                 {
@@ -850,7 +850,7 @@ namespace ReportOrganizer.WinFrm
                 // the file paths added below, so the list is rebuilt on each opening without
                 // duplicates.
                 if (tItem.ToString().Contains("Theme"))
-                { FileMenu.Items.Remove(tItem); }
+                { themeMenu.Items.Remove(tItem); }
             }
             #endregion
 
@@ -859,7 +859,7 @@ namespace ReportOrganizer.WinFrm
             // which themes_Click passes to the styler.
             foreach (var item in System.IO.Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory + @"\Theme", @"*.isl"))
             {
-                FileMenu.Items.Add(item.ToString()).Click += new EventHandler(themes_Click);
+                themeMenu.Items.Add(item.ToString()).Click += new EventHandler(themes_Click);
             }
             #endregion
         }
@@ -891,7 +891,7 @@ namespace ReportOrganizer.WinFrm
             UpdateRibbon();
         }
 
-        private void timerAdminZugriffVersuch_Tick(object sender, EventArgs e)
+        private void AutoRefreshMenuItem_Click(object sender, EventArgs e)
         {
             // Each tick turns AutoRefreshTimer on or off and changes the menu text to match.
             if (AutoRefreshTimer.Enabled)
@@ -911,7 +911,7 @@ namespace ReportOrganizer.WinFrm
             this.Close();
         }
 
-        void menuMainServiteStarten_Click(object sender, EventArgs e)
+        void menuMainServiceStarten_Click(object sender, EventArgs e)
         {
             Öffne_ServiceStarten();
         }

@@ -164,7 +164,7 @@ namespace ReportOrganizer.Tests
                 WithoutStart(gates.MainWindow);
                 gates.MainWindow.Show();
 
-                Field<ToolStripMenuItem>(gates.MainWindow, "showMenuItem").PerformClick();
+                Field<ToolStripMenuItem>(gates.MainWindow, "exitMenuItem").PerformClick();
 
                 Assert.True(gates.MainWindow.IsDisposed);
             }
@@ -179,10 +179,10 @@ namespace ReportOrganizer.Tests
             using (var themes = new ThemeFolder())
             {
                 string file = themes.Add(Guid.NewGuid().ToString("N") + ".isl");
-                var menu = Field<ContextMenuStrip>(gates.MainWindow, "FileMenu");
+                var menu = Field<ContextMenuStrip>(gates.MainWindow, "themeMenu");
                 // The fixed items' captions come from the form's resources, which are empty here
                 // (Mono's ToolStripItem.ToString gives null for no text).
-                Field<ToolStripMenuItem>(gates.MainWindow, "contextMenuItem").Text = "Standard";
+                Field<ToolStripMenuItem>(gates.MainWindow, "defaultThemeMenuItem").Text = "Standard";
                 Field<ToolStripMenuItem>(gates.MainWindow, "AutoRefreshMenuItem").Text = "Enable Admin Login Trigger";
 
                 // Opened twice: the list is rebuilt, not doubled.
@@ -193,7 +193,7 @@ namespace ReportOrganizer.Tests
                 item.PerformClick();
                 Assert.EndsWith(Path.GetFileName(file), LoadedStyleFile());
 
-                Field<ToolStripMenuItem>(gates.MainWindow, "contextMenuItem").PerformClick();
+                Field<ToolStripMenuItem>(gates.MainWindow, "defaultThemeMenuItem").PerformClick();
                 Assert.Null(LoadedStyleFile());
             }
         }
