@@ -17,10 +17,10 @@ namespace ReportOrganizer.WinFrm
 
         public void Start(DateTime dt)
         {
-            ChangSchedular(dt);
+            ChangeScheduler(dt);
         }
 
-        public void ChangSchedular(DateTime dt)
+        public void ChangeScheduler(DateTime dt)
         {
             context = SynchronizationContext.Current;
             long due = Math.Max(0, (long)(dt - DateTime.Now).TotalMilliseconds);

@@ -217,7 +217,7 @@ namespace ReportOrganizer.WinFrm
             // Passing true allows a non-public parameterless constructor. If formType is not a
             // Form, the "as" cast yields null and the next line throws.
             Form form = System.Activator.CreateInstance(formType, true) as Form;
-            form.MdiParent = (Form)this;
+            form.MdiParent = this;
             form.Show();
             // Only forms that implement IIFensterBenachrichtiger are registered with the notifier.
             // The closing handler is attached only to them, so each registration is matched by
@@ -312,16 +312,16 @@ namespace ReportOrganizer.WinFrm
 
             AppState.ApplicationContext.Instance.GetSettings().ConnectionString = ResourceStrings.ResourceStrings.LookupString(3678);
             // The connection string may be overridden from the app config only when Feature02 is
-            // licensed, which is why the licence has to be read at 59 first. A null or empty
-            // config value keeps the default from 61.
+            // licensed, which is why the licence has to be read first. A null or empty
+            // config value keeps the default set above.
             if (AppState.ApplicationContext.Instance.GetSettings().LicenseEnableFeature02)
             {
-                var frmSD = System.Configuration.ConfigurationManager.AppSettings[ResourceStrings.ResourceStrings.LookupString(44966)];
-                if (frmSD != null)
+                var configConnectionString = System.Configuration.ConfigurationManager.AppSettings[ResourceStrings.ResourceStrings.LookupString(44966)];
+                if (configConnectionString != null)
                 {
-                    if (frmSD != "")
+                    if (configConnectionString != "")
                     {
-                        AppState.ApplicationContext.Instance.GetSettings().ConnectionString = frmSD;
+                        AppState.ApplicationContext.Instance.GetSettings().ConnectionString = configConnectionString;
                     }
                 }
             }
@@ -859,7 +859,7 @@ namespace ReportOrganizer.WinFrm
             // which themes_Click passes to the styler.
             foreach (var item in System.IO.Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory + @"\Theme", @"*.isl"))
             {
-                themeMenu.Items.Add(item.ToString()).Click += new EventHandler(themes_Click);
+                themeMenu.Items.Add(item).Click += new EventHandler(themes_Click);
             }
             #endregion
         }
@@ -965,10 +965,10 @@ namespace ReportOrganizer.WinFrm
             DateTime dStart = DateTime.Now;
 
             #region gc memory usage
-            long q2 = Process.GetCurrentProcess().WorkingSet64;
+            long workingSet = Process.GetCurrentProcess().WorkingSet64;
             // The working set is divided by 1,000,000, not 1,048,576, so 52,428,800 bytes show as
             // "52.43 MB".
-            ultraStatusBar1.Panels["StatusBar_MBmemoryused"].Text = (Convert.ToDouble(q2) / 1000.0 / 1000.0).ToString("N2") + " MB";
+            ultraStatusBar1.Panels["StatusBar_MBmemoryused"].Text = (Convert.ToDouble(workingSet) / 1000.0 / 1000.0).ToString("N2") + " MB";
             #endregion
 
             ultraStatusBar1.Panels["FensterMartialAnzahl"].Text = (Convert.ToInt32(ultraStatusBar1.Panels["FensterMartialAnzahl"].Text) + 1).ToString();
@@ -1207,9 +1207,9 @@ namespace ReportOrganizer.WinFrm
                                 // Example: next export at 14:30 gives a wake-up at 14:25.
                                 DateTime dtWakeUp = ((DateTime)dtNextWakeup).AddMinutes(-5);
                                 // Wecke mich auf mit den neuen Daten
-                                using (WakeUpScheduler schedular = new WakeUpScheduler())
+                                using (WakeUpScheduler scheduler = new WakeUpScheduler())
                                 {
-                                    schedular.ChangSchedular(dtWakeUp);
+                                    scheduler.ChangeScheduler(dtWakeUp);
                                 }
                                 //-- Loggen auf neue Aufweckzeit
                                 using (ReportOrganizerManager rom = new ReportOrganizerManager())
