@@ -5,7 +5,7 @@ namespace ReportOrganizer.Languages
     /// </summary>
     public static class txt
     {
-        public const string datesChanged = "Gespeicherte Datensätze: ";
+        public const string gespeicherteDatensätze = "Gespeicherte Datensätze: ";
         public const string fehlerBeimSpeichern = "Fehler beim Speichern: ";
     }
 }

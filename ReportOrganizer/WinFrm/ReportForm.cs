@@ -42,7 +42,7 @@ namespace ReportOrganizer.WinFrm {
       int count = 0;
       try {
         count = bll._SaveChanges();
-        NachrichtAnzeigen(Languages.txt.datesChanged + count);
+        NachrichtAnzeigen(Languages.txt.gespeicherteDatensätze + count);
       } catch (Exception ex) {
         MessageBox.Show(Languages.txt.fehlerBeimSpeichern + ex.Message, frmMessageBox.eTyps.Fehlermeldung);
         // Only two levels of inner exceptions are shown, each in its own message box, so deeper

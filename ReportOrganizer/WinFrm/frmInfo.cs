@@ -91,7 +91,7 @@ namespace ReportOrganizer.WinFrm
         private void frmInfo_Load(object e, EventArgs j)
         {
             lbl_ProductName.Text = Application.ProductName;
-            lbl_ProductInfo.Text = Constant.FormProductInfoMgsText + System.DateTime.Now.Year.ToString() + Constant.FormProductInfoMgsText2;
+            lbl_ProductInfo.Text = Constant.FormProductInfoMsgText + System.DateTime.Now.Year.ToString() + Constant.FormProductInfoMsgText2;
             lbl_Version.Text = Constant.FormVersionMsgText + System.Windows.Forms.Application.ProductVersion.ToString();
             LicenseMgr LicMgr = new LicenseMgr(Constant.LicenseFilePassword, Constant.LicenseFileName, Constant.LicensePublicKey, typeof(EasyReportLicense));
             // The checks short-circuit in order: the file must exist, parse as valid, and match

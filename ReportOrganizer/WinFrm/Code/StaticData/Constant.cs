@@ -12,8 +12,8 @@ namespace ReportOrganizer.WinFrm.Code.StaticData
         public static string LicensePublicKey { get { return ResourceStrings.ResourceStrings.LookupString(38504); } }
         public static string ConnStringKey { get { return ResourceStrings.ResourceStrings.LookupString(44966); } }
 
-        public const string FormProductInfoMgsText = "Copyright © ";
-        public const string FormProductInfoMgsText2 = "";
+        public const string FormProductInfoMsgText = "Copyright © ";
+        public const string FormProductInfoMsgText2 = "";
         public const string FormVersionMsgText = "Version ";
         public const string SolutionClosed = "Die Lizenz wurde entfernt.";
     }
