@@ -63,8 +63,8 @@ namespace ReportOrganizer.WinFrm
         private UltraToolbarsDockArea rightDockArea;
         private UltraTabbedMdiManager tabbedMdiManager;
         private BindingSource JobBindingSource;
-        private ContextMenuStrip FileMenu;
-        private ToolStripMenuItem contextMenuItem;
+        private ContextMenuStrip themeMenu;
+        private ToolStripMenuItem defaultThemeMenuItem;
         public System.Windows.Forms.Timer timerDbÄnderungenAnzeiger;
         private System.Windows.Forms.Timer AutoRefreshTimer;
         private ToolStripMenuItem AutoRefreshMenuItem;
@@ -76,7 +76,7 @@ namespace ReportOrganizer.WinFrm
         private ToolStripMenuItem StartMenuItem;
         private ToolStripMenuItem StopMenuItem;
         private ToolStripSeparator trayMenuSeparator;
-        private ToolStripMenuItem showMenuItem;
+        private ToolStripMenuItem exitMenuItem;
         private UltraSplitter secondarySplitter;
         private System.Windows.Forms.Timer MemoryTimer;
         public UltraStatusBar ultraStatusBar1;
@@ -217,7 +217,7 @@ namespace ReportOrganizer.WinFrm
             // Passing true allows a non-public parameterless constructor. If formType is not a
             // Form, the "as" cast yields null and the next line throws.
             Form form = System.Activator.CreateInstance(formType, true) as Form;
-            form.MdiParent = (Form)this;
+            form.MdiParent = this;
             form.Show();
             // Only forms that implement IIFensterBenachrichtiger are registered with the notifier.
             // The closing handler is attached only to them, so each registration is matched by
@@ -248,7 +248,7 @@ namespace ReportOrganizer.WinFrm
         /// If no Setting row exists, the current values stay unchanged. The business layer is
         /// disposed when the block ends.
         /// </summary>
-        public void Update1_Settings()
+        public void UpdateSettings()
         {
             using (BusinessLayer bll = new BusinessLayer(AppState.ApplicationContext.Instance.GetSettings().ConnectionString))
             {
@@ -283,7 +283,7 @@ namespace ReportOrganizer.WinFrm
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void OnMainFormLoad(object e, EventArgs j)
+        private void OnMainFormLoad(object sender, EventArgs e)
         {
 
             // The count includes this process, so more than one means another copy is running. The
@@ -312,16 +312,16 @@ namespace ReportOrganizer.WinFrm
 
             AppState.ApplicationContext.Instance.GetSettings().ConnectionString = ResourceStrings.ResourceStrings.LookupString(3678);
             // The connection string may be overridden from the app config only when Feature02 is
-            // licensed, which is why the licence has to be read at 59 first. A null or empty
-            // config value keeps the default from 61.
+            // licensed, which is why the licence has to be read first. A null or empty
+            // config value keeps the default set above.
             if (AppState.ApplicationContext.Instance.GetSettings().LicenseEnableFeature02)
             {
-                var frmSD = System.Configuration.ConfigurationManager.AppSettings[ResourceStrings.ResourceStrings.LookupString(44966)];
-                if (frmSD != null)
+                var configConnectionString = System.Configuration.ConfigurationManager.AppSettings[ResourceStrings.ResourceStrings.LookupString(44966)];
+                if (configConnectionString != null)
                 {
-                    if (frmSD != "")
+                    if (configConnectionString != "")
                     {
-                        AppState.ApplicationContext.Instance.GetSettings().ConnectionString = frmSD;
+                        AppState.ApplicationContext.Instance.GetSettings().ConnectionString = configConnectionString;
                     }
                 }
             }
@@ -362,12 +362,12 @@ namespace ReportOrganizer.WinFrm
                 db._SaveChanges();
             }
 
-            Update1_Settings();
-            Update3_Statusbar();
+            UpdateSettings();
+            UpdateStatusbar();
             // The status timer starts only after the first status bar update has filled the
             // panels.
             statusTimer.Enabled = true;
-            Update9_RibbonUpdate();
+            UpdateRibbon();
 
             Update11_BerechtigungenAnhandLizenz();
 
@@ -410,8 +410,8 @@ namespace ReportOrganizer.WinFrm
 
                 if (f.ShowDialog() == DialogResult.OK)
                 {
-                    Update1_Settings();
-                    Update3_Statusbar();
+                    UpdateSettings();
+                    UpdateStatusbar();
                     Update10_LizenzEinlesen_MeldungenAusgeben();
                     Update11_BerechtigungenAnhandLizenz();
                 }
@@ -605,7 +605,7 @@ namespace ReportOrganizer.WinFrm
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void frmMain_FormClosing(object e, EventArgs t)
+        private void frmMain_Resize(object sender, EventArgs e)
         {
             if (FormWindowState.Minimized == WindowState)
             {
@@ -670,8 +670,8 @@ namespace ReportOrganizer.WinFrm
                         {
                             // The settings, status bar, license messages and permissions are
                             // refreshed in this order, and only when the dialog returns OK.
-                            Update1_Settings();
-                            Update3_Statusbar();
+                            UpdateSettings();
+                            UpdateStatusbar();
                             Update10_LizenzEinlesen_MeldungenAusgeben();
                             Update11_BerechtigungenAnhandLizenz();
                         }
@@ -833,10 +833,10 @@ namespace ReportOrganizer.WinFrm
         {
             #region Remove all
 
-            // The items are collected first because removing from FileMenu.Items while enumerating
+            // The items are collected first because removing from themeMenu.Items while enumerating
             // it would throw.
             List<ToolStripMenuItem> sToolStip = new List<ToolStripMenuItem>();
-            foreach (var item in FileMenu.Items)
+            foreach (var item in themeMenu.Items)
             {
                 if (item.GetType() == typeof(ToolStripMenuItem))
                 {
@@ -850,7 +850,7 @@ namespace ReportOrganizer.WinFrm
                 // the file paths added below, so the list is rebuilt on each opening without
                 // duplicates.
                 if (tItem.ToString().Contains("Theme"))
-                { FileMenu.Items.Remove(tItem); }
+                { themeMenu.Items.Remove(tItem); }
             }
             #endregion
 
@@ -859,7 +859,7 @@ namespace ReportOrganizer.WinFrm
             // which themes_Click passes to the styler.
             foreach (var item in System.IO.Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory + @"\Theme", @"*.isl"))
             {
-                FileMenu.Items.Add(item.ToString()).Click += new EventHandler(themes_Click);
+                themeMenu.Items.Add(item).Click += new EventHandler(themes_Click);
             }
             #endregion
         }
@@ -883,15 +883,15 @@ namespace ReportOrganizer.WinFrm
 
         private void ultraTabbedMdiManager1_MdiTabSelected(object sender, Infragistics.Win.UltraWinTabbedMdi.MdiTabEventArgs e)
         {
-            Update9_RibbonUpdate();
+            UpdateRibbon();
         }
 
         private void ultraTabbedMdiManager1_MdiTabRemoved(object sender, Infragistics.Win.UltraWinTabbedMdi.MdiTabEventArgs e)
         {
-            Update9_RibbonUpdate();
+            UpdateRibbon();
         }
 
-        private void timerAdminZugriffVersuch_Tick(object sender, EventArgs e)
+        private void AutoRefreshMenuItem_Click(object sender, EventArgs e)
         {
             // Each tick turns AutoRefreshTimer on or off and changes the menu text to match.
             if (AutoRefreshTimer.Enabled)
@@ -911,7 +911,7 @@ namespace ReportOrganizer.WinFrm
             this.Close();
         }
 
-        void menuMainServiteStarten_Click(object sender, EventArgs e)
+        void menuMainServiceStarten_Click(object sender, EventArgs e)
         {
             Öffne_ServiceStarten();
         }
@@ -965,10 +965,10 @@ namespace ReportOrganizer.WinFrm
             DateTime dStart = DateTime.Now;
 
             #region gc memory usage
-            long q2 = Process.GetCurrentProcess().WorkingSet64;
+            long workingSet = Process.GetCurrentProcess().WorkingSet64;
             // The working set is divided by 1,000,000, not 1,048,576, so 52,428,800 bytes show as
             // "52.43 MB".
-            ultraStatusBar1.Panels["StatusBar_MBmemoryused"].Text = (Convert.ToDouble(q2) / 1000.0 / 1000.0).ToString("N2") + " MB";
+            ultraStatusBar1.Panels["StatusBar_MBmemoryused"].Text = (Convert.ToDouble(workingSet) / 1000.0 / 1000.0).ToString("N2") + " MB";
             #endregion
 
             ultraStatusBar1.Panels["FensterMartialAnzahl"].Text = (Convert.ToInt32(ultraStatusBar1.Panels["FensterMartialAnzahl"].Text) + 1).ToString();
@@ -1207,9 +1207,9 @@ namespace ReportOrganizer.WinFrm
                                 // Example: next export at 14:30 gives a wake-up at 14:25.
                                 DateTime dtWakeUp = ((DateTime)dtNextWakeup).AddMinutes(-5);
                                 // Wecke mich auf mit den neuen Daten
-                                using (WakeUpScheduler schedular = new WakeUpScheduler())
+                                using (WakeUpScheduler scheduler = new WakeUpScheduler())
                                 {
-                                    schedular.ChangSchedular(dtWakeUp);
+                                    scheduler.ChangeScheduler(dtWakeUp);
                                 }
                                 //-- Loggen auf neue Aufweckzeit
                                 using (ReportOrganizerManager rom = new ReportOrganizerManager())
