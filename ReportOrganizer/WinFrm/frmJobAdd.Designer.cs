@@ -73,7 +73,7 @@ namespace ReportOrganizer.WinFrm
             this.sinceLabel = new Infragistics.Win.Misc.UltraLabel();
             this.startTimeEditor = new Infragistics.Win.UltraWinEditors.UltraDateTimeEditor();
             this.dayRadio = new System.Windows.Forms.RadioButton();
-            this.zEFXXEshec = new Infragistics.Win.Misc.UltraGroupBox();
+            this.dayGroup = new Infragistics.Win.Misc.UltraGroupBox();
             this.startDateLabel = new Infragistics.Win.Misc.UltraLabel();
             this.dayDateTimeEditor = new Infragistics.Win.UltraWinEditors.UltraDateTimeEditor();
             this.dailyRadio = new System.Windows.Forms.RadioButton();
@@ -168,7 +168,7 @@ namespace ReportOrganizer.WinFrm
             this.rangeStartEditor = new Infragistics.Win.UltraWinEditors.UltraDateTimeEditor();
             this.discreteTimeLabel = new Infragistics.Win.Misc.UltraLabel();
             this.discreteDateEditor = new Infragistics.Win.UltraWinEditors.UltraDateTimeEditor();
-            this.oWHSEmit58 = new Infragistics.Win.Misc.UltraGroupBox();
+            this.dynamicDateGroup = new Infragistics.Win.Misc.UltraGroupBox();
             this.dynamicDateCombo = new Infragistics.Win.UltraWinEditors.UltraComboEditor();
             this.offsetLabel = new Infragistics.Win.Misc.UltraLabel();
             this.dynamicOffsetEditor = new Infragistics.Win.UltraWinEditors.UltraNumericEditor();
@@ -241,8 +241,8 @@ namespace ReportOrganizer.WinFrm
             this.filterGroup.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.hourIntervalEditor)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.startTimeEditor)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.zEFXXEshec)).BeginInit();
-            this.zEFXXEshec.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.dayGroup)).BeginInit();
+            this.dayGroup.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dayDateTimeEditor)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dailyGroup)).BeginInit();
             this.dailyGroup.SuspendLayout();
@@ -307,8 +307,8 @@ namespace ReportOrganizer.WinFrm
             ((System.ComponentModel.ISupportInitialize)(this.rangeEndEditor)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.rangeStartEditor)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.discreteDateEditor)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.oWHSEmit58)).BeginInit();
-            this.oWHSEmit58.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.dynamicDateGroup)).BeginInit();
+            this.dynamicDateGroup.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dynamicDateCombo)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dynamicOffsetEditor)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.buttonsGroup)).BeginInit();
@@ -550,7 +550,7 @@ namespace ReportOrganizer.WinFrm
             this.schedulePage.Controls.Add(this.weekRadio);
             this.schedulePage.Controls.Add(this.filterGroup);
             this.schedulePage.Controls.Add(this.dayRadio);
-            this.schedulePage.Controls.Add(this.zEFXXEshec);
+            this.schedulePage.Controls.Add(this.dayGroup);
             this.schedulePage.Controls.Add(this.dailyRadio);
             this.schedulePage.Controls.Add(this.dailyGroup);
             this.schedulePage.Controls.Add(this.everyWeekRadio);
@@ -664,15 +664,15 @@ namespace ReportOrganizer.WinFrm
             this.dayRadio.UseVisualStyleBackColor = true;
             this.dayRadio.CheckedChanged += new System.EventHandler(this.OnScheduleRadioChanged);
             // 
-            // zEFXXEshec
+            // dayGroup
             // 
-            this.zEFXXEshec.Controls.Add(this.startDateLabel);
-            this.zEFXXEshec.Controls.Add(this.dayDateTimeEditor);
-            this.zEFXXEshec.Enabled = false;
-            this.zEFXXEshec.Location = new System.Drawing.Point(160, 120);
-            this.zEFXXEshec.Name = "zEFXXEshec";
-            this.zEFXXEshec.Size = new System.Drawing.Size(700, 50);
-            this.zEFXXEshec.TabIndex = 5;
+            this.dayGroup.Controls.Add(this.startDateLabel);
+            this.dayGroup.Controls.Add(this.dayDateTimeEditor);
+            this.dayGroup.Enabled = false;
+            this.dayGroup.Location = new System.Drawing.Point(160, 120);
+            this.dayGroup.Name = "dayGroup";
+            this.dayGroup.Size = new System.Drawing.Size(700, 50);
+            this.dayGroup.TabIndex = 5;
             // 
             // startDateLabel
             // 
@@ -1418,7 +1418,7 @@ namespace ReportOrganizer.WinFrm
             this.parametersPage.Controls.Add(this.reloadButton);
             this.parametersPage.Controls.Add(this.refreshButton);
             this.parametersPage.Controls.Add(this.pageOptionsGroup);
-            this.parametersPage.Controls.Add(this.oWHSEmit58);
+            this.parametersPage.Controls.Add(this.dynamicDateGroup);
             this.parametersPage.Controls.Add(this.buttonsGroup);
             this.parametersPage.Location = new System.Drawing.Point(0, 0);
             this.parametersPage.Name = "parametersPage";
@@ -1632,18 +1632,18 @@ namespace ReportOrganizer.WinFrm
             this.discreteDateEditor.Visible = false;
             this.discreteDateEditor.ValueChanged += new System.EventHandler(this.OnValueChanged);
             // 
-            // oWHSEmit58
+            // dynamicDateGroup
             // 
             // A dynamic date replaces the fixed date of a Date or DateTime parameter when delivered.
-            this.oWHSEmit58.Controls.Add(this.dynamicDateCombo);
-            this.oWHSEmit58.Controls.Add(this.offsetLabel);
-            this.oWHSEmit58.Controls.Add(this.dynamicOffsetEditor);
-            this.oWHSEmit58.Enabled = false;
-            this.oWHSEmit58.Location = new System.Drawing.Point(420, 78);
-            this.oWHSEmit58.Name = "oWHSEmit58";
-            this.oWHSEmit58.Size = new System.Drawing.Size(440, 60);
-            this.oWHSEmit58.TabIndex = 4;
-            this.oWHSEmit58.Text = "Dynamisches Datum";
+            this.dynamicDateGroup.Controls.Add(this.dynamicDateCombo);
+            this.dynamicDateGroup.Controls.Add(this.offsetLabel);
+            this.dynamicDateGroup.Controls.Add(this.dynamicOffsetEditor);
+            this.dynamicDateGroup.Enabled = false;
+            this.dynamicDateGroup.Location = new System.Drawing.Point(420, 78);
+            this.dynamicDateGroup.Name = "dynamicDateGroup";
+            this.dynamicDateGroup.Size = new System.Drawing.Size(440, 60);
+            this.dynamicDateGroup.TabIndex = 4;
+            this.dynamicDateGroup.Text = "Dynamisches Datum";
             // 
             // dynamicDateCombo
             // 
@@ -2209,9 +2209,9 @@ namespace ReportOrganizer.WinFrm
             this.filterGroup.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.hourIntervalEditor)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.startTimeEditor)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.zEFXXEshec)).EndInit();
-            this.zEFXXEshec.ResumeLayout(false);
-            this.zEFXXEshec.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.dayGroup)).EndInit();
+            this.dayGroup.ResumeLayout(false);
+            this.dayGroup.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dayDateTimeEditor)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dailyGroup)).EndInit();
             this.dailyGroup.ResumeLayout(false);
@@ -2280,9 +2280,9 @@ namespace ReportOrganizer.WinFrm
             ((System.ComponentModel.ISupportInitialize)(this.rangeEndEditor)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.rangeStartEditor)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.discreteDateEditor)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.oWHSEmit58)).EndInit();
-            this.oWHSEmit58.ResumeLayout(false);
-            this.oWHSEmit58.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.dynamicDateGroup)).EndInit();
+            this.dynamicDateGroup.ResumeLayout(false);
+            this.dynamicDateGroup.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dynamicDateCombo)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dynamicOffsetEditor)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.buttonsGroup)).EndInit();

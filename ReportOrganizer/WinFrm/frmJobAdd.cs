@@ -219,8 +219,8 @@ namespace ReportOrganizer.WinFrm
       private UltraToolTipManager toolTipManager;
       private UltraCheckEditor noRepeatCheck;
       private UltraGrid ugNotifyRecipient;
-      private UltraGroupBox zEFXXEshec;
-      private UltraGroupBox oWHSEmit58;
+      private UltraGroupBox dayGroup;
+      private UltraGroupBox dynamicDateGroup;
       private Job Job
       {
          get
@@ -1091,7 +1091,7 @@ namespace ReportOrganizer.WinFrm
             // each settings group follows the radio that is currently checked.
             everyMinuteGroup.Enabled = customRadio.Checked;
             filterGroup.Enabled = weekRadio.Checked;
-            zEFXXEshec.Enabled= dayRadio.Checked;
+            dayGroup.Enabled= dayRadio.Checked;
             dailyGroup.Enabled= dailyRadio.Checked;
             formatGroup.Enabled = everyWeekRadio.Checked;
             deliveryGroup.Enabled = everyDayRadio.Checked;
@@ -1154,7 +1154,7 @@ namespace ReportOrganizer.WinFrm
             rangeEndLabel.Visible = false;
 
             pageOptionsGroup.Enabled = false;
-            oWHSEmit58.Enabled = false;
+            dynamicDateGroup.Enabled = false;
             buttonsGroup.Enabled = false;
 
             multipleTextEditor.Visible = false;
@@ -1192,7 +1192,7 @@ namespace ReportOrganizer.WinFrm
                     }
                     else
                     {
-                      oWHSEmit58.Enabled = true;
+                      dynamicDateGroup.Enabled = true;
                       dateValueEditor.Visible = true;
                     }
                     break;
@@ -1227,7 +1227,7 @@ namespace ReportOrganizer.WinFrm
                     else
                     {
                         dateTimeValueEditor.Visible = true;
-                        oWHSEmit58.Enabled = true;
+                        dynamicDateGroup.Enabled = true;
                     }
                     break;
             }
