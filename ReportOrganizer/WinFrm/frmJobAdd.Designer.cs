@@ -63,12 +63,12 @@ namespace ReportOrganizer.WinFrm
             this.activeCheck = new Infragistics.Win.UltraWinEditors.UltraCheckEditor();
             this.licenseGroupBox = new Infragistics.Win.Misc.UltraGroupBox();
             this.openFolderButton = new Infragistics.Win.Misc.UltraButton();
-            this.customRadio = new System.Windows.Forms.RadioButton();
+            this.everyMinuteRadio = new System.Windows.Forms.RadioButton();
             this.everyMinuteGroup = new Infragistics.Win.Misc.UltraGroupBox();
             this.minuteIntervalEditor = new Infragistics.Win.UltraWinEditors.UltraNumericEditor();
             this.intervalLabel = new Infragistics.Win.Misc.UltraLabel();
-            this.weekRadio = new System.Windows.Forms.RadioButton();
-            this.filterGroup = new Infragistics.Win.Misc.UltraGroupBox();
+            this.hourlyRadio = new System.Windows.Forms.RadioButton();
+            this.hourlyGroup = new Infragistics.Win.Misc.UltraGroupBox();
             this.hourIntervalEditor = new Infragistics.Win.UltraWinEditors.UltraNumericEditor();
             this.sinceLabel = new Infragistics.Win.Misc.UltraLabel();
             this.startTimeEditor = new Infragistics.Win.UltraWinEditors.UltraDateTimeEditor();
@@ -90,7 +90,7 @@ namespace ReportOrganizer.WinFrm
             this.dailySundayCheck = new Infragistics.Win.UltraWinEditors.UltraCheckEditor();
             this.dailyAllButton = new Infragistics.Win.Misc.UltraButton();
             this.everyWeekRadio = new System.Windows.Forms.RadioButton();
-            this.formatGroup = new Infragistics.Win.Misc.UltraGroupBox();
+            this.weeklyGroup = new Infragistics.Win.Misc.UltraGroupBox();
             this.weekIntervalEditor = new Infragistics.Win.UltraWinEditors.UltraNumericEditor();
             this.weekLabel = new Infragistics.Win.Misc.UltraLabel();
             this.weeklyTimeEditor = new Infragistics.Win.UltraWinEditors.UltraDateTimeEditor();
@@ -102,11 +102,11 @@ namespace ReportOrganizer.WinFrm
             this.saturdayCheck = new Infragistics.Win.UltraWinEditors.UltraCheckEditor();
             this.sundayCheck = new Infragistics.Win.UltraWinEditors.UltraCheckEditor();
             this.weeklyAllButton = new Infragistics.Win.Misc.UltraButton();
-            this.everyDayRadio = new System.Windows.Forms.RadioButton();
-            this.deliveryGroup = new Infragistics.Win.Misc.UltraGroupBox();
-            this.maxRowsLabel = new Infragistics.Win.Misc.UltraLabel();
-            this.maxRowsEditor = new Infragistics.Win.UltraWinEditors.UltraNumericEditor();
-            this.noRepeatCheck = new Infragistics.Win.UltraWinEditors.UltraCheckEditor();
+            this.monthlyRadio = new System.Windows.Forms.RadioButton();
+            this.monthlyGroup = new Infragistics.Win.Misc.UltraGroupBox();
+            this.dayOfMonthLabel = new Infragistics.Win.Misc.UltraLabel();
+            this.dayOfMonthEditor = new Infragistics.Win.UltraWinEditors.UltraNumericEditor();
+            this.lastDayOfMonthCheck = new Infragistics.Win.UltraWinEditors.UltraCheckEditor();
             this.monthTimeLabel = new Infragistics.Win.Misc.UltraLabel();
             this.monthlyTimeEditor = new Infragistics.Win.UltraWinEditors.UltraDateTimeEditor();
             this.janCheck = new Infragistics.Win.UltraWinEditors.UltraCheckEditor();
@@ -237,8 +237,8 @@ namespace ReportOrganizer.WinFrm
             ((System.ComponentModel.ISupportInitialize)(this.everyMinuteGroup)).BeginInit();
             this.everyMinuteGroup.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.minuteIntervalEditor)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.filterGroup)).BeginInit();
-            this.filterGroup.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.hourlyGroup)).BeginInit();
+            this.hourlyGroup.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.hourIntervalEditor)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.startTimeEditor)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dayGroup)).BeginInit();
@@ -255,8 +255,8 @@ namespace ReportOrganizer.WinFrm
             ((System.ComponentModel.ISupportInitialize)(this.dailyFridayCheck)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dailySaturdayCheck)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dailySundayCheck)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.formatGroup)).BeginInit();
-            this.formatGroup.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.weeklyGroup)).BeginInit();
+            this.weeklyGroup.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.weekIntervalEditor)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.weeklyTimeEditor)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.mondayCheck)).BeginInit();
@@ -266,10 +266,10 @@ namespace ReportOrganizer.WinFrm
             ((System.ComponentModel.ISupportInitialize)(this.fridayCheck)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.saturdayCheck)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.sundayCheck)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.deliveryGroup)).BeginInit();
-            this.deliveryGroup.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.maxRowsEditor)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.noRepeatCheck)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.monthlyGroup)).BeginInit();
+            this.monthlyGroup.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.dayOfMonthEditor)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.lastDayOfMonthCheck)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.monthlyTimeEditor)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.janCheck)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.febCheck)).BeginInit();
@@ -545,18 +545,18 @@ namespace ReportOrganizer.WinFrm
             // 
             // schedulePage
             // 
-            this.schedulePage.Controls.Add(this.customRadio);
+            this.schedulePage.Controls.Add(this.everyMinuteRadio);
             this.schedulePage.Controls.Add(this.everyMinuteGroup);
-            this.schedulePage.Controls.Add(this.weekRadio);
-            this.schedulePage.Controls.Add(this.filterGroup);
+            this.schedulePage.Controls.Add(this.hourlyRadio);
+            this.schedulePage.Controls.Add(this.hourlyGroup);
             this.schedulePage.Controls.Add(this.dayRadio);
             this.schedulePage.Controls.Add(this.dayGroup);
             this.schedulePage.Controls.Add(this.dailyRadio);
             this.schedulePage.Controls.Add(this.dailyGroup);
             this.schedulePage.Controls.Add(this.everyWeekRadio);
-            this.schedulePage.Controls.Add(this.formatGroup);
-            this.schedulePage.Controls.Add(this.everyDayRadio);
-            this.schedulePage.Controls.Add(this.deliveryGroup);
+            this.schedulePage.Controls.Add(this.weeklyGroup);
+            this.schedulePage.Controls.Add(this.monthlyRadio);
+            this.schedulePage.Controls.Add(this.monthlyGroup);
             this.schedulePage.Controls.Add(this.nextRunLabel);
             this.schedulePage.Controls.Add(this.dateEditor);
             this.schedulePage.Controls.Add(this.nextButton);
@@ -567,16 +567,16 @@ namespace ReportOrganizer.WinFrm
             this.schedulePage.Name = "schedulePage";
             this.schedulePage.Size = new System.Drawing.Size(876, 530);
             // 
-            // customRadio
+            // everyMinuteRadio
             // 
-            this.customRadio.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.jobBindingSource, "EveryMinute_IsEveryMinute", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, false));
-            this.customRadio.Location = new System.Drawing.Point(12, 24);
-            this.customRadio.Name = "customRadio";
-            this.customRadio.Size = new System.Drawing.Size(140, 20);
-            this.customRadio.TabIndex = 0;
-            this.customRadio.Text = "Minütlich";
-            this.customRadio.UseVisualStyleBackColor = true;
-            this.customRadio.CheckedChanged += new System.EventHandler(this.OnScheduleRadioChanged);
+            this.everyMinuteRadio.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.jobBindingSource, "EveryMinute_IsEveryMinute", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, false));
+            this.everyMinuteRadio.Location = new System.Drawing.Point(12, 24);
+            this.everyMinuteRadio.Name = "everyMinuteRadio";
+            this.everyMinuteRadio.Size = new System.Drawing.Size(140, 20);
+            this.everyMinuteRadio.TabIndex = 0;
+            this.everyMinuteRadio.Text = "Minütlich";
+            this.everyMinuteRadio.UseVisualStyleBackColor = true;
+            this.everyMinuteRadio.CheckedChanged += new System.EventHandler(this.OnScheduleRadioChanged);
             // 
             // everyMinuteGroup
             // 
@@ -605,27 +605,27 @@ namespace ReportOrganizer.WinFrm
             this.intervalLabel.TabIndex = 1;
             this.intervalLabel.Text = "Minuten";
             // 
-            // weekRadio
+            // hourlyRadio
             // 
-            this.weekRadio.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.jobBindingSource, "Hourly_IsHourly", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, false));
-            this.weekRadio.Location = new System.Drawing.Point(12, 80);
-            this.weekRadio.Name = "weekRadio";
-            this.weekRadio.Size = new System.Drawing.Size(140, 20);
-            this.weekRadio.TabIndex = 2;
-            this.weekRadio.Text = "Stündlich";
-            this.weekRadio.UseVisualStyleBackColor = true;
-            this.weekRadio.CheckedChanged += new System.EventHandler(this.OnScheduleRadioChanged);
+            this.hourlyRadio.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.jobBindingSource, "Hourly_IsHourly", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, false));
+            this.hourlyRadio.Location = new System.Drawing.Point(12, 80);
+            this.hourlyRadio.Name = "hourlyRadio";
+            this.hourlyRadio.Size = new System.Drawing.Size(140, 20);
+            this.hourlyRadio.TabIndex = 2;
+            this.hourlyRadio.Text = "Stündlich";
+            this.hourlyRadio.UseVisualStyleBackColor = true;
+            this.hourlyRadio.CheckedChanged += new System.EventHandler(this.OnScheduleRadioChanged);
             // 
-            // filterGroup
+            // hourlyGroup
             // 
-            this.filterGroup.Controls.Add(this.hourIntervalEditor);
-            this.filterGroup.Controls.Add(this.sinceLabel);
-            this.filterGroup.Controls.Add(this.startTimeEditor);
-            this.filterGroup.Enabled = false;
-            this.filterGroup.Location = new System.Drawing.Point(160, 64);
-            this.filterGroup.Name = "filterGroup";
-            this.filterGroup.Size = new System.Drawing.Size(700, 50);
-            this.filterGroup.TabIndex = 3;
+            this.hourlyGroup.Controls.Add(this.hourIntervalEditor);
+            this.hourlyGroup.Controls.Add(this.sinceLabel);
+            this.hourlyGroup.Controls.Add(this.startTimeEditor);
+            this.hourlyGroup.Enabled = false;
+            this.hourlyGroup.Location = new System.Drawing.Point(160, 64);
+            this.hourlyGroup.Name = "hourlyGroup";
+            this.hourlyGroup.Size = new System.Drawing.Size(700, 50);
+            this.hourlyGroup.TabIndex = 3;
             // 
             // hourIntervalEditor
             // 
@@ -830,24 +830,24 @@ namespace ReportOrganizer.WinFrm
             this.everyWeekRadio.UseVisualStyleBackColor = true;
             this.everyWeekRadio.CheckedChanged += new System.EventHandler(this.OnScheduleRadioChanged);
             // 
-            // formatGroup
+            // weeklyGroup
             // 
-            this.formatGroup.Controls.Add(this.weekIntervalEditor);
-            this.formatGroup.Controls.Add(this.weekLabel);
-            this.formatGroup.Controls.Add(this.weeklyTimeEditor);
-            this.formatGroup.Controls.Add(this.mondayCheck);
-            this.formatGroup.Controls.Add(this.tuesdayCheck);
-            this.formatGroup.Controls.Add(this.wednesdayCheck);
-            this.formatGroup.Controls.Add(this.thursdayCheck);
-            this.formatGroup.Controls.Add(this.fridayCheck);
-            this.formatGroup.Controls.Add(this.saturdayCheck);
-            this.formatGroup.Controls.Add(this.sundayCheck);
-            this.formatGroup.Controls.Add(this.weeklyAllButton);
-            this.formatGroup.Enabled = false;
-            this.formatGroup.Location = new System.Drawing.Point(160, 260);
-            this.formatGroup.Name = "formatGroup";
-            this.formatGroup.Size = new System.Drawing.Size(700, 78);
-            this.formatGroup.TabIndex = 9;
+            this.weeklyGroup.Controls.Add(this.weekIntervalEditor);
+            this.weeklyGroup.Controls.Add(this.weekLabel);
+            this.weeklyGroup.Controls.Add(this.weeklyTimeEditor);
+            this.weeklyGroup.Controls.Add(this.mondayCheck);
+            this.weeklyGroup.Controls.Add(this.tuesdayCheck);
+            this.weeklyGroup.Controls.Add(this.wednesdayCheck);
+            this.weeklyGroup.Controls.Add(this.thursdayCheck);
+            this.weeklyGroup.Controls.Add(this.fridayCheck);
+            this.weeklyGroup.Controls.Add(this.saturdayCheck);
+            this.weeklyGroup.Controls.Add(this.sundayCheck);
+            this.weeklyGroup.Controls.Add(this.weeklyAllButton);
+            this.weeklyGroup.Enabled = false;
+            this.weeklyGroup.Location = new System.Drawing.Point(160, 260);
+            this.weeklyGroup.Name = "weeklyGroup";
+            this.weeklyGroup.Size = new System.Drawing.Size(700, 78);
+            this.weeklyGroup.TabIndex = 9;
             // 
             // weekIntervalEditor
             // 
@@ -945,76 +945,76 @@ namespace ReportOrganizer.WinFrm
             this.weeklyAllButton.Size = new System.Drawing.Size(80, 23);
             this.weeklyAllButton.TabIndex = 10;
             this.weeklyAllButton.Text = "Alle";
-            this.weeklyAllButton.Click += new System.EventHandler(this.ultrButton5_Click);
+            this.weeklyAllButton.Click += new System.EventHandler(this.ToggleWeeklyWeekdays);
             // 
-            // everyDayRadio
+            // monthlyRadio
             // 
-            this.everyDayRadio.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.jobBindingSource, "Monthly_IsMonthly", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, false));
-            this.everyDayRadio.Location = new System.Drawing.Point(12, 360);
-            this.everyDayRadio.Name = "everyDayRadio";
-            this.everyDayRadio.Size = new System.Drawing.Size(140, 20);
-            this.everyDayRadio.TabIndex = 10;
-            this.everyDayRadio.Text = "Monatlich";
-            this.everyDayRadio.UseVisualStyleBackColor = true;
-            this.everyDayRadio.CheckedChanged += new System.EventHandler(this.OnScheduleRadioChanged);
+            this.monthlyRadio.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.jobBindingSource, "Monthly_IsMonthly", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, false));
+            this.monthlyRadio.Location = new System.Drawing.Point(12, 360);
+            this.monthlyRadio.Name = "monthlyRadio";
+            this.monthlyRadio.Size = new System.Drawing.Size(140, 20);
+            this.monthlyRadio.TabIndex = 10;
+            this.monthlyRadio.Text = "Monatlich";
+            this.monthlyRadio.UseVisualStyleBackColor = true;
+            this.monthlyRadio.CheckedChanged += new System.EventHandler(this.OnScheduleRadioChanged);
             // 
-            // deliveryGroup
+            // monthlyGroup
             // 
-            this.deliveryGroup.Controls.Add(this.maxRowsLabel);
-            this.deliveryGroup.Controls.Add(this.maxRowsEditor);
-            this.deliveryGroup.Controls.Add(this.noRepeatCheck);
-            this.deliveryGroup.Controls.Add(this.monthTimeLabel);
-            this.deliveryGroup.Controls.Add(this.monthlyTimeEditor);
-            this.deliveryGroup.Controls.Add(this.janCheck);
-            this.deliveryGroup.Controls.Add(this.febCheck);
-            this.deliveryGroup.Controls.Add(this.marCheck);
-            this.deliveryGroup.Controls.Add(this.aprCheck);
-            this.deliveryGroup.Controls.Add(this.mayCheck);
-            this.deliveryGroup.Controls.Add(this.junCheck);
-            this.deliveryGroup.Controls.Add(this.julCheck);
-            this.deliveryGroup.Controls.Add(this.augCheck);
-            this.deliveryGroup.Controls.Add(this.sepCheck);
-            this.deliveryGroup.Controls.Add(this.octCheck);
-            this.deliveryGroup.Controls.Add(this.novCheck);
-            this.deliveryGroup.Controls.Add(this.decCheck);
-            this.deliveryGroup.Controls.Add(this.q1Button);
-            this.deliveryGroup.Controls.Add(this.q2Button);
-            this.deliveryGroup.Controls.Add(this.q3Button);
-            this.deliveryGroup.Controls.Add(this.q4Button);
-            this.deliveryGroup.Controls.Add(this.allMonthsButton);
-            this.deliveryGroup.Enabled = false;
-            this.deliveryGroup.Location = new System.Drawing.Point(160, 344);
-            this.deliveryGroup.Name = "deliveryGroup";
-            this.deliveryGroup.Size = new System.Drawing.Size(700, 104);
-            this.deliveryGroup.TabIndex = 11;
+            this.monthlyGroup.Controls.Add(this.dayOfMonthLabel);
+            this.monthlyGroup.Controls.Add(this.dayOfMonthEditor);
+            this.monthlyGroup.Controls.Add(this.lastDayOfMonthCheck);
+            this.monthlyGroup.Controls.Add(this.monthTimeLabel);
+            this.monthlyGroup.Controls.Add(this.monthlyTimeEditor);
+            this.monthlyGroup.Controls.Add(this.janCheck);
+            this.monthlyGroup.Controls.Add(this.febCheck);
+            this.monthlyGroup.Controls.Add(this.marCheck);
+            this.monthlyGroup.Controls.Add(this.aprCheck);
+            this.monthlyGroup.Controls.Add(this.mayCheck);
+            this.monthlyGroup.Controls.Add(this.junCheck);
+            this.monthlyGroup.Controls.Add(this.julCheck);
+            this.monthlyGroup.Controls.Add(this.augCheck);
+            this.monthlyGroup.Controls.Add(this.sepCheck);
+            this.monthlyGroup.Controls.Add(this.octCheck);
+            this.monthlyGroup.Controls.Add(this.novCheck);
+            this.monthlyGroup.Controls.Add(this.decCheck);
+            this.monthlyGroup.Controls.Add(this.q1Button);
+            this.monthlyGroup.Controls.Add(this.q2Button);
+            this.monthlyGroup.Controls.Add(this.q3Button);
+            this.monthlyGroup.Controls.Add(this.q4Button);
+            this.monthlyGroup.Controls.Add(this.allMonthsButton);
+            this.monthlyGroup.Enabled = false;
+            this.monthlyGroup.Location = new System.Drawing.Point(160, 344);
+            this.monthlyGroup.Name = "monthlyGroup";
+            this.monthlyGroup.Size = new System.Drawing.Size(700, 104);
+            this.monthlyGroup.TabIndex = 11;
             // 
-            // maxRowsLabel
+            // dayOfMonthLabel
             // 
-            this.maxRowsLabel.Location = new System.Drawing.Point(12, 23);
-            this.maxRowsLabel.Name = "maxRowsLabel";
-            this.maxRowsLabel.Size = new System.Drawing.Size(50, 20);
-            this.maxRowsLabel.TabIndex = 0;
-            this.maxRowsLabel.Text = "Am Tag";
+            this.dayOfMonthLabel.Location = new System.Drawing.Point(12, 23);
+            this.dayOfMonthLabel.Name = "dayOfMonthLabel";
+            this.dayOfMonthLabel.Size = new System.Drawing.Size(50, 20);
+            this.dayOfMonthLabel.TabIndex = 0;
+            this.dayOfMonthLabel.Text = "Am Tag";
             // 
-            // maxRowsEditor
+            // dayOfMonthEditor
             // 
-            this.maxRowsEditor.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.jobBindingSource, "Monthly_Every_x_DayOfMonth", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
-            this.maxRowsEditor.Location = new System.Drawing.Point(66, 20);
-            this.maxRowsEditor.MaxValue = 31;
-            this.maxRowsEditor.MinValue = 1;
-            this.maxRowsEditor.Name = "maxRowsEditor";
-            this.maxRowsEditor.Size = new System.Drawing.Size(50, 21);
-            this.maxRowsEditor.TabIndex = 1;
+            this.dayOfMonthEditor.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.jobBindingSource, "Monthly_Every_x_DayOfMonth", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.dayOfMonthEditor.Location = new System.Drawing.Point(66, 20);
+            this.dayOfMonthEditor.MaxValue = 31;
+            this.dayOfMonthEditor.MinValue = 1;
+            this.dayOfMonthEditor.Name = "dayOfMonthEditor";
+            this.dayOfMonthEditor.Size = new System.Drawing.Size(50, 21);
+            this.dayOfMonthEditor.TabIndex = 1;
             // 
-            // noRepeatCheck
+            // lastDayOfMonthCheck
             // 
-            this.noRepeatCheck.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.jobBindingSource, "Monthly_IsLastDayOfMonth", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, false));
-            this.noRepeatCheck.Location = new System.Drawing.Point(126, 21);
-            this.noRepeatCheck.Name = "noRepeatCheck";
-            this.noRepeatCheck.Size = new System.Drawing.Size(120, 20);
-            this.noRepeatCheck.TabIndex = 2;
-            this.noRepeatCheck.Text = "Letzter Tag";
-            this.noRepeatCheck.CheckedChanged += new System.EventHandler(this.OnNoRepeatCheckedChanged);
+            this.lastDayOfMonthCheck.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.jobBindingSource, "Monthly_IsLastDayOfMonth", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, false));
+            this.lastDayOfMonthCheck.Location = new System.Drawing.Point(126, 21);
+            this.lastDayOfMonthCheck.Name = "lastDayOfMonthCheck";
+            this.lastDayOfMonthCheck.Size = new System.Drawing.Size(120, 20);
+            this.lastDayOfMonthCheck.TabIndex = 2;
+            this.lastDayOfMonthCheck.Text = "Letzter Tag";
+            this.lastDayOfMonthCheck.CheckedChanged += new System.EventHandler(this.OnLastDayOfMonthCheckedChanged);
             // 
             // monthTimeLabel
             // 
@@ -2204,9 +2204,9 @@ namespace ReportOrganizer.WinFrm
             this.everyMinuteGroup.ResumeLayout(false);
             this.everyMinuteGroup.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.minuteIntervalEditor)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.filterGroup)).EndInit();
-            this.filterGroup.ResumeLayout(false);
-            this.filterGroup.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.hourlyGroup)).EndInit();
+            this.hourlyGroup.ResumeLayout(false);
+            this.hourlyGroup.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.hourIntervalEditor)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.startTimeEditor)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dayGroup)).EndInit();
@@ -2225,9 +2225,9 @@ namespace ReportOrganizer.WinFrm
             ((System.ComponentModel.ISupportInitialize)(this.dailyFridayCheck)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dailySaturdayCheck)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dailySundayCheck)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.formatGroup)).EndInit();
-            this.formatGroup.ResumeLayout(false);
-            this.formatGroup.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.weeklyGroup)).EndInit();
+            this.weeklyGroup.ResumeLayout(false);
+            this.weeklyGroup.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.weekIntervalEditor)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.weeklyTimeEditor)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.mondayCheck)).EndInit();
@@ -2237,11 +2237,11 @@ namespace ReportOrganizer.WinFrm
             ((System.ComponentModel.ISupportInitialize)(this.fridayCheck)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.saturdayCheck)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.sundayCheck)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.deliveryGroup)).EndInit();
-            this.deliveryGroup.ResumeLayout(false);
-            this.deliveryGroup.PerformLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.maxRowsEditor)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.noRepeatCheck)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.monthlyGroup)).EndInit();
+            this.monthlyGroup.ResumeLayout(false);
+            this.monthlyGroup.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.dayOfMonthEditor)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.lastDayOfMonthCheck)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.monthlyTimeEditor)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.janCheck)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.febCheck)).EndInit();

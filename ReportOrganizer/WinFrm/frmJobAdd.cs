@@ -70,8 +70,8 @@ namespace ReportOrganizer.WinFrm
       private UltraTextEditor bccEditor;
       private UltraTextEditor fileNameEditor;
       private UltraTextEditor exportPathEditor;
-      private UltraGroupBox deliveryGroup;
-      private UltraGroupBox formatGroup;
+      private UltraGroupBox monthlyGroup;
+      private UltraGroupBox weeklyGroup;
       private UltraGroupBox dailyGroup;
       private UltraLabel recipientsLabel;
       private UltraNumericEditor retryCountEditor;
@@ -85,8 +85,8 @@ namespace ReportOrganizer.WinFrm
       private UltraLabel timeoutLabel;
       private UltraCheckEditor weekdaysCheck;
       private UltraCheckEditor monthlyCheck;
-      private UltraNumericEditor maxRowsEditor;
-      private UltraLabel maxRowsLabel;
+      private UltraNumericEditor dayOfMonthEditor;
+      private UltraLabel dayOfMonthLabel;
       private UltraCheckEditor mondayCheck;
       private UltraCheckEditor tuesdayCheck;
       private UltraCheckEditor wednesdayCheck;
@@ -129,7 +129,7 @@ namespace ReportOrganizer.WinFrm
       private UltraGrid tablesGrid;
       private UltraLabel contactsLabel;
       private UltraLabel groupsLabel;
-      private UltraGroupBox filterGroup;
+      private UltraGroupBox hourlyGroup;
       private UltraLabel filterLabel;
       private UltraDateTimeEditor filterDateEditor;
       private UltraLabel sinceLabel;
@@ -159,12 +159,12 @@ namespace ReportOrganizer.WinFrm
       private UltraGrid previewGrid;
       private UltraButton resetButton;
       private UltraDateTimeEditor dateEditor;
-      private RadioButton everyDayRadio;
+      private RadioButton monthlyRadio;
       private RadioButton everyWeekRadio;
       private RadioButton dailyRadio;
       private RadioButton dayRadio;
-      private RadioButton weekRadio;
-      private RadioButton customRadio;
+      private RadioButton hourlyRadio;
+      private RadioButton everyMinuteRadio;
       private UltraButton previewButton;
       private UltraCheckEditor pdfCheck;
       private UltraCheckEditor excelCheck;
@@ -217,7 +217,7 @@ namespace ReportOrganizer.WinFrm
       private UltraTextEditor serverEditor;
       private UltraOptionSet modeOptionSet;
       private UltraToolTipManager toolTipManager;
-      private UltraCheckEditor noRepeatCheck;
+      private UltraCheckEditor lastDayOfMonthCheck;
       private UltraGrid ugNotifyRecipient;
       private UltraGroupBox dayGroup;
       private UltraGroupBox dynamicDateGroup;
@@ -925,7 +925,7 @@ namespace ReportOrganizer.WinFrm
             Job.Monthly_Month_Dec = flag;
             jobBindingSource.ResetBindings(false);
         }
-        private void ultrButton5_Click(object sender, EventArgs e)
+        private void ToggleWeeklyWeekdays(object sender, EventArgs e)
         {
             bool flag;
             bool? weekly_Weekday_Monday = Job.Weekly_Weekday_Monday;
@@ -1069,10 +1069,10 @@ namespace ReportOrganizer.WinFrm
             // chosen frequency stays set on the job. A handler that fires for the radio being
             // unchecked clears every flag but its own, and the handler for the newly checked radio
             // then clears that one.
-            if (sender != customRadio)
+            if (sender != everyMinuteRadio)
                 Job.EveryMinute_IsEveryMinute = false;
 
-            if (sender != weekRadio)
+            if (sender != hourlyRadio)
                 Job.Hourly_IsHourly = false;
 
             if (sender != dayRadio)
@@ -1084,17 +1084,17 @@ namespace ReportOrganizer.WinFrm
             if (sender != everyWeekRadio)
                 Job.Weekly_IsWeekly = false;
 
-            if (sender != everyDayRadio)
+            if (sender != monthlyRadio)
                 Job.Monthly_IsMonthly = false;
 
             // Group enablement is read from the radios' Checked state, not from the job flags, so
             // each settings group follows the radio that is currently checked.
-            everyMinuteGroup.Enabled = customRadio.Checked;
-            filterGroup.Enabled = weekRadio.Checked;
+            everyMinuteGroup.Enabled = everyMinuteRadio.Checked;
+            hourlyGroup.Enabled = hourlyRadio.Checked;
             dayGroup.Enabled= dayRadio.Checked;
             dailyGroup.Enabled= dailyRadio.Checked;
-            formatGroup.Enabled = everyWeekRadio.Checked;
-            deliveryGroup.Enabled = everyDayRadio.Checked;
+            weeklyGroup.Enabled = everyWeekRadio.Checked;
+            monthlyGroup.Enabled = monthlyRadio.Checked;
         }
         private void ToggleAllWeekdays(object sender, EventArgs e)
         {
@@ -1369,11 +1369,11 @@ namespace ReportOrganizer.WinFrm
             }
         }
 
-        private void OnNoRepeatCheckedChanged(object sender, EventArgs e)
+        private void OnLastDayOfMonthCheckedChanged(object sender, EventArgs e)
         {
-            // The max rows value only applies when repeating, so the editor is disabled while
-            // no-repeat is checked.
-            maxRowsEditor.Enabled = !noRepeatCheck.Checked;
+            // The day of month only applies when not the last day, so the editor is disabled while
+            // last day is checked.
+            dayOfMonthEditor.Enabled = !lastDayOfMonthCheck.Checked;
         }
 
         protected override void Dispose(bool disposing)
