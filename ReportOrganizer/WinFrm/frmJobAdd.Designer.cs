@@ -34,7 +34,7 @@ namespace ReportOrganizer.WinFrm
             Infragistics.Win.ValueListItem valueListItem15 = new Infragistics.Win.ValueListItem();
             Infragistics.Win.ValueListItem valueListItem16 = new Infragistics.Win.ValueListItem();
             this.jobBindingSource = new System.Windows.Forms.BindingSource(this.components);
-            this.formatBindingSource = new System.Windows.Forms.BindingSource(this.components);
+            this.jobParameterBindingSource = new System.Windows.Forms.BindingSource(this.components);
             this.valuesBindingSource = new System.Windows.Forms.BindingSource(this.components);
             this.jobDestinationBindingSource = new System.Windows.Forms.BindingSource(this.components);
             this.jobConnectionBindingSource = new System.Windows.Forms.BindingSource(this.components);
@@ -152,27 +152,27 @@ namespace ReportOrganizer.WinFrm
             this.parameterValuesGrid = new Infragistics.Win.UltraWinGrid.UltraGrid();
             this.reloadButton = new Infragistics.Win.Misc.UltraButton();
             this.refreshButton = new Infragistics.Win.Misc.UltraButton();
-            this.pageOptionsGroup = new Infragistics.Win.Misc.UltraGroupBox();
+            this.parameterValueGroup = new Infragistics.Win.Misc.UltraGroupBox();
             this.booleanValueCheck = new Infragistics.Win.UltraWinEditors.UltraCheckEditor();
             this.amountEditor = new Infragistics.Win.UltraWinEditors.UltraCurrencyEditor();
             this.dateValueEditor = new Infragistics.Win.UltraWinEditors.UltraDateTimeEditor();
             this.dateTimeValueEditor = new Infragistics.Win.UltraWinEditors.UltraDateTimeEditor();
             this.integerValueEditor = new Infragistics.Win.UltraWinEditors.UltraNumericEditor();
-            this.templateEditor = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
-            this.modifiedDateEditor = new Infragistics.Win.UltraWinEditors.UltraDateTimeEditor();
+            this.textValueEditor = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
+            this.timeValueEditor = new Infragistics.Win.UltraWinEditors.UltraDateTimeEditor();
             this.rangeStartLabel = new Infragistics.Win.Misc.UltraLabel();
-            this.lastModifiedEditor = new Infragistics.Win.UltraWinEditors.UltraDateTimeEditor();
+            this.dateRangeStartEditor = new Infragistics.Win.UltraWinEditors.UltraDateTimeEditor();
             this.rangeEndLabel = new Infragistics.Win.Misc.UltraLabel();
             this.rangeEndEditor = new Infragistics.Win.UltraWinEditors.UltraDateTimeEditor();
-            this.discreteDateLabel = new Infragistics.Win.Misc.UltraLabel();
-            this.rangeStartEditor = new Infragistics.Win.UltraWinEditors.UltraDateTimeEditor();
-            this.discreteTimeLabel = new Infragistics.Win.Misc.UltraLabel();
-            this.discreteDateEditor = new Infragistics.Win.UltraWinEditors.UltraDateTimeEditor();
+            this.dateTimeRangeStartLabel = new Infragistics.Win.Misc.UltraLabel();
+            this.dateTimeRangeStartEditor = new Infragistics.Win.UltraWinEditors.UltraDateTimeEditor();
+            this.dateTimeRangeEndLabel = new Infragistics.Win.Misc.UltraLabel();
+            this.dateTimeRangeEndEditor = new Infragistics.Win.UltraWinEditors.UltraDateTimeEditor();
             this.dynamicDateGroup = new Infragistics.Win.Misc.UltraGroupBox();
             this.dynamicDateCombo = new Infragistics.Win.UltraWinEditors.UltraComboEditor();
             this.offsetLabel = new Infragistics.Win.Misc.UltraLabel();
             this.dynamicOffsetEditor = new Infragistics.Win.UltraWinEditors.UltraNumericEditor();
-            this.buttonsGroup = new Infragistics.Win.Misc.UltraGroupBox();
+            this.multipleValuesGroup = new Infragistics.Win.Misc.UltraGroupBox();
             this.multipleTextEditor = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
             this.multipleIntegerEditor = new Infragistics.Win.UltraWinEditors.UltraNumericEditor();
             this.addValueButton = new Infragistics.Win.Misc.UltraButton();
@@ -181,7 +181,7 @@ namespace ReportOrganizer.WinFrm
             this.connectionGrid = new Infragistics.Win.UltraWinGrid.UltraGrid();
             this.editConnectionButton = new Infragistics.Win.Misc.UltraButton();
             this.emptyReportLabel = new Infragistics.Win.Misc.UltraLabel();
-            this.formatComboBox = new Infragistics.Win.UltraWinEditors.UltraComboEditor();
+            this.emptyReportHandlingCombo = new Infragistics.Win.UltraWinEditors.UltraComboEditor();
             this.emptySubjectLabel = new Infragistics.Win.Misc.UltraLabel();
             this.emptySubjectEditor = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
             this.emptyBodyLabel = new Infragistics.Win.Misc.UltraLabel();
@@ -212,7 +212,7 @@ namespace ReportOrganizer.WinFrm
             this.loadPreviewButton = new Infragistics.Win.Misc.UltraButton();
             this.previewGrid = new Infragistics.Win.UltraWinGrid.UltraGrid();
             ((System.ComponentModel.ISupportInitialize)(this.jobBindingSource)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.formatBindingSource)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.jobParameterBindingSource)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.valuesBindingSource)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.jobDestinationBindingSource)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.jobConnectionBindingSource)).BeginInit();
@@ -294,30 +294,30 @@ namespace ReportOrganizer.WinFrm
             ((System.ComponentModel.ISupportInitialize)(this.mailTextEditor)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.destinationGrid)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.parameterValuesGrid)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.pageOptionsGroup)).BeginInit();
-            this.pageOptionsGroup.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.parameterValueGroup)).BeginInit();
+            this.parameterValueGroup.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.booleanValueCheck)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.amountEditor)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dateValueEditor)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dateTimeValueEditor)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.integerValueEditor)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.templateEditor)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.modifiedDateEditor)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.lastModifiedEditor)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.textValueEditor)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.timeValueEditor)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dateRangeStartEditor)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.rangeEndEditor)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.rangeStartEditor)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.discreteDateEditor)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dateTimeRangeStartEditor)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dateTimeRangeEndEditor)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dynamicDateGroup)).BeginInit();
             this.dynamicDateGroup.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dynamicDateCombo)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dynamicOffsetEditor)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.buttonsGroup)).BeginInit();
-            this.buttonsGroup.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.multipleValuesGroup)).BeginInit();
+            this.multipleValuesGroup.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.multipleTextEditor)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.multipleIntegerEditor)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.listGrid)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.connectionGrid)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.formatComboBox)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.emptyReportHandlingCombo)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.emptySubjectEditor)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.emptyBodyEditor)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.ugNotifyRecipient)).BeginInit();
@@ -356,18 +356,18 @@ namespace ReportOrganizer.WinFrm
             // CreateNewJob and Bearbeiten add the one job edited here.
             this.jobBindingSource.DataSource = typeof(ReportOrganizer.Model.Models.Job);
             // 
-            // formatBindingSource
+            // jobParameterBindingSource
             // 
             // The job's parameters; Current is the parameter chosen in parameterValuesGrid.
             // Each related source gets its DataSource before its DataMember: Mono's BindingSource
             // keeps following the parent only in that order.
-            this.formatBindingSource.DataSource = this.jobBindingSource;
-            this.formatBindingSource.DataMember = "JobParameter";
+            this.jobParameterBindingSource.DataSource = this.jobBindingSource;
+            this.jobParameterBindingSource.DataMember = "JobParameter";
             // 
             // valuesBindingSource
             // 
-            // The multiple values of the chosen parameter; PopulateFrequencyItems chains it to
-            // formatBindingSource once the job is bound.
+            // The multiple values of the chosen parameter; PopulateEmptyReportOptions chains it to
+            // jobParameterBindingSource once the job is bound.
             // 
             // jobDestinationBindingSource
             // 
@@ -1417,16 +1417,16 @@ namespace ReportOrganizer.WinFrm
             this.parametersPage.Controls.Add(this.parameterValuesGrid);
             this.parametersPage.Controls.Add(this.reloadButton);
             this.parametersPage.Controls.Add(this.refreshButton);
-            this.parametersPage.Controls.Add(this.pageOptionsGroup);
+            this.parametersPage.Controls.Add(this.parameterValueGroup);
             this.parametersPage.Controls.Add(this.dynamicDateGroup);
-            this.parametersPage.Controls.Add(this.buttonsGroup);
+            this.parametersPage.Controls.Add(this.multipleValuesGroup);
             this.parametersPage.Location = new System.Drawing.Point(0, 0);
             this.parametersPage.Name = "parametersPage";
             this.parametersPage.Size = new System.Drawing.Size(876, 530);
             // 
             // parameterValuesGrid
             // 
-            this.parameterValuesGrid.DataSource = this.formatBindingSource;
+            this.parameterValuesGrid.DataSource = this.jobParameterBindingSource;
             this.parameterValuesGrid.Location = new System.Drawing.Point(12, 12);
             this.parameterValuesGrid.Name = "parameterValuesGrid";
             this.parameterValuesGrid.Size = new System.Drawing.Size(400, 450);
@@ -1452,34 +1452,34 @@ namespace ReportOrganizer.WinFrm
             this.refreshButton.Text = "Werte übernehmen";
             this.refreshButton.Click += new System.EventHandler(this.OnRefreshRequested);
             // 
-            // pageOptionsGroup
+            // parameterValueGroup
             // 
             // UpdateParameterEditors shows the editors that fit the chosen parameter.
-            this.pageOptionsGroup.Controls.Add(this.booleanValueCheck);
-            this.pageOptionsGroup.Controls.Add(this.amountEditor);
-            this.pageOptionsGroup.Controls.Add(this.dateValueEditor);
-            this.pageOptionsGroup.Controls.Add(this.dateTimeValueEditor);
-            this.pageOptionsGroup.Controls.Add(this.integerValueEditor);
-            this.pageOptionsGroup.Controls.Add(this.templateEditor);
-            this.pageOptionsGroup.Controls.Add(this.modifiedDateEditor);
-            this.pageOptionsGroup.Controls.Add(this.rangeStartLabel);
-            this.pageOptionsGroup.Controls.Add(this.lastModifiedEditor);
-            this.pageOptionsGroup.Controls.Add(this.rangeEndLabel);
-            this.pageOptionsGroup.Controls.Add(this.rangeEndEditor);
-            this.pageOptionsGroup.Controls.Add(this.discreteDateLabel);
-            this.pageOptionsGroup.Controls.Add(this.rangeStartEditor);
-            this.pageOptionsGroup.Controls.Add(this.discreteTimeLabel);
-            this.pageOptionsGroup.Controls.Add(this.discreteDateEditor);
-            this.pageOptionsGroup.Enabled = false;
-            this.pageOptionsGroup.Location = new System.Drawing.Point(420, 12);
-            this.pageOptionsGroup.Name = "pageOptionsGroup";
-            this.pageOptionsGroup.Size = new System.Drawing.Size(440, 60);
-            this.pageOptionsGroup.TabIndex = 3;
-            this.pageOptionsGroup.Text = "Wert";
+            this.parameterValueGroup.Controls.Add(this.booleanValueCheck);
+            this.parameterValueGroup.Controls.Add(this.amountEditor);
+            this.parameterValueGroup.Controls.Add(this.dateValueEditor);
+            this.parameterValueGroup.Controls.Add(this.dateTimeValueEditor);
+            this.parameterValueGroup.Controls.Add(this.integerValueEditor);
+            this.parameterValueGroup.Controls.Add(this.textValueEditor);
+            this.parameterValueGroup.Controls.Add(this.timeValueEditor);
+            this.parameterValueGroup.Controls.Add(this.rangeStartLabel);
+            this.parameterValueGroup.Controls.Add(this.dateRangeStartEditor);
+            this.parameterValueGroup.Controls.Add(this.rangeEndLabel);
+            this.parameterValueGroup.Controls.Add(this.rangeEndEditor);
+            this.parameterValueGroup.Controls.Add(this.dateTimeRangeStartLabel);
+            this.parameterValueGroup.Controls.Add(this.dateTimeRangeStartEditor);
+            this.parameterValueGroup.Controls.Add(this.dateTimeRangeEndLabel);
+            this.parameterValueGroup.Controls.Add(this.dateTimeRangeEndEditor);
+            this.parameterValueGroup.Enabled = false;
+            this.parameterValueGroup.Location = new System.Drawing.Point(420, 12);
+            this.parameterValueGroup.Name = "parameterValueGroup";
+            this.parameterValueGroup.Size = new System.Drawing.Size(440, 60);
+            this.parameterValueGroup.TabIndex = 3;
+            this.parameterValueGroup.Text = "Wert";
             // 
             // booleanValueCheck
             // 
-            this.booleanValueCheck.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.formatBindingSource, "Bool", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, false));
+            this.booleanValueCheck.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.jobParameterBindingSource, "Bool", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, false));
             this.booleanValueCheck.Location = new System.Drawing.Point(12, 25);
             this.booleanValueCheck.Name = "booleanValueCheck";
             this.booleanValueCheck.Size = new System.Drawing.Size(200, 20);
@@ -1490,7 +1490,7 @@ namespace ReportOrganizer.WinFrm
             // 
             // amountEditor
             // 
-            this.amountEditor.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.formatBindingSource, "Currency", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged) { DataSourceNullValue = null });
+            this.amountEditor.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.jobParameterBindingSource, "Currency", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged) { DataSourceNullValue = null });
             this.amountEditor.Location = new System.Drawing.Point(12, 24);
             this.amountEditor.Name = "amountEditor";
             this.amountEditor.Size = new System.Drawing.Size(200, 21);
@@ -1500,7 +1500,7 @@ namespace ReportOrganizer.WinFrm
             // 
             // dateValueEditor
             // 
-            this.dateValueEditor.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.formatBindingSource, "Date", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged) { DataSourceNullValue = null });
+            this.dateValueEditor.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.jobParameterBindingSource, "Date", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged) { DataSourceNullValue = null });
             this.dateValueEditor.Location = new System.Drawing.Point(12, 24);
             this.dateValueEditor.MaskInput = "{date}";
             this.dateValueEditor.Name = "dateValueEditor";
@@ -1511,7 +1511,7 @@ namespace ReportOrganizer.WinFrm
             // 
             // dateTimeValueEditor
             // 
-            this.dateTimeValueEditor.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.formatBindingSource, "DateTime", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged) { DataSourceNullValue = null });
+            this.dateTimeValueEditor.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.jobParameterBindingSource, "DateTime", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged) { DataSourceNullValue = null });
             this.dateTimeValueEditor.Location = new System.Drawing.Point(12, 24);
             this.dateTimeValueEditor.MaskInput = "{date} {time}";
             this.dateTimeValueEditor.Name = "dateTimeValueEditor";
@@ -1522,7 +1522,7 @@ namespace ReportOrganizer.WinFrm
             // 
             // integerValueEditor
             // 
-            this.integerValueEditor.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.formatBindingSource, "Number", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged) { DataSourceNullValue = null });
+            this.integerValueEditor.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.jobParameterBindingSource, "Number", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged) { DataSourceNullValue = null });
             this.integerValueEditor.Location = new System.Drawing.Point(12, 24);
             this.integerValueEditor.Name = "integerValueEditor";
             this.integerValueEditor.Nullable = true;
@@ -1531,26 +1531,26 @@ namespace ReportOrganizer.WinFrm
             this.integerValueEditor.Visible = false;
             this.integerValueEditor.ValueChanged += new System.EventHandler(this.OnValueChanged);
             // 
-            // templateEditor
+            // textValueEditor
             // 
-            this.templateEditor.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.formatBindingSource, "String", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
-            this.templateEditor.Location = new System.Drawing.Point(12, 24);
-            this.templateEditor.Name = "templateEditor";
-            this.templateEditor.Size = new System.Drawing.Size(414, 21);
-            this.templateEditor.TabIndex = 5;
-            this.templateEditor.Visible = false;
-            this.templateEditor.ValueChanged += new System.EventHandler(this.OnValueChanged);
+            this.textValueEditor.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.jobParameterBindingSource, "String", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.textValueEditor.Location = new System.Drawing.Point(12, 24);
+            this.textValueEditor.Name = "textValueEditor";
+            this.textValueEditor.Size = new System.Drawing.Size(414, 21);
+            this.textValueEditor.TabIndex = 5;
+            this.textValueEditor.Visible = false;
+            this.textValueEditor.ValueChanged += new System.EventHandler(this.OnValueChanged);
             // 
-            // modifiedDateEditor
+            // timeValueEditor
             // 
-            this.modifiedDateEditor.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.formatBindingSource, "Time", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged) { DataSourceNullValue = null });
-            this.modifiedDateEditor.Location = new System.Drawing.Point(12, 24);
-            this.modifiedDateEditor.MaskInput = "{time}";
-            this.modifiedDateEditor.Name = "modifiedDateEditor";
-            this.modifiedDateEditor.Size = new System.Drawing.Size(200, 21);
-            this.modifiedDateEditor.TabIndex = 6;
-            this.modifiedDateEditor.Visible = false;
-            this.modifiedDateEditor.ValueChanged += new System.EventHandler(this.OnValueChanged);
+            this.timeValueEditor.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.jobParameterBindingSource, "Time", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged) { DataSourceNullValue = null });
+            this.timeValueEditor.Location = new System.Drawing.Point(12, 24);
+            this.timeValueEditor.MaskInput = "{time}";
+            this.timeValueEditor.Name = "timeValueEditor";
+            this.timeValueEditor.Size = new System.Drawing.Size(200, 21);
+            this.timeValueEditor.TabIndex = 6;
+            this.timeValueEditor.Visible = false;
+            this.timeValueEditor.ValueChanged += new System.EventHandler(this.OnValueChanged);
             // 
             // rangeStartLabel
             // 
@@ -1561,16 +1561,16 @@ namespace ReportOrganizer.WinFrm
             this.rangeStartLabel.Text = "Von:";
             this.rangeStartLabel.Visible = false;
             // 
-            // lastModifiedEditor
+            // dateRangeStartEditor
             // 
-            this.lastModifiedEditor.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.formatBindingSource, "DateRangeStart", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged) { DataSourceNullValue = null });
-            this.lastModifiedEditor.Location = new System.Drawing.Point(50, 24);
-            this.lastModifiedEditor.MaskInput = "{date}";
-            this.lastModifiedEditor.Name = "lastModifiedEditor";
-            this.lastModifiedEditor.Size = new System.Drawing.Size(160, 21);
-            this.lastModifiedEditor.TabIndex = 8;
-            this.lastModifiedEditor.Visible = false;
-            this.lastModifiedEditor.ValueChanged += new System.EventHandler(this.OnValueChanged);
+            this.dateRangeStartEditor.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.jobParameterBindingSource, "DateRangeStart", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged) { DataSourceNullValue = null });
+            this.dateRangeStartEditor.Location = new System.Drawing.Point(50, 24);
+            this.dateRangeStartEditor.MaskInput = "{date}";
+            this.dateRangeStartEditor.Name = "dateRangeStartEditor";
+            this.dateRangeStartEditor.Size = new System.Drawing.Size(160, 21);
+            this.dateRangeStartEditor.TabIndex = 8;
+            this.dateRangeStartEditor.Visible = false;
+            this.dateRangeStartEditor.ValueChanged += new System.EventHandler(this.OnValueChanged);
             // 
             // rangeEndLabel
             // 
@@ -1583,7 +1583,7 @@ namespace ReportOrganizer.WinFrm
             // 
             // rangeEndEditor
             // 
-            this.rangeEndEditor.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.formatBindingSource, "DateRangeEnd", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged) { DataSourceNullValue = null });
+            this.rangeEndEditor.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.jobParameterBindingSource, "DateRangeEnd", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged) { DataSourceNullValue = null });
             this.rangeEndEditor.Location = new System.Drawing.Point(260, 24);
             this.rangeEndEditor.MaskInput = "{date}";
             this.rangeEndEditor.Name = "rangeEndEditor";
@@ -1592,45 +1592,45 @@ namespace ReportOrganizer.WinFrm
             this.rangeEndEditor.Visible = false;
             this.rangeEndEditor.ValueChanged += new System.EventHandler(this.OnValueChanged);
             // 
-            // discreteDateLabel
+            // dateTimeRangeStartLabel
             // 
-            this.discreteDateLabel.Location = new System.Drawing.Point(12, 27);
-            this.discreteDateLabel.Name = "discreteDateLabel";
-            this.discreteDateLabel.Size = new System.Drawing.Size(36, 20);
-            this.discreteDateLabel.TabIndex = 11;
-            this.discreteDateLabel.Text = "Von:";
-            this.discreteDateLabel.Visible = false;
+            this.dateTimeRangeStartLabel.Location = new System.Drawing.Point(12, 27);
+            this.dateTimeRangeStartLabel.Name = "dateTimeRangeStartLabel";
+            this.dateTimeRangeStartLabel.Size = new System.Drawing.Size(36, 20);
+            this.dateTimeRangeStartLabel.TabIndex = 11;
+            this.dateTimeRangeStartLabel.Text = "Von:";
+            this.dateTimeRangeStartLabel.Visible = false;
             // 
-            // rangeStartEditor
+            // dateTimeRangeStartEditor
             // 
-            this.rangeStartEditor.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.formatBindingSource, "DateTimeRangeStart", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged) { DataSourceNullValue = null });
-            this.rangeStartEditor.Location = new System.Drawing.Point(50, 24);
-            this.rangeStartEditor.MaskInput = "{date} {time}";
-            this.rangeStartEditor.Name = "rangeStartEditor";
-            this.rangeStartEditor.Size = new System.Drawing.Size(160, 21);
-            this.rangeStartEditor.TabIndex = 12;
-            this.rangeStartEditor.Visible = false;
-            this.rangeStartEditor.ValueChanged += new System.EventHandler(this.OnValueChanged);
+            this.dateTimeRangeStartEditor.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.jobParameterBindingSource, "DateTimeRangeStart", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged) { DataSourceNullValue = null });
+            this.dateTimeRangeStartEditor.Location = new System.Drawing.Point(50, 24);
+            this.dateTimeRangeStartEditor.MaskInput = "{date} {time}";
+            this.dateTimeRangeStartEditor.Name = "dateTimeRangeStartEditor";
+            this.dateTimeRangeStartEditor.Size = new System.Drawing.Size(160, 21);
+            this.dateTimeRangeStartEditor.TabIndex = 12;
+            this.dateTimeRangeStartEditor.Visible = false;
+            this.dateTimeRangeStartEditor.ValueChanged += new System.EventHandler(this.OnValueChanged);
             // 
-            // discreteTimeLabel
+            // dateTimeRangeEndLabel
             // 
-            this.discreteTimeLabel.Location = new System.Drawing.Point(222, 27);
-            this.discreteTimeLabel.Name = "discreteTimeLabel";
-            this.discreteTimeLabel.Size = new System.Drawing.Size(36, 20);
-            this.discreteTimeLabel.TabIndex = 13;
-            this.discreteTimeLabel.Text = "Bis:";
-            this.discreteTimeLabel.Visible = false;
+            this.dateTimeRangeEndLabel.Location = new System.Drawing.Point(222, 27);
+            this.dateTimeRangeEndLabel.Name = "dateTimeRangeEndLabel";
+            this.dateTimeRangeEndLabel.Size = new System.Drawing.Size(36, 20);
+            this.dateTimeRangeEndLabel.TabIndex = 13;
+            this.dateTimeRangeEndLabel.Text = "Bis:";
+            this.dateTimeRangeEndLabel.Visible = false;
             // 
-            // discreteDateEditor
+            // dateTimeRangeEndEditor
             // 
-            this.discreteDateEditor.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.formatBindingSource, "DateTimeRangeEnd", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged) { DataSourceNullValue = null });
-            this.discreteDateEditor.Location = new System.Drawing.Point(260, 24);
-            this.discreteDateEditor.MaskInput = "{date} {time}";
-            this.discreteDateEditor.Name = "discreteDateEditor";
-            this.discreteDateEditor.Size = new System.Drawing.Size(160, 21);
-            this.discreteDateEditor.TabIndex = 14;
-            this.discreteDateEditor.Visible = false;
-            this.discreteDateEditor.ValueChanged += new System.EventHandler(this.OnValueChanged);
+            this.dateTimeRangeEndEditor.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.jobParameterBindingSource, "DateTimeRangeEnd", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged) { DataSourceNullValue = null });
+            this.dateTimeRangeEndEditor.Location = new System.Drawing.Point(260, 24);
+            this.dateTimeRangeEndEditor.MaskInput = "{date} {time}";
+            this.dateTimeRangeEndEditor.Name = "dateTimeRangeEndEditor";
+            this.dateTimeRangeEndEditor.Size = new System.Drawing.Size(160, 21);
+            this.dateTimeRangeEndEditor.TabIndex = 14;
+            this.dateTimeRangeEndEditor.Visible = false;
+            this.dateTimeRangeEndEditor.ValueChanged += new System.EventHandler(this.OnValueChanged);
             // 
             // dynamicDateGroup
             // 
@@ -1647,7 +1647,7 @@ namespace ReportOrganizer.WinFrm
             // 
             // dynamicDateCombo
             // 
-            this.dynamicDateCombo.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.formatBindingSource, "DynamicParameter", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.dynamicDateCombo.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.jobParameterBindingSource, "DynamicParameter", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.dynamicDateCombo.DropDownStyle = Infragistics.Win.DropDownStyle.DropDownList;
             valueListItem1.DisplayText = "(kein)";
             valueListItem2.DataValue = "Today";
@@ -1713,7 +1713,7 @@ namespace ReportOrganizer.WinFrm
             // 
             // dynamicOffsetEditor
             // 
-            this.dynamicOffsetEditor.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.formatBindingSource, "DynamicParameterValue", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged) { DataSourceNullValue = null });
+            this.dynamicOffsetEditor.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.jobParameterBindingSource, "DynamicParameterValue", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged) { DataSourceNullValue = null });
             this.dynamicOffsetEditor.Location = new System.Drawing.Point(310, 24);
             this.dynamicOffsetEditor.Name = "dynamicOffsetEditor";
             this.dynamicOffsetEditor.Nullable = true;
@@ -1721,19 +1721,19 @@ namespace ReportOrganizer.WinFrm
             this.dynamicOffsetEditor.TabIndex = 2;
             this.dynamicOffsetEditor.ValueChanged += new System.EventHandler(this.OnValueChanged);
             // 
-            // buttonsGroup
+            // multipleValuesGroup
             // 
-            this.buttonsGroup.Controls.Add(this.multipleTextEditor);
-            this.buttonsGroup.Controls.Add(this.multipleIntegerEditor);
-            this.buttonsGroup.Controls.Add(this.addValueButton);
-            this.buttonsGroup.Controls.Add(this.removeValueButton);
-            this.buttonsGroup.Controls.Add(this.listGrid);
-            this.buttonsGroup.Enabled = false;
-            this.buttonsGroup.Location = new System.Drawing.Point(420, 144);
-            this.buttonsGroup.Name = "buttonsGroup";
-            this.buttonsGroup.Size = new System.Drawing.Size(440, 318);
-            this.buttonsGroup.TabIndex = 5;
-            this.buttonsGroup.Text = "Mehrfachwerte";
+            this.multipleValuesGroup.Controls.Add(this.multipleTextEditor);
+            this.multipleValuesGroup.Controls.Add(this.multipleIntegerEditor);
+            this.multipleValuesGroup.Controls.Add(this.addValueButton);
+            this.multipleValuesGroup.Controls.Add(this.removeValueButton);
+            this.multipleValuesGroup.Controls.Add(this.listGrid);
+            this.multipleValuesGroup.Enabled = false;
+            this.multipleValuesGroup.Location = new System.Drawing.Point(420, 144);
+            this.multipleValuesGroup.Name = "multipleValuesGroup";
+            this.multipleValuesGroup.Size = new System.Drawing.Size(440, 318);
+            this.multipleValuesGroup.TabIndex = 5;
+            this.multipleValuesGroup.Text = "Mehrfachwerte";
             // 
             // multipleTextEditor
             // 
@@ -1809,7 +1809,7 @@ namespace ReportOrganizer.WinFrm
             // filtersPage
             // 
             this.filtersPage.Controls.Add(this.emptyReportLabel);
-            this.filtersPage.Controls.Add(this.formatComboBox);
+            this.filtersPage.Controls.Add(this.emptyReportHandlingCombo);
             this.filtersPage.Controls.Add(this.emptySubjectLabel);
             this.filtersPage.Controls.Add(this.emptySubjectEditor);
             this.filtersPage.Controls.Add(this.emptyBodyLabel);
@@ -1827,15 +1827,15 @@ namespace ReportOrganizer.WinFrm
             this.emptyReportLabel.TabIndex = 0;
             this.emptyReportLabel.Text = "Verhalten:";
             // 
-            // formatComboBox
+            // emptyReportHandlingCombo
             // 
-            // PopulateFrequencyItems adds the options 0-3 the delivery reads.
-            this.formatComboBox.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.jobBindingSource, "EmptyReportHandlingOption", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
-            this.formatComboBox.DropDownStyle = Infragistics.Win.DropDownStyle.DropDownList;
-            this.formatComboBox.Location = new System.Drawing.Point(120, 12);
-            this.formatComboBox.Name = "formatComboBox";
-            this.formatComboBox.Size = new System.Drawing.Size(300, 21);
-            this.formatComboBox.TabIndex = 1;
+            // PopulateEmptyReportOptions adds the options 0-3 the delivery reads.
+            this.emptyReportHandlingCombo.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.jobBindingSource, "EmptyReportHandlingOption", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.emptyReportHandlingCombo.DropDownStyle = Infragistics.Win.DropDownStyle.DropDownList;
+            this.emptyReportHandlingCombo.Location = new System.Drawing.Point(120, 12);
+            this.emptyReportHandlingCombo.Name = "emptyReportHandlingCombo";
+            this.emptyReportHandlingCombo.Size = new System.Drawing.Size(300, 21);
+            this.emptyReportHandlingCombo.TabIndex = 1;
             // 
             // emptySubjectLabel
             // 
@@ -2167,9 +2167,9 @@ namespace ReportOrganizer.WinFrm
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Job";
-            this.Load += new System.EventHandler(this.PopulateFrequencyItems);
+            this.Load += new System.EventHandler(this.PopulateEmptyReportOptions);
             ((System.ComponentModel.ISupportInitialize)(this.jobBindingSource)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.formatBindingSource)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.jobParameterBindingSource)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.valuesBindingSource)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.jobDestinationBindingSource)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.jobConnectionBindingSource)).EndInit();
@@ -2266,33 +2266,33 @@ namespace ReportOrganizer.WinFrm
             ((System.ComponentModel.ISupportInitialize)(this.mailTextEditor)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.destinationGrid)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.parameterValuesGrid)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.pageOptionsGroup)).EndInit();
-            this.pageOptionsGroup.ResumeLayout(false);
-            this.pageOptionsGroup.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.parameterValueGroup)).EndInit();
+            this.parameterValueGroup.ResumeLayout(false);
+            this.parameterValueGroup.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.booleanValueCheck)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.amountEditor)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dateValueEditor)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dateTimeValueEditor)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.integerValueEditor)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.templateEditor)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.modifiedDateEditor)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.lastModifiedEditor)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.textValueEditor)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.timeValueEditor)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dateRangeStartEditor)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.rangeEndEditor)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.rangeStartEditor)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.discreteDateEditor)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dateTimeRangeStartEditor)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dateTimeRangeEndEditor)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dynamicDateGroup)).EndInit();
             this.dynamicDateGroup.ResumeLayout(false);
             this.dynamicDateGroup.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dynamicDateCombo)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dynamicOffsetEditor)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.buttonsGroup)).EndInit();
-            this.buttonsGroup.ResumeLayout(false);
-            this.buttonsGroup.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.multipleValuesGroup)).EndInit();
+            this.multipleValuesGroup.ResumeLayout(false);
+            this.multipleValuesGroup.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.multipleTextEditor)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.multipleIntegerEditor)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.listGrid)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.connectionGrid)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.formatComboBox)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.emptyReportHandlingCombo)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.emptySubjectEditor)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.emptyBodyEditor)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.ugNotifyRecipient)).EndInit();

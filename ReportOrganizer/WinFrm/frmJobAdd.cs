@@ -174,24 +174,24 @@ namespace ReportOrganizer.WinFrm
       private UltraCheckEditor xmlCheck;
       private UltraCheckEditor textCheck;
       private UltraPanel formatPanel;
-      private BindingSource formatBindingSource;
+      private BindingSource jobParameterBindingSource;
       private UltraGroupBox valueGroup;
-      private UltraGroupBox pageOptionsGroup;
+      private UltraGroupBox parameterValueGroup;
       private UltraCheckEditor booleanValueCheck;
       private UltraCurrencyEditor amountEditor;
       private UltraDateTimeEditor dateValueEditor;
       private UltraDateTimeEditor dateTimeValueEditor;
       private UltraNumericEditor copiesEditor;
       private UltraNumericEditor integerValueEditor;
-      private UltraTextEditor templateEditor;
-      private UltraDateTimeEditor modifiedDateEditor;
-      private UltraComboEditor formatComboBox;
+      private UltraTextEditor textValueEditor;
+      private UltraDateTimeEditor timeValueEditor;
+      private UltraComboEditor emptyReportHandlingCombo;
       private UltraPictureBox logoPicture;
       private UltraPanel logoPanel;
       private System.Windows.Forms.Label logoLabel;
       private UltraPanel buttonPanel;
       private UltraButton closeButton;
-      private UltraGroupBox buttonsGroup;
+      private UltraGroupBox multipleValuesGroup;
       private UltraButton helpButton;
       private UltraGrid listGrid;
       private UltraNumericEditor multipleIntegerEditor;
@@ -200,14 +200,14 @@ namespace ReportOrganizer.WinFrm
       private ToolStripMenuItem removeValueMenuItem;
       private UltraTextEditor multipleTextEditor;
       private UltraButton searchButton;
-      private UltraDateTimeEditor rangeStartEditor;
-      private UltraDateTimeEditor discreteDateEditor;
+      private UltraDateTimeEditor dateTimeRangeStartEditor;
+      private UltraDateTimeEditor dateTimeRangeEndEditor;
       private UltraDateTimeEditor rangeEndEditor;
-      private UltraDateTimeEditor lastModifiedEditor;
+      private UltraDateTimeEditor dateRangeStartEditor;
       private UltraLabel rangeEndLabel;
-      private UltraLabel discreteTimeLabel;
+      private UltraLabel dateTimeRangeEndLabel;
       private UltraLabel rangeStartLabel;
-      private UltraLabel discreteDateLabel;
+      private UltraLabel dateTimeRangeStartLabel;
       private UltraButton reloadButton;
       private UltraTabPageControl valuesTabPage;
       private UltraGroupBox notifyOptionsGroup;
@@ -366,7 +366,7 @@ namespace ReportOrganizer.WinFrm
          // and is filled now, so the values list is unchained around the reset and chained again.
          valuesBindingSource.DataSource = null;
          jobBindingSource.ResetBindings(false);
-         valuesBindingSource.DataSource = formatBindingSource;
+         valuesBindingSource.DataSource = jobParameterBindingSource;
          valuesBindingSource.DataMember = "JobParameterMultipleValue";
       }
       private void Placeholder()
@@ -662,24 +662,24 @@ namespace ReportOrganizer.WinFrm
             listGrid.DisplayLayout.Override.RowSelectors = DefaultableBoolean.False;
             listGrid.DisplayLayout.Bands[0].ColHeadersVisible = false;
         }
-        private void PopulateFrequencyItems(object sender, EventArgs e)
+        private void PopulateEmptyReportOptions(object sender, EventArgs e)
         {
             // License-dependent visibility is applied each time this handler runs, before the
             // option items are added.
             ApplyLicenseFeatures();
             // Each item stores the option number the delivery reads (0-3) as its data value, so
             // the number is what is saved with the job; the text is only shown.
-            formatComboBox.Items.Add(0, "Normal senden");
-            formatComboBox.Items.Add(1, "Ohne Anhang senden");
-            formatComboBox.Items.Add(2, "Nicht senden");
-            formatComboBox.Items.Add(3, "Ohne Anhang mit Hinweis senden");
+            emptyReportHandlingCombo.Items.Add(0, "Normal senden");
+            emptyReportHandlingCombo.Items.Add(1, "Ohne Anhang senden");
+            emptyReportHandlingCombo.Items.Add(2, "Nicht senden");
+            emptyReportHandlingCombo.Items.Add(3, "Ohne Anhang mit Hinweis senden");
             // The job was bound before the items existed, so its option is shown again now.
             jobBindingSource.ResetBindings(false);
             // The values list follows the chosen parameter. It is chained only now that the job is
             // bound: Mono's BindingSource cannot resolve a member of a related source without data.
             if (Job != null)
             {
-                valuesBindingSource.DataSource = formatBindingSource;
+                valuesBindingSource.DataSource = jobParameterBindingSource;
                 valuesBindingSource.DataMember = "JobParameterMultipleValue";
             }
         }
@@ -1129,10 +1129,10 @@ namespace ReportOrganizer.WinFrm
             if (parameterValuesGrid.ActiveRow == null)
                 return;
 
-            // The parameter is read from formatBindingSource.Current, while the null check looks
-            // at the grid's ActiveRow. This relies on the grid being bound through
-            // formatBindingSource so that both point at the same row.
-            JobParameter selectedJobParameter = (JobParameter)formatBindingSource.Current;
+            // The parameter is read from jobParameterBindingSource.Current, while the null check
+            // looks at the grid's ActiveRow. This relies on the grid being bound through
+            // jobParameterBindingSource so that both point at the same row.
+            JobParameter selectedJobParameter = (JobParameter)jobParameterBindingSource.Current;
 
             // Every editor, label and group is first hidden or disabled. The switch below then
             // turns on only the ones that fit the parameter type, so nothing is left over from the
@@ -1142,20 +1142,20 @@ namespace ReportOrganizer.WinFrm
             dateValueEditor.Visible = false;
             dateTimeValueEditor.Visible = false;
             integerValueEditor.Visible = false;
-            templateEditor.Visible = false;
-            modifiedDateEditor.Visible = false;
-            discreteDateEditor.Visible = false;
-            rangeStartEditor.Visible = false;
-            lastModifiedEditor.Visible = false;
+            textValueEditor.Visible = false;
+            timeValueEditor.Visible = false;
+            dateTimeRangeEndEditor.Visible = false;
+            dateTimeRangeStartEditor.Visible = false;
+            dateRangeStartEditor.Visible = false;
             rangeEndEditor.Visible = false;
-            discreteDateLabel.Visible = false;
-            discreteTimeLabel.Visible = false;
+            dateTimeRangeStartLabel.Visible = false;
+            dateTimeRangeEndLabel.Visible = false;
             rangeStartLabel.Visible = false;
             rangeEndLabel.Visible = false;
 
-            pageOptionsGroup.Enabled = false;
+            parameterValueGroup.Enabled = false;
             dynamicDateGroup.Enabled = false;
-            buttonsGroup.Enabled = false;
+            multipleValuesGroup.Enabled = false;
 
             multipleTextEditor.Visible = false;
             multipleIntegerEditor.Visible = false;
@@ -1164,28 +1164,28 @@ namespace ReportOrganizer.WinFrm
             {
                 case "Bool":
                        booleanValueCheck.Visible = true;
-                       pageOptionsGroup.Enabled = true;
+                       parameterValueGroup.Enabled = true;
                        break;
                 case "Text":
-                    templateEditor.Visible = true;
+                    textValueEditor.Visible = true;
                     // Only String and Numeric parameters support value lists. With multiple values
                     // allowed, the list editor and its buttons are used instead of
-                    // pageOptionsGroup.
+                    // parameterValueGroup.
                     if (selectedJobParameter.EnableAllowMultipleValue == true)
                     {
                         multipleTextEditor.Visible = true;
-                        buttonsGroup.Enabled = true;
+                        multipleValuesGroup.Enabled = true;
                     }
                     else
-                        pageOptionsGroup.Enabled = true;
+                        parameterValueGroup.Enabled = true;
                     break;
                 case "Date":
-                    pageOptionsGroup.Enabled = true;
+                    parameterValueGroup.Enabled = true;
                     // Any DiscreteOrRangeKind other than the exact text "Range", including null,
                     // is treated as discrete.
                     if (selectedJobParameter.DiscreteOrRangeKind == "Range")
                     {
-                      lastModifiedEditor.Visible = true;
+                      dateRangeStartEditor.Visible = true;
                       rangeEndEditor.Visible = true;
                       rangeStartLabel.Visible = true;
                       rangeEndLabel.Visible = true;
@@ -1197,31 +1197,31 @@ namespace ReportOrganizer.WinFrm
                     }
                     break;
                 case "Time":
-                    modifiedDateEditor.Visible = true;
-                    pageOptionsGroup.Enabled = true;
+                    timeValueEditor.Visible = true;
+                    parameterValueGroup.Enabled = true;
                     break;
                 case "Number":
                     integerValueEditor.Visible = true;
                     if (selectedJobParameter.EnableAllowMultipleValue == true)
                     {
-                        buttonsGroup.Enabled = true;
+                        multipleValuesGroup.Enabled = true;
                         multipleIntegerEditor.Visible = true;
                     }
                     else
-                        pageOptionsGroup.Enabled = true;
+                        parameterValueGroup.Enabled = true;
                     break;
                 case "Currency":
                     amountEditor.Visible = true;
-                    pageOptionsGroup.Enabled = true;
+                    parameterValueGroup.Enabled = true;
                     break;
                 case "DateTime":
-                    pageOptionsGroup.Enabled = true;                    
+                    parameterValueGroup.Enabled = true;                    
                     if (selectedJobParameter.DiscreteOrRangeKind == "Range")
                     {
-                        discreteDateEditor.Visible = true;
-                        rangeStartEditor.Visible = true;
-                        discreteDateLabel.Visible = true;
-                        discreteTimeLabel.Visible = true;
+                        dateTimeRangeEndEditor.Visible = true;
+                        dateTimeRangeStartEditor.Visible = true;
+                        dateTimeRangeStartLabel.Visible = true;
+                        dateTimeRangeEndLabel.Visible = true;
 
                     }
                     else
@@ -1271,7 +1271,7 @@ namespace ReportOrganizer.WinFrm
 
             // The rows were removed behind the binding source, so it is reset before the displayed
             // values are recomputed.
-            formatBindingSource.ResetBindings(false);
+            jobParameterBindingSource.ResetBindings(false);
 
             UpdateParameterValues();
         }
@@ -1285,7 +1285,7 @@ namespace ReportOrganizer.WinFrm
             newJobparametermultiplevalue.Value = newValue;
             // The value is appended as given, with no check for duplicates or empty text.
             selectedjobparameter.JobParameterMultipleValue.Add(newJobparametermultiplevalue);
-            formatBindingSource.ResetBindings(false);
+            jobParameterBindingSource.ResetBindings(false);
         }
 
         private void CommitParameterValue(object sender, EventArgs e)
