@@ -51,7 +51,7 @@ namespace ReportOrganizer.WinFrm
             this.exportPage = new Infragistics.Win.UltraWinTabControl.UltraTabPageControl();
             this.parametersPage = new Infragistics.Win.UltraWinTabControl.UltraTabPageControl();
             this.connectionsPage = new Infragistics.Win.UltraWinTabControl.UltraTabPageControl();
-            this.filtersPage = new Infragistics.Win.UltraWinTabControl.UltraTabPageControl();
+            this.emptyReportPage = new Infragistics.Win.UltraWinTabControl.UltraTabPageControl();
             this.propertiesTabPage = new Infragistics.Win.UltraWinTabControl.UltraTabPageControl();
             this.nameLabel = new Infragistics.Win.Misc.UltraLabel();
             this.nameEditor = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
@@ -187,28 +187,28 @@ namespace ReportOrganizer.WinFrm
             this.emptyBodyLabel = new Infragistics.Win.Misc.UltraLabel();
             this.emptyBodyEditor = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
             this.ugNotifyRecipient = new Infragistics.Win.UltraWinGrid.UltraGrid();
-            this.previewButton = new Infragistics.Win.Misc.UltraButton();
+            this.analyseReportButton = new Infragistics.Win.Misc.UltraButton();
             this.tabControl = new Infragistics.Win.UltraWinTabControl.UltraTabControl();
             this.sharedControlsPage = new Infragistics.Win.UltraWinTabControl.UltraTabSharedControlsPage();
             this.connectionTabPage = new Infragistics.Win.UltraWinTabControl.UltraTabPageControl();
             this.parameterTabPage = new Infragistics.Win.UltraWinTabControl.UltraTabPageControl();
-            this.recipientsTabPage = new Infragistics.Win.UltraWinTabControl.UltraTabPageControl();
+            this.tablesTabPage = new Infragistics.Win.UltraWinTabControl.UltraTabPageControl();
             this.valuesTabPage = new Infragistics.Win.UltraWinTabControl.UltraTabPageControl();
             this.connectionSplitter = new System.Windows.Forms.SplitContainer();
-            this.connectionGrid2 = new Infragistics.Win.UltraWinGrid.UltraGrid();
+            this.reportConnectionGrid = new Infragistics.Win.UltraWinGrid.UltraGrid();
             this.logonPropertiesGrid = new Infragistics.Win.UltraWinGrid.UltraGrid();
             this.attributesGrid = new Infragistics.Win.UltraWinGrid.UltraGrid();
             this.parameterSplitter = new System.Windows.Forms.SplitContainer();
             this.parameterFieldGrid = new Infragistics.Win.UltraWinGrid.UltraGrid();
             this.defaultValuesGrid = new Infragistics.Win.UltraWinGrid.UltraGrid();
             this.currentValuesGrid = new Infragistics.Win.UltraWinGrid.UltraGrid();
-            this.recipientsSplitter = new System.Windows.Forms.SplitContainer();
+            this.tablesSplitter = new System.Windows.Forms.SplitContainer();
             this.tablesGrid = new Infragistics.Win.UltraWinGrid.UltraGrid();
-            this.contactsGrid = new Infragistics.Win.UltraWinGrid.UltraGrid();
+            this.tableFieldsGrid = new Infragistics.Win.UltraWinGrid.UltraGrid();
             this.connectionInfoGrid = new Infragistics.Win.UltraWinGrid.UltraGrid();
             this.connectionPropertyGrid = new System.Windows.Forms.PropertyGrid();
-            this.contactsLabel = new Infragistics.Win.Misc.UltraLabel();
-            this.groupsLabel = new Infragistics.Win.Misc.UltraLabel();
+            this.tableNameLabel = new Infragistics.Win.Misc.UltraLabel();
+            this.reportNameLabel = new Infragistics.Win.Misc.UltraLabel();
             this.loadPreviewButton = new Infragistics.Win.Misc.UltraButton();
             this.previewGrid = new Infragistics.Win.UltraWinGrid.UltraGrid();
             ((System.ComponentModel.ISupportInitialize)(this.jobBindingSource)).BeginInit();
@@ -226,7 +226,7 @@ namespace ReportOrganizer.WinFrm
             this.exportPage.SuspendLayout();
             this.parametersPage.SuspendLayout();
             this.connectionsPage.SuspendLayout();
-            this.filtersPage.SuspendLayout();
+            this.emptyReportPage.SuspendLayout();
             this.propertiesTabPage.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.nameEditor)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.commentEditor)).BeginInit();
@@ -325,13 +325,13 @@ namespace ReportOrganizer.WinFrm
             this.tabControl.SuspendLayout();
             this.connectionTabPage.SuspendLayout();
             this.parameterTabPage.SuspendLayout();
-            this.recipientsTabPage.SuspendLayout();
+            this.tablesTabPage.SuspendLayout();
             this.valuesTabPage.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.connectionSplitter)).BeginInit();
             this.connectionSplitter.Panel1.SuspendLayout();
             this.connectionSplitter.Panel2.SuspendLayout();
             this.connectionSplitter.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.connectionGrid2)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.reportConnectionGrid)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.logonPropertiesGrid)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.attributesGrid)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.parameterSplitter)).BeginInit();
@@ -341,12 +341,12 @@ namespace ReportOrganizer.WinFrm
             ((System.ComponentModel.ISupportInitialize)(this.parameterFieldGrid)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.defaultValuesGrid)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.currentValuesGrid)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.recipientsSplitter)).BeginInit();
-            this.recipientsSplitter.Panel1.SuspendLayout();
-            this.recipientsSplitter.Panel2.SuspendLayout();
-            this.recipientsSplitter.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.tablesSplitter)).BeginInit();
+            this.tablesSplitter.Panel1.SuspendLayout();
+            this.tablesSplitter.Panel2.SuspendLayout();
+            this.tablesSplitter.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.tablesGrid)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.contactsGrid)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.tableFieldsGrid)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.connectionInfoGrid)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.previewGrid)).BeginInit();
             this.SuspendLayout();
@@ -393,7 +393,7 @@ namespace ReportOrganizer.WinFrm
             this.detailTabControl.Controls.Add(this.exportPage);
             this.detailTabControl.Controls.Add(this.parametersPage);
             this.detailTabControl.Controls.Add(this.connectionsPage);
-            this.detailTabControl.Controls.Add(this.filtersPage);
+            this.detailTabControl.Controls.Add(this.emptyReportPage);
             this.detailTabControl.Controls.Add(this.propertiesTabPage);
             this.detailTabControl.Dock = System.Windows.Forms.DockStyle.Fill;
             this.detailTabControl.Location = new System.Drawing.Point(0, 0);
@@ -420,7 +420,7 @@ namespace ReportOrganizer.WinFrm
             ultraTab6.TabPage = this.connectionsPage;
             ultraTab6.Text = "Datenbank";
             ultraTab7.Key = "tpgTrigger";
-            ultraTab7.TabPage = this.filtersPage;
+            ultraTab7.TabPage = this.emptyReportPage;
             ultraTab7.Text = "Leerer Bericht";
             ultraTab8.Key = "grbPlaceholderReport";
             ultraTab8.TabPage = this.propertiesTabPage;
@@ -1377,13 +1377,13 @@ namespace ReportOrganizer.WinFrm
             // 
             // destinationGrid
             // 
-            // OnParameterRowDoubleClick edits the selected destinations (EditDestinationClick).
+            // OnDestinationRowDoubleClick edits the selected destinations (EditDestinationClick).
             this.destinationGrid.DataSource = this.jobDestinationBindingSource;
             this.destinationGrid.Location = new System.Drawing.Point(12, 12);
             this.destinationGrid.Name = "destinationGrid";
             this.destinationGrid.Size = new System.Drawing.Size(850, 450);
             this.destinationGrid.TabIndex = 0;
-            this.destinationGrid.DoubleClickRow += new Infragistics.Win.UltraWinGrid.DoubleClickRowEventHandler(this.OnParameterRowDoubleClick);
+            this.destinationGrid.DoubleClickRow += new Infragistics.Win.UltraWinGrid.DoubleClickRowEventHandler(this.OnDestinationRowDoubleClick);
             // 
             // addButton
             // 
@@ -1806,18 +1806,18 @@ namespace ReportOrganizer.WinFrm
             this.editConnectionButton.Text = "Bearbeiten";
             this.editConnectionButton.Click += new System.EventHandler(this.EditConnection);
             // 
-            // filtersPage
+            // emptyReportPage
             // 
-            this.filtersPage.Controls.Add(this.emptyReportLabel);
-            this.filtersPage.Controls.Add(this.emptyReportHandlingCombo);
-            this.filtersPage.Controls.Add(this.emptySubjectLabel);
-            this.filtersPage.Controls.Add(this.emptySubjectEditor);
-            this.filtersPage.Controls.Add(this.emptyBodyLabel);
-            this.filtersPage.Controls.Add(this.emptyBodyEditor);
-            this.filtersPage.Controls.Add(this.ugNotifyRecipient);
-            this.filtersPage.Location = new System.Drawing.Point(0, 0);
-            this.filtersPage.Name = "filtersPage";
-            this.filtersPage.Size = new System.Drawing.Size(876, 530);
+            this.emptyReportPage.Controls.Add(this.emptyReportLabel);
+            this.emptyReportPage.Controls.Add(this.emptyReportHandlingCombo);
+            this.emptyReportPage.Controls.Add(this.emptySubjectLabel);
+            this.emptyReportPage.Controls.Add(this.emptySubjectEditor);
+            this.emptyReportPage.Controls.Add(this.emptyBodyLabel);
+            this.emptyReportPage.Controls.Add(this.emptyBodyEditor);
+            this.emptyReportPage.Controls.Add(this.ugNotifyRecipient);
+            this.emptyReportPage.Location = new System.Drawing.Point(0, 0);
+            this.emptyReportPage.Name = "emptyReportPage";
+            this.emptyReportPage.Size = new System.Drawing.Size(876, 530);
             // 
             // emptyReportLabel
             // 
@@ -1883,27 +1883,27 @@ namespace ReportOrganizer.WinFrm
             // 
             // propertiesTabPage
             // 
-            this.propertiesTabPage.Controls.Add(this.previewButton);
+            this.propertiesTabPage.Controls.Add(this.analyseReportButton);
             this.propertiesTabPage.Controls.Add(this.tabControl);
             this.propertiesTabPage.Location = new System.Drawing.Point(0, 0);
             this.propertiesTabPage.Name = "propertiesTabPage";
             this.propertiesTabPage.Size = new System.Drawing.Size(876, 530);
             // 
-            // previewButton
+            // analyseReportButton
             // 
-            this.previewButton.Location = new System.Drawing.Point(12, 8);
-            this.previewButton.Name = "previewButton";
-            this.previewButton.Size = new System.Drawing.Size(160, 23);
-            this.previewButton.TabIndex = 0;
-            this.previewButton.Text = "Bericht analysieren";
-            this.previewButton.Click += new System.EventHandler(this.RefreshDestinations);
+            this.analyseReportButton.Location = new System.Drawing.Point(12, 8);
+            this.analyseReportButton.Name = "analyseReportButton";
+            this.analyseReportButton.Size = new System.Drawing.Size(160, 23);
+            this.analyseReportButton.TabIndex = 0;
+            this.analyseReportButton.Text = "Bericht analysieren";
+            this.analyseReportButton.Click += new System.EventHandler(this.AnalyseReportClick);
             // 
             // tabControl
             // 
             this.tabControl.Controls.Add(this.sharedControlsPage);
             this.tabControl.Controls.Add(this.connectionTabPage);
             this.tabControl.Controls.Add(this.parameterTabPage);
-            this.tabControl.Controls.Add(this.recipientsTabPage);
+            this.tabControl.Controls.Add(this.tablesTabPage);
             this.tabControl.Controls.Add(this.valuesTabPage);
             this.tabControl.Location = new System.Drawing.Point(0, 38);
             this.tabControl.Name = "tabControl";
@@ -1917,7 +1917,7 @@ namespace ReportOrganizer.WinFrm
             ultraTab10.TabPage = this.parameterTabPage;
             ultraTab10.Text = "Parameter";
             ultraTab11.Key = "tpReportTables";
-            ultraTab11.TabPage = this.recipientsTabPage;
+            ultraTab11.TabPage = this.tablesTabPage;
             ultraTab11.Text = "Tabellen";
             ultraTab12.Key = "tpReportParameterDefinitions";
             ultraTab12.TabPage = this.valuesTabPage;
@@ -1943,7 +1943,7 @@ namespace ReportOrganizer.WinFrm
             // 
             // connectionSplitter
             // 
-            this.connectionSplitter.Panel1.Controls.Add(this.connectionGrid2);
+            this.connectionSplitter.Panel1.Controls.Add(this.reportConnectionGrid);
             this.connectionSplitter.Panel2.Controls.Add(this.logonPropertiesGrid);
             this.connectionSplitter.Panel2.Controls.Add(this.attributesGrid);
             this.connectionSplitter.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -1952,14 +1952,14 @@ namespace ReportOrganizer.WinFrm
             this.connectionSplitter.Size = new System.Drawing.Size(872, 466);
             this.connectionSplitter.SplitterDistance = 430;
             // 
-            // connectionGrid2
+            // reportConnectionGrid
             // 
-            this.connectionGrid2.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.connectionGrid2.Location = new System.Drawing.Point(0, 0);
-            this.connectionGrid2.Name = "connectionGrid2";
-            this.connectionGrid2.Size = new System.Drawing.Size(430, 466);
-            this.connectionGrid2.TabIndex = 0;
-            this.connectionGrid2.Click += new System.EventHandler(this.ugPlatzhalterCRW_Click);
+            this.reportConnectionGrid.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.reportConnectionGrid.Location = new System.Drawing.Point(0, 0);
+            this.reportConnectionGrid.Name = "reportConnectionGrid";
+            this.reportConnectionGrid.Size = new System.Drawing.Size(430, 466);
+            this.reportConnectionGrid.TabIndex = 0;
+            this.reportConnectionGrid.Click += new System.EventHandler(this.ShowConnectionDetails);
             // 
             // logonPropertiesGrid
             // 
@@ -2003,7 +2003,7 @@ namespace ReportOrganizer.WinFrm
             this.parameterFieldGrid.Name = "parameterFieldGrid";
             this.parameterFieldGrid.Size = new System.Drawing.Size(430, 466);
             this.parameterFieldGrid.TabIndex = 0;
-            this.parameterFieldGrid.Click += new System.EventHandler(this.ugPlatzhalterCRW_Parameter_ClickCellButton);
+            this.parameterFieldGrid.Click += new System.EventHandler(this.ShowParameterValues);
             // 
             // defaultValuesGrid
             // 
@@ -2021,26 +2021,26 @@ namespace ReportOrganizer.WinFrm
             this.currentValuesGrid.Size = new System.Drawing.Size(438, 200);
             this.currentValuesGrid.TabIndex = 1;
             // 
-            // recipientsTabPage
+            // tablesTabPage
             // 
-            this.recipientsTabPage.Controls.Add(this.recipientsSplitter);
-            this.recipientsTabPage.Location = new System.Drawing.Point(0, 0);
-            this.recipientsTabPage.Name = "recipientsTabPage";
-            this.recipientsTabPage.Size = new System.Drawing.Size(872, 466);
+            this.tablesTabPage.Controls.Add(this.tablesSplitter);
+            this.tablesTabPage.Location = new System.Drawing.Point(0, 0);
+            this.tablesTabPage.Name = "tablesTabPage";
+            this.tablesTabPage.Size = new System.Drawing.Size(872, 466);
             // 
-            // recipientsSplitter
+            // tablesSplitter
             // 
-            this.recipientsSplitter.Panel1.Controls.Add(this.tablesGrid);
-            this.recipientsSplitter.Panel2.Controls.Add(this.contactsGrid);
-            this.recipientsSplitter.Panel2.Controls.Add(this.connectionInfoGrid);
-            this.recipientsSplitter.Panel2.Controls.Add(this.connectionPropertyGrid);
-            this.recipientsSplitter.Panel2.Controls.Add(this.contactsLabel);
-            this.recipientsSplitter.Panel2.Controls.Add(this.groupsLabel);
-            this.recipientsSplitter.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.recipientsSplitter.Location = new System.Drawing.Point(0, 0);
-            this.recipientsSplitter.Name = "recipientsSplitter";
-            this.recipientsSplitter.Size = new System.Drawing.Size(872, 466);
-            this.recipientsSplitter.SplitterDistance = 430;
+            this.tablesSplitter.Panel1.Controls.Add(this.tablesGrid);
+            this.tablesSplitter.Panel2.Controls.Add(this.tableFieldsGrid);
+            this.tablesSplitter.Panel2.Controls.Add(this.connectionInfoGrid);
+            this.tablesSplitter.Panel2.Controls.Add(this.connectionPropertyGrid);
+            this.tablesSplitter.Panel2.Controls.Add(this.tableNameLabel);
+            this.tablesSplitter.Panel2.Controls.Add(this.reportNameLabel);
+            this.tablesSplitter.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tablesSplitter.Location = new System.Drawing.Point(0, 0);
+            this.tablesSplitter.Name = "tablesSplitter";
+            this.tablesSplitter.Size = new System.Drawing.Size(872, 466);
+            this.tablesSplitter.SplitterDistance = 430;
             // 
             // tablesGrid
             // 
@@ -2051,13 +2051,13 @@ namespace ReportOrganizer.WinFrm
             this.tablesGrid.TabIndex = 0;
             this.tablesGrid.Click += new System.EventHandler(this.ShowTableDetails);
             // 
-            // contactsGrid
+            // tableFieldsGrid
             // 
-            this.contactsGrid.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.contactsGrid.Location = new System.Drawing.Point(0, 40);
-            this.contactsGrid.Name = "contactsGrid";
-            this.contactsGrid.Size = new System.Drawing.Size(218, 306);
-            this.contactsGrid.TabIndex = 0;
+            this.tableFieldsGrid.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tableFieldsGrid.Location = new System.Drawing.Point(0, 40);
+            this.tableFieldsGrid.Name = "tableFieldsGrid";
+            this.tableFieldsGrid.Size = new System.Drawing.Size(218, 306);
+            this.tableFieldsGrid.TabIndex = 0;
             // 
             // connectionInfoGrid
             // 
@@ -2076,21 +2076,21 @@ namespace ReportOrganizer.WinFrm
             this.connectionPropertyGrid.TabIndex = 2;
             this.connectionPropertyGrid.ToolbarVisible = false;
             // 
-            // contactsLabel
+            // tableNameLabel
             // 
-            this.contactsLabel.Dock = System.Windows.Forms.DockStyle.Top;
-            this.contactsLabel.Location = new System.Drawing.Point(0, 20);
-            this.contactsLabel.Name = "contactsLabel";
-            this.contactsLabel.Size = new System.Drawing.Size(438, 20);
-            this.contactsLabel.TabIndex = 3;
+            this.tableNameLabel.Dock = System.Windows.Forms.DockStyle.Top;
+            this.tableNameLabel.Location = new System.Drawing.Point(0, 20);
+            this.tableNameLabel.Name = "tableNameLabel";
+            this.tableNameLabel.Size = new System.Drawing.Size(438, 20);
+            this.tableNameLabel.TabIndex = 3;
             // 
-            // groupsLabel
+            // reportNameLabel
             // 
-            this.groupsLabel.Dock = System.Windows.Forms.DockStyle.Top;
-            this.groupsLabel.Location = new System.Drawing.Point(0, 0);
-            this.groupsLabel.Name = "groupsLabel";
-            this.groupsLabel.Size = new System.Drawing.Size(438, 20);
-            this.groupsLabel.TabIndex = 4;
+            this.reportNameLabel.Dock = System.Windows.Forms.DockStyle.Top;
+            this.reportNameLabel.Location = new System.Drawing.Point(0, 0);
+            this.reportNameLabel.Name = "reportNameLabel";
+            this.reportNameLabel.Size = new System.Drawing.Size(438, 20);
+            this.reportNameLabel.TabIndex = 4;
             // 
             // valuesTabPage
             // 
@@ -2189,8 +2189,8 @@ namespace ReportOrganizer.WinFrm
             this.parametersPage.PerformLayout();
             this.connectionsPage.ResumeLayout(false);
             this.connectionsPage.PerformLayout();
-            this.filtersPage.ResumeLayout(false);
-            this.filtersPage.PerformLayout();
+            this.emptyReportPage.ResumeLayout(false);
+            this.emptyReportPage.PerformLayout();
             this.propertiesTabPage.ResumeLayout(false);
             this.propertiesTabPage.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.nameEditor)).EndInit();
@@ -2302,15 +2302,15 @@ namespace ReportOrganizer.WinFrm
             this.connectionTabPage.PerformLayout();
             this.parameterTabPage.ResumeLayout(false);
             this.parameterTabPage.PerformLayout();
-            this.recipientsTabPage.ResumeLayout(false);
-            this.recipientsTabPage.PerformLayout();
+            this.tablesTabPage.ResumeLayout(false);
+            this.tablesTabPage.PerformLayout();
             this.valuesTabPage.ResumeLayout(false);
             this.valuesTabPage.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.connectionSplitter)).EndInit();
             this.connectionSplitter.Panel1.ResumeLayout(false);
             this.connectionSplitter.Panel2.ResumeLayout(false);
             this.connectionSplitter.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.connectionGrid2)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.reportConnectionGrid)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.logonPropertiesGrid)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.attributesGrid)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.parameterSplitter)).EndInit();
@@ -2320,12 +2320,12 @@ namespace ReportOrganizer.WinFrm
             ((System.ComponentModel.ISupportInitialize)(this.parameterFieldGrid)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.defaultValuesGrid)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.currentValuesGrid)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.recipientsSplitter)).EndInit();
-            this.recipientsSplitter.Panel1.ResumeLayout(false);
-            this.recipientsSplitter.Panel2.ResumeLayout(false);
-            this.recipientsSplitter.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.tablesSplitter)).EndInit();
+            this.tablesSplitter.Panel1.ResumeLayout(false);
+            this.tablesSplitter.Panel2.ResumeLayout(false);
+            this.tablesSplitter.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.tablesGrid)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.contactsGrid)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.tableFieldsGrid)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.connectionInfoGrid)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.previewGrid)).EndInit();
             this.ResumeLayout(false);

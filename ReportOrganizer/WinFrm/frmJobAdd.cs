@@ -48,7 +48,7 @@ namespace ReportOrganizer.WinFrm
       private SplitContainer connectionSplitter;
       private UltraGrid attributesGrid;
       private UltraGrid logonPropertiesGrid;
-      private UltraGrid connectionGrid2;
+      private UltraGrid reportConnectionGrid;
       private UltraTabPageControl parameterTabPage;
       private UltraPanel parameterPanel;
       private UltraGrid defaultValuesGrid;
@@ -122,13 +122,13 @@ namespace ReportOrganizer.WinFrm
       private UltraGrid connectionGrid;
       private ContextMenuStrip recipientsContextMenu;
       private ToolStripMenuItem removeRecipientMenuItem;
-      private UltraTabPageControl recipientsTabPage;
-      private SplitContainer recipientsSplitter;
-      private UltraGrid contactsGrid;
+      private UltraTabPageControl tablesTabPage;
+      private SplitContainer tablesSplitter;
+      private UltraGrid tableFieldsGrid;
       private UltraGrid connectionInfoGrid;
       private UltraGrid tablesGrid;
-      private UltraLabel contactsLabel;
-      private UltraLabel groupsLabel;
+      private UltraLabel tableNameLabel;
+      private UltraLabel reportNameLabel;
       private UltraGroupBox hourlyGroup;
       private UltraLabel filterLabel;
       private UltraDateTimeEditor filterDateEditor;
@@ -154,7 +154,7 @@ namespace ReportOrganizer.WinFrm
       private UltraTabPageControl parametersPage;
       private UltraTabPageControl connectionsPage;
       private UltraTabPageControl recipientsPage;
-      private UltraTabPageControl filtersPage;
+      private UltraTabPageControl emptyReportPage;
       private UltraButton loadPreviewButton;
       private UltraGrid previewGrid;
       private UltraButton resetButton;
@@ -165,7 +165,7 @@ namespace ReportOrganizer.WinFrm
       private RadioButton dayRadio;
       private RadioButton hourlyRadio;
       private RadioButton everyMinuteRadio;
-      private UltraButton previewButton;
+      private UltraButton analyseReportButton;
       private UltraCheckEditor pdfCheck;
       private UltraCheckEditor excelCheck;
       private UltraCheckEditor wordCheck;
@@ -247,9 +247,9 @@ namespace ReportOrganizer.WinFrm
             JobConnectionInfoList.Add(item);
          }
 
-         this.connectionGrid2.DataSource = JobConnectionInfoList;
-         this.connectionGrid2.DataBind();
-         this.connectionGrid2.DisplayLayout.PerformAutoResizeColumns(false, Infragistics.Win.UltraWinGrid.PerformAutoSizeType.None, true);
+         this.reportConnectionGrid.DataSource = JobConnectionInfoList;
+         this.reportConnectionGrid.DataBind();
+         this.reportConnectionGrid.DisplayLayout.PerformAutoResizeColumns(false, Infragistics.Win.UltraWinGrid.PerformAutoSizeType.None, true);
 
          List<ParameterField> ReportParameterFieldList = new List<ParameterField>();
          foreach (ParameterField item in rpt.ParameterFields)
@@ -720,15 +720,15 @@ namespace ReportOrganizer.WinFrm
             UpdateParameterValues();
             jobBindingSource.ResetBindings(false);
         }
-        private void ugPlatzhalterCRW_Click(object sender, EventArgs e)
+        private void ShowConnectionDetails(object sender, EventArgs e)
         {
-            if (connectionGrid2.ActiveRow == null)
+            if (reportConnectionGrid.ActiveRow == null)
             {
                 return;
             }
             // The active row is expected to hold an InternalConnectionInfo; any other list object
             // makes the cast throw.
-            InternalConnectionInfo internalConnectionInfo = (InternalConnectionInfo)connectionGrid2.ActiveRow.ListObject;
+            InternalConnectionInfo internalConnectionInfo = (InternalConnectionInfo)reportConnectionGrid.ActiveRow.ListObject;
             attributesGrid.DataSource = internalConnectionInfo.Attributes;
             attributesGrid.DataBind();
             attributesGrid.DisplayLayout.PerformAutoResizeColumns(false, PerformAutoSizeType.None, true);
@@ -736,7 +736,7 @@ namespace ReportOrganizer.WinFrm
             logonPropertiesGrid.DataBind();
             logonPropertiesGrid.DisplayLayout.PerformAutoResizeColumns(false, PerformAutoSizeType.None, true);
         }
-        private void ugPlatzhalterCRW_Parameter_ClickCellButton(object sender, EventArgs e)
+        private void ShowParameterValues(object sender, EventArgs e)
         {
             if (parameterFieldGrid.ActiveRow == null)
             {
@@ -808,7 +808,7 @@ namespace ReportOrganizer.WinFrm
             detailTabControl.Tabs["grbPlaceholderReport"].Appearance.ForeColor = Color.Red;
             MessageBox.ShowDialog("Settings imported", frmMessageBox.eTyps.Info);
         }
-        private void RefreshDestinations(object sender, EventArgs e)
+        private void AnalyseReportClick(object sender, EventArgs e)
         {
             LoadReportGrids();
         }
@@ -961,12 +961,12 @@ namespace ReportOrganizer.WinFrm
             foreach (DatabaseFieldDefinition d in  table.Fields)
                 li.Add(d);
 
-            contactsGrid.DataSource = li;
-            contactsGrid.DataBind();
-            contactsGrid.DisplayLayout.PerformAutoResizeColumns(false, PerformAutoSizeType.None, true);
+            tableFieldsGrid.DataSource = li;
+            tableFieldsGrid.DataBind();
+            tableFieldsGrid.DisplayLayout.PerformAutoResizeColumns(false, PerformAutoSizeType.None, true);
 
-            groupsLabel.Text = table.LogOnInfo.ReportName;
-            contactsLabel.Text = table.LogOnInfo.TableName;
+            reportNameLabel.Text = table.LogOnInfo.ReportName;
+            tableNameLabel.Text = table.LogOnInfo.TableName;
           
 
             // The same ConnectionInfo object is shown in both the property grid and the grid, so
@@ -982,7 +982,7 @@ namespace ReportOrganizer.WinFrm
             EditConnection(null, null);
         }
 
-        private void OnParameterRowDoubleClick(object sender, DoubleClickRowEventArgs e)
+        private void OnDestinationRowDoubleClick(object sender, DoubleClickRowEventArgs e)
         {
             EditDestinationClick(null, null);
         }
