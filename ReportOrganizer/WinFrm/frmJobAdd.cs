@@ -851,10 +851,9 @@ namespace ReportOrganizer.WinFrm
         {
             foreach (UltraGridRow selectedRow in destinationGrid.Selected.Rows)
             {
-                JobDestination jobDestination = (JobDestination)selectedRow.ListObject;
                 // Deletion goes straight through the business layer for each selected row, without
                 // confirmation.
-                bll.DeleteJobDestination(jobDestination);
+                bll.DeleteJobDestination((JobDestination)selectedRow.ListObject);
             }
             jobBindingSource.ResetBindings(false);
         }
@@ -1265,8 +1264,7 @@ namespace ReportOrganizer.WinFrm
             // only stops the method when the grid has no active row.
             foreach (UltraGridRow selectedRow in listGrid.Selected.Rows)
             {
-            var selectedjobparametermultiplevalue = (JobParameterMultipleValue)selectedRow.ListObject;
-            bll.DeleteJobParameterMultipleValue(selectedjobparametermultiplevalue);
+            bll.DeleteJobParameterMultipleValue((JobParameterMultipleValue)selectedRow.ListObject);
             }
 
             // The rows were removed behind the binding source, so it is reset before the displayed
@@ -1350,9 +1348,7 @@ namespace ReportOrganizer.WinFrm
 
         private void OpenDynamicTextForm(object sender, EventArgs e)
         {
-            frmDynamicText frmDynamicText = new frmDynamicText();
-
-            frmDynamicText.Show();
+            new frmDynamicText().Show();
         }
         private void OpenSourceFolder(object sender, EventArgs e)
         {
