@@ -34,7 +34,7 @@ namespace ReportOrganizer.WinFrm
             Infragistics.Win.ValueListItem valueListItem15 = new Infragistics.Win.ValueListItem();
             Infragistics.Win.ValueListItem valueListItem16 = new Infragistics.Win.ValueListItem();
             this.jobBindingSource = new System.Windows.Forms.BindingSource(this.components);
-            this.formatBindingSource = new System.Windows.Forms.BindingSource(this.components);
+            this.jobParameterBindingSource = new System.Windows.Forms.BindingSource(this.components);
             this.valuesBindingSource = new System.Windows.Forms.BindingSource(this.components);
             this.jobDestinationBindingSource = new System.Windows.Forms.BindingSource(this.components);
             this.jobConnectionBindingSource = new System.Windows.Forms.BindingSource(this.components);
@@ -51,7 +51,7 @@ namespace ReportOrganizer.WinFrm
             this.exportPage = new Infragistics.Win.UltraWinTabControl.UltraTabPageControl();
             this.parametersPage = new Infragistics.Win.UltraWinTabControl.UltraTabPageControl();
             this.connectionsPage = new Infragistics.Win.UltraWinTabControl.UltraTabPageControl();
-            this.filtersPage = new Infragistics.Win.UltraWinTabControl.UltraTabPageControl();
+            this.emptyReportPage = new Infragistics.Win.UltraWinTabControl.UltraTabPageControl();
             this.propertiesTabPage = new Infragistics.Win.UltraWinTabControl.UltraTabPageControl();
             this.nameLabel = new Infragistics.Win.Misc.UltraLabel();
             this.nameEditor = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
@@ -63,17 +63,17 @@ namespace ReportOrganizer.WinFrm
             this.activeCheck = new Infragistics.Win.UltraWinEditors.UltraCheckEditor();
             this.licenseGroupBox = new Infragistics.Win.Misc.UltraGroupBox();
             this.openFolderButton = new Infragistics.Win.Misc.UltraButton();
-            this.customRadio = new System.Windows.Forms.RadioButton();
+            this.everyMinuteRadio = new System.Windows.Forms.RadioButton();
             this.everyMinuteGroup = new Infragistics.Win.Misc.UltraGroupBox();
             this.minuteIntervalEditor = new Infragistics.Win.UltraWinEditors.UltraNumericEditor();
             this.intervalLabel = new Infragistics.Win.Misc.UltraLabel();
-            this.weekRadio = new System.Windows.Forms.RadioButton();
-            this.filterGroup = new Infragistics.Win.Misc.UltraGroupBox();
+            this.hourlyRadio = new System.Windows.Forms.RadioButton();
+            this.hourlyGroup = new Infragistics.Win.Misc.UltraGroupBox();
             this.hourIntervalEditor = new Infragistics.Win.UltraWinEditors.UltraNumericEditor();
             this.sinceLabel = new Infragistics.Win.Misc.UltraLabel();
             this.startTimeEditor = new Infragistics.Win.UltraWinEditors.UltraDateTimeEditor();
             this.dayRadio = new System.Windows.Forms.RadioButton();
-            this.zEFXXEshec = new Infragistics.Win.Misc.UltraGroupBox();
+            this.dayGroup = new Infragistics.Win.Misc.UltraGroupBox();
             this.startDateLabel = new Infragistics.Win.Misc.UltraLabel();
             this.dayDateTimeEditor = new Infragistics.Win.UltraWinEditors.UltraDateTimeEditor();
             this.dailyRadio = new System.Windows.Forms.RadioButton();
@@ -90,7 +90,7 @@ namespace ReportOrganizer.WinFrm
             this.dailySundayCheck = new Infragistics.Win.UltraWinEditors.UltraCheckEditor();
             this.dailyAllButton = new Infragistics.Win.Misc.UltraButton();
             this.everyWeekRadio = new System.Windows.Forms.RadioButton();
-            this.formatGroup = new Infragistics.Win.Misc.UltraGroupBox();
+            this.weeklyGroup = new Infragistics.Win.Misc.UltraGroupBox();
             this.weekIntervalEditor = new Infragistics.Win.UltraWinEditors.UltraNumericEditor();
             this.weekLabel = new Infragistics.Win.Misc.UltraLabel();
             this.weeklyTimeEditor = new Infragistics.Win.UltraWinEditors.UltraDateTimeEditor();
@@ -102,11 +102,11 @@ namespace ReportOrganizer.WinFrm
             this.saturdayCheck = new Infragistics.Win.UltraWinEditors.UltraCheckEditor();
             this.sundayCheck = new Infragistics.Win.UltraWinEditors.UltraCheckEditor();
             this.weeklyAllButton = new Infragistics.Win.Misc.UltraButton();
-            this.everyDayRadio = new System.Windows.Forms.RadioButton();
-            this.deliveryGroup = new Infragistics.Win.Misc.UltraGroupBox();
-            this.maxRowsLabel = new Infragistics.Win.Misc.UltraLabel();
-            this.maxRowsEditor = new Infragistics.Win.UltraWinEditors.UltraNumericEditor();
-            this.noRepeatCheck = new Infragistics.Win.UltraWinEditors.UltraCheckEditor();
+            this.monthlyRadio = new System.Windows.Forms.RadioButton();
+            this.monthlyGroup = new Infragistics.Win.Misc.UltraGroupBox();
+            this.dayOfMonthLabel = new Infragistics.Win.Misc.UltraLabel();
+            this.dayOfMonthEditor = new Infragistics.Win.UltraWinEditors.UltraNumericEditor();
+            this.lastDayOfMonthCheck = new Infragistics.Win.UltraWinEditors.UltraCheckEditor();
             this.monthTimeLabel = new Infragistics.Win.Misc.UltraLabel();
             this.monthlyTimeEditor = new Infragistics.Win.UltraWinEditors.UltraDateTimeEditor();
             this.janCheck = new Infragistics.Win.UltraWinEditors.UltraCheckEditor();
@@ -152,27 +152,27 @@ namespace ReportOrganizer.WinFrm
             this.parameterValuesGrid = new Infragistics.Win.UltraWinGrid.UltraGrid();
             this.reloadButton = new Infragistics.Win.Misc.UltraButton();
             this.refreshButton = new Infragistics.Win.Misc.UltraButton();
-            this.pageOptionsGroup = new Infragistics.Win.Misc.UltraGroupBox();
+            this.parameterValueGroup = new Infragistics.Win.Misc.UltraGroupBox();
             this.booleanValueCheck = new Infragistics.Win.UltraWinEditors.UltraCheckEditor();
             this.amountEditor = new Infragistics.Win.UltraWinEditors.UltraCurrencyEditor();
             this.dateValueEditor = new Infragistics.Win.UltraWinEditors.UltraDateTimeEditor();
             this.dateTimeValueEditor = new Infragistics.Win.UltraWinEditors.UltraDateTimeEditor();
             this.integerValueEditor = new Infragistics.Win.UltraWinEditors.UltraNumericEditor();
-            this.templateEditor = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
-            this.modifiedDateEditor = new Infragistics.Win.UltraWinEditors.UltraDateTimeEditor();
+            this.textValueEditor = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
+            this.timeValueEditor = new Infragistics.Win.UltraWinEditors.UltraDateTimeEditor();
             this.rangeStartLabel = new Infragistics.Win.Misc.UltraLabel();
-            this.lastModifiedEditor = new Infragistics.Win.UltraWinEditors.UltraDateTimeEditor();
+            this.dateRangeStartEditor = new Infragistics.Win.UltraWinEditors.UltraDateTimeEditor();
             this.rangeEndLabel = new Infragistics.Win.Misc.UltraLabel();
             this.rangeEndEditor = new Infragistics.Win.UltraWinEditors.UltraDateTimeEditor();
-            this.discreteDateLabel = new Infragistics.Win.Misc.UltraLabel();
-            this.rangeStartEditor = new Infragistics.Win.UltraWinEditors.UltraDateTimeEditor();
-            this.discreteTimeLabel = new Infragistics.Win.Misc.UltraLabel();
-            this.discreteDateEditor = new Infragistics.Win.UltraWinEditors.UltraDateTimeEditor();
-            this.oWHSEmit58 = new Infragistics.Win.Misc.UltraGroupBox();
+            this.dateTimeRangeStartLabel = new Infragistics.Win.Misc.UltraLabel();
+            this.dateTimeRangeStartEditor = new Infragistics.Win.UltraWinEditors.UltraDateTimeEditor();
+            this.dateTimeRangeEndLabel = new Infragistics.Win.Misc.UltraLabel();
+            this.dateTimeRangeEndEditor = new Infragistics.Win.UltraWinEditors.UltraDateTimeEditor();
+            this.dynamicDateGroup = new Infragistics.Win.Misc.UltraGroupBox();
             this.dynamicDateCombo = new Infragistics.Win.UltraWinEditors.UltraComboEditor();
             this.offsetLabel = new Infragistics.Win.Misc.UltraLabel();
             this.dynamicOffsetEditor = new Infragistics.Win.UltraWinEditors.UltraNumericEditor();
-            this.buttonsGroup = new Infragistics.Win.Misc.UltraGroupBox();
+            this.multipleValuesGroup = new Infragistics.Win.Misc.UltraGroupBox();
             this.multipleTextEditor = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
             this.multipleIntegerEditor = new Infragistics.Win.UltraWinEditors.UltraNumericEditor();
             this.addValueButton = new Infragistics.Win.Misc.UltraButton();
@@ -181,38 +181,38 @@ namespace ReportOrganizer.WinFrm
             this.connectionGrid = new Infragistics.Win.UltraWinGrid.UltraGrid();
             this.editConnectionButton = new Infragistics.Win.Misc.UltraButton();
             this.emptyReportLabel = new Infragistics.Win.Misc.UltraLabel();
-            this.formatComboBox = new Infragistics.Win.UltraWinEditors.UltraComboEditor();
+            this.emptyReportHandlingCombo = new Infragistics.Win.UltraWinEditors.UltraComboEditor();
             this.emptySubjectLabel = new Infragistics.Win.Misc.UltraLabel();
             this.emptySubjectEditor = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
             this.emptyBodyLabel = new Infragistics.Win.Misc.UltraLabel();
             this.emptyBodyEditor = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
             this.ugNotifyRecipient = new Infragistics.Win.UltraWinGrid.UltraGrid();
-            this.previewButton = new Infragistics.Win.Misc.UltraButton();
+            this.analyseReportButton = new Infragistics.Win.Misc.UltraButton();
             this.tabControl = new Infragistics.Win.UltraWinTabControl.UltraTabControl();
             this.sharedControlsPage = new Infragistics.Win.UltraWinTabControl.UltraTabSharedControlsPage();
             this.connectionTabPage = new Infragistics.Win.UltraWinTabControl.UltraTabPageControl();
             this.parameterTabPage = new Infragistics.Win.UltraWinTabControl.UltraTabPageControl();
-            this.recipientsTabPage = new Infragistics.Win.UltraWinTabControl.UltraTabPageControl();
+            this.tablesTabPage = new Infragistics.Win.UltraWinTabControl.UltraTabPageControl();
             this.valuesTabPage = new Infragistics.Win.UltraWinTabControl.UltraTabPageControl();
             this.connectionSplitter = new System.Windows.Forms.SplitContainer();
-            this.connectionGrid2 = new Infragistics.Win.UltraWinGrid.UltraGrid();
+            this.reportConnectionGrid = new Infragistics.Win.UltraWinGrid.UltraGrid();
             this.logonPropertiesGrid = new Infragistics.Win.UltraWinGrid.UltraGrid();
             this.attributesGrid = new Infragistics.Win.UltraWinGrid.UltraGrid();
             this.parameterSplitter = new System.Windows.Forms.SplitContainer();
             this.parameterFieldGrid = new Infragistics.Win.UltraWinGrid.UltraGrid();
             this.defaultValuesGrid = new Infragistics.Win.UltraWinGrid.UltraGrid();
             this.currentValuesGrid = new Infragistics.Win.UltraWinGrid.UltraGrid();
-            this.recipientsSplitter = new System.Windows.Forms.SplitContainer();
+            this.tablesSplitter = new System.Windows.Forms.SplitContainer();
             this.tablesGrid = new Infragistics.Win.UltraWinGrid.UltraGrid();
-            this.contactsGrid = new Infragistics.Win.UltraWinGrid.UltraGrid();
+            this.tableFieldsGrid = new Infragistics.Win.UltraWinGrid.UltraGrid();
             this.connectionInfoGrid = new Infragistics.Win.UltraWinGrid.UltraGrid();
             this.connectionPropertyGrid = new System.Windows.Forms.PropertyGrid();
-            this.contactsLabel = new Infragistics.Win.Misc.UltraLabel();
-            this.groupsLabel = new Infragistics.Win.Misc.UltraLabel();
+            this.tableNameLabel = new Infragistics.Win.Misc.UltraLabel();
+            this.reportNameLabel = new Infragistics.Win.Misc.UltraLabel();
             this.loadPreviewButton = new Infragistics.Win.Misc.UltraButton();
             this.previewGrid = new Infragistics.Win.UltraWinGrid.UltraGrid();
             ((System.ComponentModel.ISupportInitialize)(this.jobBindingSource)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.formatBindingSource)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.jobParameterBindingSource)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.valuesBindingSource)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.jobDestinationBindingSource)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.jobConnectionBindingSource)).BeginInit();
@@ -226,7 +226,7 @@ namespace ReportOrganizer.WinFrm
             this.exportPage.SuspendLayout();
             this.parametersPage.SuspendLayout();
             this.connectionsPage.SuspendLayout();
-            this.filtersPage.SuspendLayout();
+            this.emptyReportPage.SuspendLayout();
             this.propertiesTabPage.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.nameEditor)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.commentEditor)).BeginInit();
@@ -237,12 +237,12 @@ namespace ReportOrganizer.WinFrm
             ((System.ComponentModel.ISupportInitialize)(this.everyMinuteGroup)).BeginInit();
             this.everyMinuteGroup.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.minuteIntervalEditor)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.filterGroup)).BeginInit();
-            this.filterGroup.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.hourlyGroup)).BeginInit();
+            this.hourlyGroup.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.hourIntervalEditor)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.startTimeEditor)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.zEFXXEshec)).BeginInit();
-            this.zEFXXEshec.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.dayGroup)).BeginInit();
+            this.dayGroup.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dayDateTimeEditor)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dailyGroup)).BeginInit();
             this.dailyGroup.SuspendLayout();
@@ -255,8 +255,8 @@ namespace ReportOrganizer.WinFrm
             ((System.ComponentModel.ISupportInitialize)(this.dailyFridayCheck)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dailySaturdayCheck)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dailySundayCheck)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.formatGroup)).BeginInit();
-            this.formatGroup.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.weeklyGroup)).BeginInit();
+            this.weeklyGroup.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.weekIntervalEditor)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.weeklyTimeEditor)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.mondayCheck)).BeginInit();
@@ -266,10 +266,10 @@ namespace ReportOrganizer.WinFrm
             ((System.ComponentModel.ISupportInitialize)(this.fridayCheck)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.saturdayCheck)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.sundayCheck)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.deliveryGroup)).BeginInit();
-            this.deliveryGroup.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.maxRowsEditor)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.noRepeatCheck)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.monthlyGroup)).BeginInit();
+            this.monthlyGroup.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.dayOfMonthEditor)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.lastDayOfMonthCheck)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.monthlyTimeEditor)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.janCheck)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.febCheck)).BeginInit();
@@ -294,30 +294,30 @@ namespace ReportOrganizer.WinFrm
             ((System.ComponentModel.ISupportInitialize)(this.mailTextEditor)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.destinationGrid)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.parameterValuesGrid)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.pageOptionsGroup)).BeginInit();
-            this.pageOptionsGroup.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.parameterValueGroup)).BeginInit();
+            this.parameterValueGroup.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.booleanValueCheck)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.amountEditor)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dateValueEditor)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dateTimeValueEditor)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.integerValueEditor)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.templateEditor)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.modifiedDateEditor)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.lastModifiedEditor)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.textValueEditor)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.timeValueEditor)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dateRangeStartEditor)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.rangeEndEditor)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.rangeStartEditor)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.discreteDateEditor)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.oWHSEmit58)).BeginInit();
-            this.oWHSEmit58.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.dateTimeRangeStartEditor)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dateTimeRangeEndEditor)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dynamicDateGroup)).BeginInit();
+            this.dynamicDateGroup.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dynamicDateCombo)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dynamicOffsetEditor)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.buttonsGroup)).BeginInit();
-            this.buttonsGroup.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.multipleValuesGroup)).BeginInit();
+            this.multipleValuesGroup.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.multipleTextEditor)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.multipleIntegerEditor)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.listGrid)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.connectionGrid)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.formatComboBox)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.emptyReportHandlingCombo)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.emptySubjectEditor)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.emptyBodyEditor)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.ugNotifyRecipient)).BeginInit();
@@ -325,13 +325,13 @@ namespace ReportOrganizer.WinFrm
             this.tabControl.SuspendLayout();
             this.connectionTabPage.SuspendLayout();
             this.parameterTabPage.SuspendLayout();
-            this.recipientsTabPage.SuspendLayout();
+            this.tablesTabPage.SuspendLayout();
             this.valuesTabPage.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.connectionSplitter)).BeginInit();
             this.connectionSplitter.Panel1.SuspendLayout();
             this.connectionSplitter.Panel2.SuspendLayout();
             this.connectionSplitter.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.connectionGrid2)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.reportConnectionGrid)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.logonPropertiesGrid)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.attributesGrid)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.parameterSplitter)).BeginInit();
@@ -341,12 +341,12 @@ namespace ReportOrganizer.WinFrm
             ((System.ComponentModel.ISupportInitialize)(this.parameterFieldGrid)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.defaultValuesGrid)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.currentValuesGrid)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.recipientsSplitter)).BeginInit();
-            this.recipientsSplitter.Panel1.SuspendLayout();
-            this.recipientsSplitter.Panel2.SuspendLayout();
-            this.recipientsSplitter.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.tablesSplitter)).BeginInit();
+            this.tablesSplitter.Panel1.SuspendLayout();
+            this.tablesSplitter.Panel2.SuspendLayout();
+            this.tablesSplitter.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.tablesGrid)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.contactsGrid)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.tableFieldsGrid)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.connectionInfoGrid)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.previewGrid)).BeginInit();
             this.SuspendLayout();
@@ -356,18 +356,18 @@ namespace ReportOrganizer.WinFrm
             // CreateNewJob and Bearbeiten add the one job edited here.
             this.jobBindingSource.DataSource = typeof(ReportOrganizer.Model.Models.Job);
             // 
-            // formatBindingSource
+            // jobParameterBindingSource
             // 
             // The job's parameters; Current is the parameter chosen in parameterValuesGrid.
             // Each related source gets its DataSource before its DataMember: Mono's BindingSource
             // keeps following the parent only in that order.
-            this.formatBindingSource.DataSource = this.jobBindingSource;
-            this.formatBindingSource.DataMember = "JobParameter";
+            this.jobParameterBindingSource.DataSource = this.jobBindingSource;
+            this.jobParameterBindingSource.DataMember = "JobParameter";
             // 
             // valuesBindingSource
             // 
-            // The multiple values of the chosen parameter; PopulateFrequencyItems chains it to
-            // formatBindingSource once the job is bound.
+            // The multiple values of the chosen parameter; PopulateEmptyReportOptions chains it to
+            // jobParameterBindingSource once the job is bound.
             // 
             // jobDestinationBindingSource
             // 
@@ -393,7 +393,7 @@ namespace ReportOrganizer.WinFrm
             this.detailTabControl.Controls.Add(this.exportPage);
             this.detailTabControl.Controls.Add(this.parametersPage);
             this.detailTabControl.Controls.Add(this.connectionsPage);
-            this.detailTabControl.Controls.Add(this.filtersPage);
+            this.detailTabControl.Controls.Add(this.emptyReportPage);
             this.detailTabControl.Controls.Add(this.propertiesTabPage);
             this.detailTabControl.Dock = System.Windows.Forms.DockStyle.Fill;
             this.detailTabControl.Location = new System.Drawing.Point(0, 0);
@@ -420,7 +420,7 @@ namespace ReportOrganizer.WinFrm
             ultraTab6.TabPage = this.connectionsPage;
             ultraTab6.Text = "Datenbank";
             ultraTab7.Key = "tpgTrigger";
-            ultraTab7.TabPage = this.filtersPage;
+            ultraTab7.TabPage = this.emptyReportPage;
             ultraTab7.Text = "Leerer Bericht";
             ultraTab8.Key = "grbPlaceholderReport";
             ultraTab8.TabPage = this.propertiesTabPage;
@@ -545,18 +545,18 @@ namespace ReportOrganizer.WinFrm
             // 
             // schedulePage
             // 
-            this.schedulePage.Controls.Add(this.customRadio);
+            this.schedulePage.Controls.Add(this.everyMinuteRadio);
             this.schedulePage.Controls.Add(this.everyMinuteGroup);
-            this.schedulePage.Controls.Add(this.weekRadio);
-            this.schedulePage.Controls.Add(this.filterGroup);
+            this.schedulePage.Controls.Add(this.hourlyRadio);
+            this.schedulePage.Controls.Add(this.hourlyGroup);
             this.schedulePage.Controls.Add(this.dayRadio);
-            this.schedulePage.Controls.Add(this.zEFXXEshec);
+            this.schedulePage.Controls.Add(this.dayGroup);
             this.schedulePage.Controls.Add(this.dailyRadio);
             this.schedulePage.Controls.Add(this.dailyGroup);
             this.schedulePage.Controls.Add(this.everyWeekRadio);
-            this.schedulePage.Controls.Add(this.formatGroup);
-            this.schedulePage.Controls.Add(this.everyDayRadio);
-            this.schedulePage.Controls.Add(this.deliveryGroup);
+            this.schedulePage.Controls.Add(this.weeklyGroup);
+            this.schedulePage.Controls.Add(this.monthlyRadio);
+            this.schedulePage.Controls.Add(this.monthlyGroup);
             this.schedulePage.Controls.Add(this.nextRunLabel);
             this.schedulePage.Controls.Add(this.dateEditor);
             this.schedulePage.Controls.Add(this.nextButton);
@@ -567,16 +567,16 @@ namespace ReportOrganizer.WinFrm
             this.schedulePage.Name = "schedulePage";
             this.schedulePage.Size = new System.Drawing.Size(876, 530);
             // 
-            // customRadio
+            // everyMinuteRadio
             // 
-            this.customRadio.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.jobBindingSource, "EveryMinute_IsEveryMinute", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, false));
-            this.customRadio.Location = new System.Drawing.Point(12, 24);
-            this.customRadio.Name = "customRadio";
-            this.customRadio.Size = new System.Drawing.Size(140, 20);
-            this.customRadio.TabIndex = 0;
-            this.customRadio.Text = "Minütlich";
-            this.customRadio.UseVisualStyleBackColor = true;
-            this.customRadio.CheckedChanged += new System.EventHandler(this.OnScheduleRadioChanged);
+            this.everyMinuteRadio.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.jobBindingSource, "EveryMinute_IsEveryMinute", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, false));
+            this.everyMinuteRadio.Location = new System.Drawing.Point(12, 24);
+            this.everyMinuteRadio.Name = "everyMinuteRadio";
+            this.everyMinuteRadio.Size = new System.Drawing.Size(140, 20);
+            this.everyMinuteRadio.TabIndex = 0;
+            this.everyMinuteRadio.Text = "Minütlich";
+            this.everyMinuteRadio.UseVisualStyleBackColor = true;
+            this.everyMinuteRadio.CheckedChanged += new System.EventHandler(this.OnScheduleRadioChanged);
             // 
             // everyMinuteGroup
             // 
@@ -605,27 +605,27 @@ namespace ReportOrganizer.WinFrm
             this.intervalLabel.TabIndex = 1;
             this.intervalLabel.Text = "Minuten";
             // 
-            // weekRadio
+            // hourlyRadio
             // 
-            this.weekRadio.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.jobBindingSource, "Hourly_IsHourly", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, false));
-            this.weekRadio.Location = new System.Drawing.Point(12, 80);
-            this.weekRadio.Name = "weekRadio";
-            this.weekRadio.Size = new System.Drawing.Size(140, 20);
-            this.weekRadio.TabIndex = 2;
-            this.weekRadio.Text = "Stündlich";
-            this.weekRadio.UseVisualStyleBackColor = true;
-            this.weekRadio.CheckedChanged += new System.EventHandler(this.OnScheduleRadioChanged);
+            this.hourlyRadio.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.jobBindingSource, "Hourly_IsHourly", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, false));
+            this.hourlyRadio.Location = new System.Drawing.Point(12, 80);
+            this.hourlyRadio.Name = "hourlyRadio";
+            this.hourlyRadio.Size = new System.Drawing.Size(140, 20);
+            this.hourlyRadio.TabIndex = 2;
+            this.hourlyRadio.Text = "Stündlich";
+            this.hourlyRadio.UseVisualStyleBackColor = true;
+            this.hourlyRadio.CheckedChanged += new System.EventHandler(this.OnScheduleRadioChanged);
             // 
-            // filterGroup
+            // hourlyGroup
             // 
-            this.filterGroup.Controls.Add(this.hourIntervalEditor);
-            this.filterGroup.Controls.Add(this.sinceLabel);
-            this.filterGroup.Controls.Add(this.startTimeEditor);
-            this.filterGroup.Enabled = false;
-            this.filterGroup.Location = new System.Drawing.Point(160, 64);
-            this.filterGroup.Name = "filterGroup";
-            this.filterGroup.Size = new System.Drawing.Size(700, 50);
-            this.filterGroup.TabIndex = 3;
+            this.hourlyGroup.Controls.Add(this.hourIntervalEditor);
+            this.hourlyGroup.Controls.Add(this.sinceLabel);
+            this.hourlyGroup.Controls.Add(this.startTimeEditor);
+            this.hourlyGroup.Enabled = false;
+            this.hourlyGroup.Location = new System.Drawing.Point(160, 64);
+            this.hourlyGroup.Name = "hourlyGroup";
+            this.hourlyGroup.Size = new System.Drawing.Size(700, 50);
+            this.hourlyGroup.TabIndex = 3;
             // 
             // hourIntervalEditor
             // 
@@ -664,15 +664,15 @@ namespace ReportOrganizer.WinFrm
             this.dayRadio.UseVisualStyleBackColor = true;
             this.dayRadio.CheckedChanged += new System.EventHandler(this.OnScheduleRadioChanged);
             // 
-            // zEFXXEshec
+            // dayGroup
             // 
-            this.zEFXXEshec.Controls.Add(this.startDateLabel);
-            this.zEFXXEshec.Controls.Add(this.dayDateTimeEditor);
-            this.zEFXXEshec.Enabled = false;
-            this.zEFXXEshec.Location = new System.Drawing.Point(160, 120);
-            this.zEFXXEshec.Name = "zEFXXEshec";
-            this.zEFXXEshec.Size = new System.Drawing.Size(700, 50);
-            this.zEFXXEshec.TabIndex = 5;
+            this.dayGroup.Controls.Add(this.startDateLabel);
+            this.dayGroup.Controls.Add(this.dayDateTimeEditor);
+            this.dayGroup.Enabled = false;
+            this.dayGroup.Location = new System.Drawing.Point(160, 120);
+            this.dayGroup.Name = "dayGroup";
+            this.dayGroup.Size = new System.Drawing.Size(700, 50);
+            this.dayGroup.TabIndex = 5;
             // 
             // startDateLabel
             // 
@@ -830,24 +830,24 @@ namespace ReportOrganizer.WinFrm
             this.everyWeekRadio.UseVisualStyleBackColor = true;
             this.everyWeekRadio.CheckedChanged += new System.EventHandler(this.OnScheduleRadioChanged);
             // 
-            // formatGroup
+            // weeklyGroup
             // 
-            this.formatGroup.Controls.Add(this.weekIntervalEditor);
-            this.formatGroup.Controls.Add(this.weekLabel);
-            this.formatGroup.Controls.Add(this.weeklyTimeEditor);
-            this.formatGroup.Controls.Add(this.mondayCheck);
-            this.formatGroup.Controls.Add(this.tuesdayCheck);
-            this.formatGroup.Controls.Add(this.wednesdayCheck);
-            this.formatGroup.Controls.Add(this.thursdayCheck);
-            this.formatGroup.Controls.Add(this.fridayCheck);
-            this.formatGroup.Controls.Add(this.saturdayCheck);
-            this.formatGroup.Controls.Add(this.sundayCheck);
-            this.formatGroup.Controls.Add(this.weeklyAllButton);
-            this.formatGroup.Enabled = false;
-            this.formatGroup.Location = new System.Drawing.Point(160, 260);
-            this.formatGroup.Name = "formatGroup";
-            this.formatGroup.Size = new System.Drawing.Size(700, 78);
-            this.formatGroup.TabIndex = 9;
+            this.weeklyGroup.Controls.Add(this.weekIntervalEditor);
+            this.weeklyGroup.Controls.Add(this.weekLabel);
+            this.weeklyGroup.Controls.Add(this.weeklyTimeEditor);
+            this.weeklyGroup.Controls.Add(this.mondayCheck);
+            this.weeklyGroup.Controls.Add(this.tuesdayCheck);
+            this.weeklyGroup.Controls.Add(this.wednesdayCheck);
+            this.weeklyGroup.Controls.Add(this.thursdayCheck);
+            this.weeklyGroup.Controls.Add(this.fridayCheck);
+            this.weeklyGroup.Controls.Add(this.saturdayCheck);
+            this.weeklyGroup.Controls.Add(this.sundayCheck);
+            this.weeklyGroup.Controls.Add(this.weeklyAllButton);
+            this.weeklyGroup.Enabled = false;
+            this.weeklyGroup.Location = new System.Drawing.Point(160, 260);
+            this.weeklyGroup.Name = "weeklyGroup";
+            this.weeklyGroup.Size = new System.Drawing.Size(700, 78);
+            this.weeklyGroup.TabIndex = 9;
             // 
             // weekIntervalEditor
             // 
@@ -945,76 +945,76 @@ namespace ReportOrganizer.WinFrm
             this.weeklyAllButton.Size = new System.Drawing.Size(80, 23);
             this.weeklyAllButton.TabIndex = 10;
             this.weeklyAllButton.Text = "Alle";
-            this.weeklyAllButton.Click += new System.EventHandler(this.ultrButton5_Click);
+            this.weeklyAllButton.Click += new System.EventHandler(this.ToggleWeeklyWeekdays);
             // 
-            // everyDayRadio
+            // monthlyRadio
             // 
-            this.everyDayRadio.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.jobBindingSource, "Monthly_IsMonthly", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, false));
-            this.everyDayRadio.Location = new System.Drawing.Point(12, 360);
-            this.everyDayRadio.Name = "everyDayRadio";
-            this.everyDayRadio.Size = new System.Drawing.Size(140, 20);
-            this.everyDayRadio.TabIndex = 10;
-            this.everyDayRadio.Text = "Monatlich";
-            this.everyDayRadio.UseVisualStyleBackColor = true;
-            this.everyDayRadio.CheckedChanged += new System.EventHandler(this.OnScheduleRadioChanged);
+            this.monthlyRadio.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.jobBindingSource, "Monthly_IsMonthly", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, false));
+            this.monthlyRadio.Location = new System.Drawing.Point(12, 360);
+            this.monthlyRadio.Name = "monthlyRadio";
+            this.monthlyRadio.Size = new System.Drawing.Size(140, 20);
+            this.monthlyRadio.TabIndex = 10;
+            this.monthlyRadio.Text = "Monatlich";
+            this.monthlyRadio.UseVisualStyleBackColor = true;
+            this.monthlyRadio.CheckedChanged += new System.EventHandler(this.OnScheduleRadioChanged);
             // 
-            // deliveryGroup
+            // monthlyGroup
             // 
-            this.deliveryGroup.Controls.Add(this.maxRowsLabel);
-            this.deliveryGroup.Controls.Add(this.maxRowsEditor);
-            this.deliveryGroup.Controls.Add(this.noRepeatCheck);
-            this.deliveryGroup.Controls.Add(this.monthTimeLabel);
-            this.deliveryGroup.Controls.Add(this.monthlyTimeEditor);
-            this.deliveryGroup.Controls.Add(this.janCheck);
-            this.deliveryGroup.Controls.Add(this.febCheck);
-            this.deliveryGroup.Controls.Add(this.marCheck);
-            this.deliveryGroup.Controls.Add(this.aprCheck);
-            this.deliveryGroup.Controls.Add(this.mayCheck);
-            this.deliveryGroup.Controls.Add(this.junCheck);
-            this.deliveryGroup.Controls.Add(this.julCheck);
-            this.deliveryGroup.Controls.Add(this.augCheck);
-            this.deliveryGroup.Controls.Add(this.sepCheck);
-            this.deliveryGroup.Controls.Add(this.octCheck);
-            this.deliveryGroup.Controls.Add(this.novCheck);
-            this.deliveryGroup.Controls.Add(this.decCheck);
-            this.deliveryGroup.Controls.Add(this.q1Button);
-            this.deliveryGroup.Controls.Add(this.q2Button);
-            this.deliveryGroup.Controls.Add(this.q3Button);
-            this.deliveryGroup.Controls.Add(this.q4Button);
-            this.deliveryGroup.Controls.Add(this.allMonthsButton);
-            this.deliveryGroup.Enabled = false;
-            this.deliveryGroup.Location = new System.Drawing.Point(160, 344);
-            this.deliveryGroup.Name = "deliveryGroup";
-            this.deliveryGroup.Size = new System.Drawing.Size(700, 104);
-            this.deliveryGroup.TabIndex = 11;
+            this.monthlyGroup.Controls.Add(this.dayOfMonthLabel);
+            this.monthlyGroup.Controls.Add(this.dayOfMonthEditor);
+            this.monthlyGroup.Controls.Add(this.lastDayOfMonthCheck);
+            this.monthlyGroup.Controls.Add(this.monthTimeLabel);
+            this.monthlyGroup.Controls.Add(this.monthlyTimeEditor);
+            this.monthlyGroup.Controls.Add(this.janCheck);
+            this.monthlyGroup.Controls.Add(this.febCheck);
+            this.monthlyGroup.Controls.Add(this.marCheck);
+            this.monthlyGroup.Controls.Add(this.aprCheck);
+            this.monthlyGroup.Controls.Add(this.mayCheck);
+            this.monthlyGroup.Controls.Add(this.junCheck);
+            this.monthlyGroup.Controls.Add(this.julCheck);
+            this.monthlyGroup.Controls.Add(this.augCheck);
+            this.monthlyGroup.Controls.Add(this.sepCheck);
+            this.monthlyGroup.Controls.Add(this.octCheck);
+            this.monthlyGroup.Controls.Add(this.novCheck);
+            this.monthlyGroup.Controls.Add(this.decCheck);
+            this.monthlyGroup.Controls.Add(this.q1Button);
+            this.monthlyGroup.Controls.Add(this.q2Button);
+            this.monthlyGroup.Controls.Add(this.q3Button);
+            this.monthlyGroup.Controls.Add(this.q4Button);
+            this.monthlyGroup.Controls.Add(this.allMonthsButton);
+            this.monthlyGroup.Enabled = false;
+            this.monthlyGroup.Location = new System.Drawing.Point(160, 344);
+            this.monthlyGroup.Name = "monthlyGroup";
+            this.monthlyGroup.Size = new System.Drawing.Size(700, 104);
+            this.monthlyGroup.TabIndex = 11;
             // 
-            // maxRowsLabel
+            // dayOfMonthLabel
             // 
-            this.maxRowsLabel.Location = new System.Drawing.Point(12, 23);
-            this.maxRowsLabel.Name = "maxRowsLabel";
-            this.maxRowsLabel.Size = new System.Drawing.Size(50, 20);
-            this.maxRowsLabel.TabIndex = 0;
-            this.maxRowsLabel.Text = "Am Tag";
+            this.dayOfMonthLabel.Location = new System.Drawing.Point(12, 23);
+            this.dayOfMonthLabel.Name = "dayOfMonthLabel";
+            this.dayOfMonthLabel.Size = new System.Drawing.Size(50, 20);
+            this.dayOfMonthLabel.TabIndex = 0;
+            this.dayOfMonthLabel.Text = "Am Tag";
             // 
-            // maxRowsEditor
+            // dayOfMonthEditor
             // 
-            this.maxRowsEditor.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.jobBindingSource, "Monthly_Every_x_DayOfMonth", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
-            this.maxRowsEditor.Location = new System.Drawing.Point(66, 20);
-            this.maxRowsEditor.MaxValue = 31;
-            this.maxRowsEditor.MinValue = 1;
-            this.maxRowsEditor.Name = "maxRowsEditor";
-            this.maxRowsEditor.Size = new System.Drawing.Size(50, 21);
-            this.maxRowsEditor.TabIndex = 1;
+            this.dayOfMonthEditor.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.jobBindingSource, "Monthly_Every_x_DayOfMonth", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.dayOfMonthEditor.Location = new System.Drawing.Point(66, 20);
+            this.dayOfMonthEditor.MaxValue = 31;
+            this.dayOfMonthEditor.MinValue = 1;
+            this.dayOfMonthEditor.Name = "dayOfMonthEditor";
+            this.dayOfMonthEditor.Size = new System.Drawing.Size(50, 21);
+            this.dayOfMonthEditor.TabIndex = 1;
             // 
-            // noRepeatCheck
+            // lastDayOfMonthCheck
             // 
-            this.noRepeatCheck.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.jobBindingSource, "Monthly_IsLastDayOfMonth", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, false));
-            this.noRepeatCheck.Location = new System.Drawing.Point(126, 21);
-            this.noRepeatCheck.Name = "noRepeatCheck";
-            this.noRepeatCheck.Size = new System.Drawing.Size(120, 20);
-            this.noRepeatCheck.TabIndex = 2;
-            this.noRepeatCheck.Text = "Letzter Tag";
-            this.noRepeatCheck.CheckedChanged += new System.EventHandler(this.OnNoRepeatCheckedChanged);
+            this.lastDayOfMonthCheck.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.jobBindingSource, "Monthly_IsLastDayOfMonth", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, false));
+            this.lastDayOfMonthCheck.Location = new System.Drawing.Point(126, 21);
+            this.lastDayOfMonthCheck.Name = "lastDayOfMonthCheck";
+            this.lastDayOfMonthCheck.Size = new System.Drawing.Size(120, 20);
+            this.lastDayOfMonthCheck.TabIndex = 2;
+            this.lastDayOfMonthCheck.Text = "Letzter Tag";
+            this.lastDayOfMonthCheck.CheckedChanged += new System.EventHandler(this.OnLastDayOfMonthCheckedChanged);
             // 
             // monthTimeLabel
             // 
@@ -1377,13 +1377,13 @@ namespace ReportOrganizer.WinFrm
             // 
             // destinationGrid
             // 
-            // OnParameterRowDoubleClick edits the selected destinations (EditDestinationClick).
+            // OnDestinationRowDoubleClick edits the selected destinations (EditDestinationClick).
             this.destinationGrid.DataSource = this.jobDestinationBindingSource;
             this.destinationGrid.Location = new System.Drawing.Point(12, 12);
             this.destinationGrid.Name = "destinationGrid";
             this.destinationGrid.Size = new System.Drawing.Size(850, 450);
             this.destinationGrid.TabIndex = 0;
-            this.destinationGrid.DoubleClickRow += new Infragistics.Win.UltraWinGrid.DoubleClickRowEventHandler(this.OnParameterRowDoubleClick);
+            this.destinationGrid.DoubleClickRow += new Infragistics.Win.UltraWinGrid.DoubleClickRowEventHandler(this.OnDestinationRowDoubleClick);
             // 
             // addButton
             // 
@@ -1417,16 +1417,16 @@ namespace ReportOrganizer.WinFrm
             this.parametersPage.Controls.Add(this.parameterValuesGrid);
             this.parametersPage.Controls.Add(this.reloadButton);
             this.parametersPage.Controls.Add(this.refreshButton);
-            this.parametersPage.Controls.Add(this.pageOptionsGroup);
-            this.parametersPage.Controls.Add(this.oWHSEmit58);
-            this.parametersPage.Controls.Add(this.buttonsGroup);
+            this.parametersPage.Controls.Add(this.parameterValueGroup);
+            this.parametersPage.Controls.Add(this.dynamicDateGroup);
+            this.parametersPage.Controls.Add(this.multipleValuesGroup);
             this.parametersPage.Location = new System.Drawing.Point(0, 0);
             this.parametersPage.Name = "parametersPage";
             this.parametersPage.Size = new System.Drawing.Size(876, 530);
             // 
             // parameterValuesGrid
             // 
-            this.parameterValuesGrid.DataSource = this.formatBindingSource;
+            this.parameterValuesGrid.DataSource = this.jobParameterBindingSource;
             this.parameterValuesGrid.Location = new System.Drawing.Point(12, 12);
             this.parameterValuesGrid.Name = "parameterValuesGrid";
             this.parameterValuesGrid.Size = new System.Drawing.Size(400, 450);
@@ -1452,34 +1452,34 @@ namespace ReportOrganizer.WinFrm
             this.refreshButton.Text = "Werte übernehmen";
             this.refreshButton.Click += new System.EventHandler(this.OnRefreshRequested);
             // 
-            // pageOptionsGroup
+            // parameterValueGroup
             // 
             // UpdateParameterEditors shows the editors that fit the chosen parameter.
-            this.pageOptionsGroup.Controls.Add(this.booleanValueCheck);
-            this.pageOptionsGroup.Controls.Add(this.amountEditor);
-            this.pageOptionsGroup.Controls.Add(this.dateValueEditor);
-            this.pageOptionsGroup.Controls.Add(this.dateTimeValueEditor);
-            this.pageOptionsGroup.Controls.Add(this.integerValueEditor);
-            this.pageOptionsGroup.Controls.Add(this.templateEditor);
-            this.pageOptionsGroup.Controls.Add(this.modifiedDateEditor);
-            this.pageOptionsGroup.Controls.Add(this.rangeStartLabel);
-            this.pageOptionsGroup.Controls.Add(this.lastModifiedEditor);
-            this.pageOptionsGroup.Controls.Add(this.rangeEndLabel);
-            this.pageOptionsGroup.Controls.Add(this.rangeEndEditor);
-            this.pageOptionsGroup.Controls.Add(this.discreteDateLabel);
-            this.pageOptionsGroup.Controls.Add(this.rangeStartEditor);
-            this.pageOptionsGroup.Controls.Add(this.discreteTimeLabel);
-            this.pageOptionsGroup.Controls.Add(this.discreteDateEditor);
-            this.pageOptionsGroup.Enabled = false;
-            this.pageOptionsGroup.Location = new System.Drawing.Point(420, 12);
-            this.pageOptionsGroup.Name = "pageOptionsGroup";
-            this.pageOptionsGroup.Size = new System.Drawing.Size(440, 60);
-            this.pageOptionsGroup.TabIndex = 3;
-            this.pageOptionsGroup.Text = "Wert";
+            this.parameterValueGroup.Controls.Add(this.booleanValueCheck);
+            this.parameterValueGroup.Controls.Add(this.amountEditor);
+            this.parameterValueGroup.Controls.Add(this.dateValueEditor);
+            this.parameterValueGroup.Controls.Add(this.dateTimeValueEditor);
+            this.parameterValueGroup.Controls.Add(this.integerValueEditor);
+            this.parameterValueGroup.Controls.Add(this.textValueEditor);
+            this.parameterValueGroup.Controls.Add(this.timeValueEditor);
+            this.parameterValueGroup.Controls.Add(this.rangeStartLabel);
+            this.parameterValueGroup.Controls.Add(this.dateRangeStartEditor);
+            this.parameterValueGroup.Controls.Add(this.rangeEndLabel);
+            this.parameterValueGroup.Controls.Add(this.rangeEndEditor);
+            this.parameterValueGroup.Controls.Add(this.dateTimeRangeStartLabel);
+            this.parameterValueGroup.Controls.Add(this.dateTimeRangeStartEditor);
+            this.parameterValueGroup.Controls.Add(this.dateTimeRangeEndLabel);
+            this.parameterValueGroup.Controls.Add(this.dateTimeRangeEndEditor);
+            this.parameterValueGroup.Enabled = false;
+            this.parameterValueGroup.Location = new System.Drawing.Point(420, 12);
+            this.parameterValueGroup.Name = "parameterValueGroup";
+            this.parameterValueGroup.Size = new System.Drawing.Size(440, 60);
+            this.parameterValueGroup.TabIndex = 3;
+            this.parameterValueGroup.Text = "Wert";
             // 
             // booleanValueCheck
             // 
-            this.booleanValueCheck.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.formatBindingSource, "Bool", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, false));
+            this.booleanValueCheck.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.jobParameterBindingSource, "Bool", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, false));
             this.booleanValueCheck.Location = new System.Drawing.Point(12, 25);
             this.booleanValueCheck.Name = "booleanValueCheck";
             this.booleanValueCheck.Size = new System.Drawing.Size(200, 20);
@@ -1490,7 +1490,7 @@ namespace ReportOrganizer.WinFrm
             // 
             // amountEditor
             // 
-            this.amountEditor.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.formatBindingSource, "Currency", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged) { DataSourceNullValue = null });
+            this.amountEditor.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.jobParameterBindingSource, "Currency", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged) { DataSourceNullValue = null });
             this.amountEditor.Location = new System.Drawing.Point(12, 24);
             this.amountEditor.Name = "amountEditor";
             this.amountEditor.Size = new System.Drawing.Size(200, 21);
@@ -1500,7 +1500,7 @@ namespace ReportOrganizer.WinFrm
             // 
             // dateValueEditor
             // 
-            this.dateValueEditor.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.formatBindingSource, "Date", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged) { DataSourceNullValue = null });
+            this.dateValueEditor.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.jobParameterBindingSource, "Date", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged) { DataSourceNullValue = null });
             this.dateValueEditor.Location = new System.Drawing.Point(12, 24);
             this.dateValueEditor.MaskInput = "{date}";
             this.dateValueEditor.Name = "dateValueEditor";
@@ -1511,7 +1511,7 @@ namespace ReportOrganizer.WinFrm
             // 
             // dateTimeValueEditor
             // 
-            this.dateTimeValueEditor.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.formatBindingSource, "DateTime", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged) { DataSourceNullValue = null });
+            this.dateTimeValueEditor.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.jobParameterBindingSource, "DateTime", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged) { DataSourceNullValue = null });
             this.dateTimeValueEditor.Location = new System.Drawing.Point(12, 24);
             this.dateTimeValueEditor.MaskInput = "{date} {time}";
             this.dateTimeValueEditor.Name = "dateTimeValueEditor";
@@ -1522,7 +1522,7 @@ namespace ReportOrganizer.WinFrm
             // 
             // integerValueEditor
             // 
-            this.integerValueEditor.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.formatBindingSource, "Number", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged) { DataSourceNullValue = null });
+            this.integerValueEditor.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.jobParameterBindingSource, "Number", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged) { DataSourceNullValue = null });
             this.integerValueEditor.Location = new System.Drawing.Point(12, 24);
             this.integerValueEditor.Name = "integerValueEditor";
             this.integerValueEditor.Nullable = true;
@@ -1531,26 +1531,26 @@ namespace ReportOrganizer.WinFrm
             this.integerValueEditor.Visible = false;
             this.integerValueEditor.ValueChanged += new System.EventHandler(this.OnValueChanged);
             // 
-            // templateEditor
+            // textValueEditor
             // 
-            this.templateEditor.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.formatBindingSource, "String", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
-            this.templateEditor.Location = new System.Drawing.Point(12, 24);
-            this.templateEditor.Name = "templateEditor";
-            this.templateEditor.Size = new System.Drawing.Size(414, 21);
-            this.templateEditor.TabIndex = 5;
-            this.templateEditor.Visible = false;
-            this.templateEditor.ValueChanged += new System.EventHandler(this.OnValueChanged);
+            this.textValueEditor.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.jobParameterBindingSource, "String", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.textValueEditor.Location = new System.Drawing.Point(12, 24);
+            this.textValueEditor.Name = "textValueEditor";
+            this.textValueEditor.Size = new System.Drawing.Size(414, 21);
+            this.textValueEditor.TabIndex = 5;
+            this.textValueEditor.Visible = false;
+            this.textValueEditor.ValueChanged += new System.EventHandler(this.OnValueChanged);
             // 
-            // modifiedDateEditor
+            // timeValueEditor
             // 
-            this.modifiedDateEditor.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.formatBindingSource, "Time", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged) { DataSourceNullValue = null });
-            this.modifiedDateEditor.Location = new System.Drawing.Point(12, 24);
-            this.modifiedDateEditor.MaskInput = "{time}";
-            this.modifiedDateEditor.Name = "modifiedDateEditor";
-            this.modifiedDateEditor.Size = new System.Drawing.Size(200, 21);
-            this.modifiedDateEditor.TabIndex = 6;
-            this.modifiedDateEditor.Visible = false;
-            this.modifiedDateEditor.ValueChanged += new System.EventHandler(this.OnValueChanged);
+            this.timeValueEditor.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.jobParameterBindingSource, "Time", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged) { DataSourceNullValue = null });
+            this.timeValueEditor.Location = new System.Drawing.Point(12, 24);
+            this.timeValueEditor.MaskInput = "{time}";
+            this.timeValueEditor.Name = "timeValueEditor";
+            this.timeValueEditor.Size = new System.Drawing.Size(200, 21);
+            this.timeValueEditor.TabIndex = 6;
+            this.timeValueEditor.Visible = false;
+            this.timeValueEditor.ValueChanged += new System.EventHandler(this.OnValueChanged);
             // 
             // rangeStartLabel
             // 
@@ -1561,16 +1561,16 @@ namespace ReportOrganizer.WinFrm
             this.rangeStartLabel.Text = "Von:";
             this.rangeStartLabel.Visible = false;
             // 
-            // lastModifiedEditor
+            // dateRangeStartEditor
             // 
-            this.lastModifiedEditor.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.formatBindingSource, "DateRangeStart", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged) { DataSourceNullValue = null });
-            this.lastModifiedEditor.Location = new System.Drawing.Point(50, 24);
-            this.lastModifiedEditor.MaskInput = "{date}";
-            this.lastModifiedEditor.Name = "lastModifiedEditor";
-            this.lastModifiedEditor.Size = new System.Drawing.Size(160, 21);
-            this.lastModifiedEditor.TabIndex = 8;
-            this.lastModifiedEditor.Visible = false;
-            this.lastModifiedEditor.ValueChanged += new System.EventHandler(this.OnValueChanged);
+            this.dateRangeStartEditor.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.jobParameterBindingSource, "DateRangeStart", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged) { DataSourceNullValue = null });
+            this.dateRangeStartEditor.Location = new System.Drawing.Point(50, 24);
+            this.dateRangeStartEditor.MaskInput = "{date}";
+            this.dateRangeStartEditor.Name = "dateRangeStartEditor";
+            this.dateRangeStartEditor.Size = new System.Drawing.Size(160, 21);
+            this.dateRangeStartEditor.TabIndex = 8;
+            this.dateRangeStartEditor.Visible = false;
+            this.dateRangeStartEditor.ValueChanged += new System.EventHandler(this.OnValueChanged);
             // 
             // rangeEndLabel
             // 
@@ -1583,7 +1583,7 @@ namespace ReportOrganizer.WinFrm
             // 
             // rangeEndEditor
             // 
-            this.rangeEndEditor.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.formatBindingSource, "DateRangeEnd", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged) { DataSourceNullValue = null });
+            this.rangeEndEditor.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.jobParameterBindingSource, "DateRangeEnd", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged) { DataSourceNullValue = null });
             this.rangeEndEditor.Location = new System.Drawing.Point(260, 24);
             this.rangeEndEditor.MaskInput = "{date}";
             this.rangeEndEditor.Name = "rangeEndEditor";
@@ -1592,62 +1592,62 @@ namespace ReportOrganizer.WinFrm
             this.rangeEndEditor.Visible = false;
             this.rangeEndEditor.ValueChanged += new System.EventHandler(this.OnValueChanged);
             // 
-            // discreteDateLabel
+            // dateTimeRangeStartLabel
             // 
-            this.discreteDateLabel.Location = new System.Drawing.Point(12, 27);
-            this.discreteDateLabel.Name = "discreteDateLabel";
-            this.discreteDateLabel.Size = new System.Drawing.Size(36, 20);
-            this.discreteDateLabel.TabIndex = 11;
-            this.discreteDateLabel.Text = "Von:";
-            this.discreteDateLabel.Visible = false;
+            this.dateTimeRangeStartLabel.Location = new System.Drawing.Point(12, 27);
+            this.dateTimeRangeStartLabel.Name = "dateTimeRangeStartLabel";
+            this.dateTimeRangeStartLabel.Size = new System.Drawing.Size(36, 20);
+            this.dateTimeRangeStartLabel.TabIndex = 11;
+            this.dateTimeRangeStartLabel.Text = "Von:";
+            this.dateTimeRangeStartLabel.Visible = false;
             // 
-            // rangeStartEditor
+            // dateTimeRangeStartEditor
             // 
-            this.rangeStartEditor.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.formatBindingSource, "DateTimeRangeStart", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged) { DataSourceNullValue = null });
-            this.rangeStartEditor.Location = new System.Drawing.Point(50, 24);
-            this.rangeStartEditor.MaskInput = "{date} {time}";
-            this.rangeStartEditor.Name = "rangeStartEditor";
-            this.rangeStartEditor.Size = new System.Drawing.Size(160, 21);
-            this.rangeStartEditor.TabIndex = 12;
-            this.rangeStartEditor.Visible = false;
-            this.rangeStartEditor.ValueChanged += new System.EventHandler(this.OnValueChanged);
+            this.dateTimeRangeStartEditor.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.jobParameterBindingSource, "DateTimeRangeStart", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged) { DataSourceNullValue = null });
+            this.dateTimeRangeStartEditor.Location = new System.Drawing.Point(50, 24);
+            this.dateTimeRangeStartEditor.MaskInput = "{date} {time}";
+            this.dateTimeRangeStartEditor.Name = "dateTimeRangeStartEditor";
+            this.dateTimeRangeStartEditor.Size = new System.Drawing.Size(160, 21);
+            this.dateTimeRangeStartEditor.TabIndex = 12;
+            this.dateTimeRangeStartEditor.Visible = false;
+            this.dateTimeRangeStartEditor.ValueChanged += new System.EventHandler(this.OnValueChanged);
             // 
-            // discreteTimeLabel
+            // dateTimeRangeEndLabel
             // 
-            this.discreteTimeLabel.Location = new System.Drawing.Point(222, 27);
-            this.discreteTimeLabel.Name = "discreteTimeLabel";
-            this.discreteTimeLabel.Size = new System.Drawing.Size(36, 20);
-            this.discreteTimeLabel.TabIndex = 13;
-            this.discreteTimeLabel.Text = "Bis:";
-            this.discreteTimeLabel.Visible = false;
+            this.dateTimeRangeEndLabel.Location = new System.Drawing.Point(222, 27);
+            this.dateTimeRangeEndLabel.Name = "dateTimeRangeEndLabel";
+            this.dateTimeRangeEndLabel.Size = new System.Drawing.Size(36, 20);
+            this.dateTimeRangeEndLabel.TabIndex = 13;
+            this.dateTimeRangeEndLabel.Text = "Bis:";
+            this.dateTimeRangeEndLabel.Visible = false;
             // 
-            // discreteDateEditor
+            // dateTimeRangeEndEditor
             // 
-            this.discreteDateEditor.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.formatBindingSource, "DateTimeRangeEnd", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged) { DataSourceNullValue = null });
-            this.discreteDateEditor.Location = new System.Drawing.Point(260, 24);
-            this.discreteDateEditor.MaskInput = "{date} {time}";
-            this.discreteDateEditor.Name = "discreteDateEditor";
-            this.discreteDateEditor.Size = new System.Drawing.Size(160, 21);
-            this.discreteDateEditor.TabIndex = 14;
-            this.discreteDateEditor.Visible = false;
-            this.discreteDateEditor.ValueChanged += new System.EventHandler(this.OnValueChanged);
+            this.dateTimeRangeEndEditor.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.jobParameterBindingSource, "DateTimeRangeEnd", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged) { DataSourceNullValue = null });
+            this.dateTimeRangeEndEditor.Location = new System.Drawing.Point(260, 24);
+            this.dateTimeRangeEndEditor.MaskInput = "{date} {time}";
+            this.dateTimeRangeEndEditor.Name = "dateTimeRangeEndEditor";
+            this.dateTimeRangeEndEditor.Size = new System.Drawing.Size(160, 21);
+            this.dateTimeRangeEndEditor.TabIndex = 14;
+            this.dateTimeRangeEndEditor.Visible = false;
+            this.dateTimeRangeEndEditor.ValueChanged += new System.EventHandler(this.OnValueChanged);
             // 
-            // oWHSEmit58
+            // dynamicDateGroup
             // 
             // A dynamic date replaces the fixed date of a Date or DateTime parameter when delivered.
-            this.oWHSEmit58.Controls.Add(this.dynamicDateCombo);
-            this.oWHSEmit58.Controls.Add(this.offsetLabel);
-            this.oWHSEmit58.Controls.Add(this.dynamicOffsetEditor);
-            this.oWHSEmit58.Enabled = false;
-            this.oWHSEmit58.Location = new System.Drawing.Point(420, 78);
-            this.oWHSEmit58.Name = "oWHSEmit58";
-            this.oWHSEmit58.Size = new System.Drawing.Size(440, 60);
-            this.oWHSEmit58.TabIndex = 4;
-            this.oWHSEmit58.Text = "Dynamisches Datum";
+            this.dynamicDateGroup.Controls.Add(this.dynamicDateCombo);
+            this.dynamicDateGroup.Controls.Add(this.offsetLabel);
+            this.dynamicDateGroup.Controls.Add(this.dynamicOffsetEditor);
+            this.dynamicDateGroup.Enabled = false;
+            this.dynamicDateGroup.Location = new System.Drawing.Point(420, 78);
+            this.dynamicDateGroup.Name = "dynamicDateGroup";
+            this.dynamicDateGroup.Size = new System.Drawing.Size(440, 60);
+            this.dynamicDateGroup.TabIndex = 4;
+            this.dynamicDateGroup.Text = "Dynamisches Datum";
             // 
             // dynamicDateCombo
             // 
-            this.dynamicDateCombo.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.formatBindingSource, "DynamicParameter", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.dynamicDateCombo.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.jobParameterBindingSource, "DynamicParameter", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.dynamicDateCombo.DropDownStyle = Infragistics.Win.DropDownStyle.DropDownList;
             valueListItem1.DisplayText = "(kein)";
             valueListItem2.DataValue = "Today";
@@ -1713,7 +1713,7 @@ namespace ReportOrganizer.WinFrm
             // 
             // dynamicOffsetEditor
             // 
-            this.dynamicOffsetEditor.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.formatBindingSource, "DynamicParameterValue", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged) { DataSourceNullValue = null });
+            this.dynamicOffsetEditor.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.jobParameterBindingSource, "DynamicParameterValue", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged) { DataSourceNullValue = null });
             this.dynamicOffsetEditor.Location = new System.Drawing.Point(310, 24);
             this.dynamicOffsetEditor.Name = "dynamicOffsetEditor";
             this.dynamicOffsetEditor.Nullable = true;
@@ -1721,19 +1721,19 @@ namespace ReportOrganizer.WinFrm
             this.dynamicOffsetEditor.TabIndex = 2;
             this.dynamicOffsetEditor.ValueChanged += new System.EventHandler(this.OnValueChanged);
             // 
-            // buttonsGroup
+            // multipleValuesGroup
             // 
-            this.buttonsGroup.Controls.Add(this.multipleTextEditor);
-            this.buttonsGroup.Controls.Add(this.multipleIntegerEditor);
-            this.buttonsGroup.Controls.Add(this.addValueButton);
-            this.buttonsGroup.Controls.Add(this.removeValueButton);
-            this.buttonsGroup.Controls.Add(this.listGrid);
-            this.buttonsGroup.Enabled = false;
-            this.buttonsGroup.Location = new System.Drawing.Point(420, 144);
-            this.buttonsGroup.Name = "buttonsGroup";
-            this.buttonsGroup.Size = new System.Drawing.Size(440, 318);
-            this.buttonsGroup.TabIndex = 5;
-            this.buttonsGroup.Text = "Mehrfachwerte";
+            this.multipleValuesGroup.Controls.Add(this.multipleTextEditor);
+            this.multipleValuesGroup.Controls.Add(this.multipleIntegerEditor);
+            this.multipleValuesGroup.Controls.Add(this.addValueButton);
+            this.multipleValuesGroup.Controls.Add(this.removeValueButton);
+            this.multipleValuesGroup.Controls.Add(this.listGrid);
+            this.multipleValuesGroup.Enabled = false;
+            this.multipleValuesGroup.Location = new System.Drawing.Point(420, 144);
+            this.multipleValuesGroup.Name = "multipleValuesGroup";
+            this.multipleValuesGroup.Size = new System.Drawing.Size(440, 318);
+            this.multipleValuesGroup.TabIndex = 5;
+            this.multipleValuesGroup.Text = "Mehrfachwerte";
             // 
             // multipleTextEditor
             // 
@@ -1806,18 +1806,18 @@ namespace ReportOrganizer.WinFrm
             this.editConnectionButton.Text = "Bearbeiten";
             this.editConnectionButton.Click += new System.EventHandler(this.EditConnection);
             // 
-            // filtersPage
+            // emptyReportPage
             // 
-            this.filtersPage.Controls.Add(this.emptyReportLabel);
-            this.filtersPage.Controls.Add(this.formatComboBox);
-            this.filtersPage.Controls.Add(this.emptySubjectLabel);
-            this.filtersPage.Controls.Add(this.emptySubjectEditor);
-            this.filtersPage.Controls.Add(this.emptyBodyLabel);
-            this.filtersPage.Controls.Add(this.emptyBodyEditor);
-            this.filtersPage.Controls.Add(this.ugNotifyRecipient);
-            this.filtersPage.Location = new System.Drawing.Point(0, 0);
-            this.filtersPage.Name = "filtersPage";
-            this.filtersPage.Size = new System.Drawing.Size(876, 530);
+            this.emptyReportPage.Controls.Add(this.emptyReportLabel);
+            this.emptyReportPage.Controls.Add(this.emptyReportHandlingCombo);
+            this.emptyReportPage.Controls.Add(this.emptySubjectLabel);
+            this.emptyReportPage.Controls.Add(this.emptySubjectEditor);
+            this.emptyReportPage.Controls.Add(this.emptyBodyLabel);
+            this.emptyReportPage.Controls.Add(this.emptyBodyEditor);
+            this.emptyReportPage.Controls.Add(this.ugNotifyRecipient);
+            this.emptyReportPage.Location = new System.Drawing.Point(0, 0);
+            this.emptyReportPage.Name = "emptyReportPage";
+            this.emptyReportPage.Size = new System.Drawing.Size(876, 530);
             // 
             // emptyReportLabel
             // 
@@ -1827,15 +1827,15 @@ namespace ReportOrganizer.WinFrm
             this.emptyReportLabel.TabIndex = 0;
             this.emptyReportLabel.Text = "Verhalten:";
             // 
-            // formatComboBox
+            // emptyReportHandlingCombo
             // 
-            // PopulateFrequencyItems adds the options 0-3 the delivery reads.
-            this.formatComboBox.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.jobBindingSource, "EmptyReportHandlingOption", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
-            this.formatComboBox.DropDownStyle = Infragistics.Win.DropDownStyle.DropDownList;
-            this.formatComboBox.Location = new System.Drawing.Point(120, 12);
-            this.formatComboBox.Name = "formatComboBox";
-            this.formatComboBox.Size = new System.Drawing.Size(300, 21);
-            this.formatComboBox.TabIndex = 1;
+            // PopulateEmptyReportOptions adds the options 0-3 the delivery reads.
+            this.emptyReportHandlingCombo.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.jobBindingSource, "EmptyReportHandlingOption", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.emptyReportHandlingCombo.DropDownStyle = Infragistics.Win.DropDownStyle.DropDownList;
+            this.emptyReportHandlingCombo.Location = new System.Drawing.Point(120, 12);
+            this.emptyReportHandlingCombo.Name = "emptyReportHandlingCombo";
+            this.emptyReportHandlingCombo.Size = new System.Drawing.Size(300, 21);
+            this.emptyReportHandlingCombo.TabIndex = 1;
             // 
             // emptySubjectLabel
             // 
@@ -1883,27 +1883,27 @@ namespace ReportOrganizer.WinFrm
             // 
             // propertiesTabPage
             // 
-            this.propertiesTabPage.Controls.Add(this.previewButton);
+            this.propertiesTabPage.Controls.Add(this.analyseReportButton);
             this.propertiesTabPage.Controls.Add(this.tabControl);
             this.propertiesTabPage.Location = new System.Drawing.Point(0, 0);
             this.propertiesTabPage.Name = "propertiesTabPage";
             this.propertiesTabPage.Size = new System.Drawing.Size(876, 530);
             // 
-            // previewButton
+            // analyseReportButton
             // 
-            this.previewButton.Location = new System.Drawing.Point(12, 8);
-            this.previewButton.Name = "previewButton";
-            this.previewButton.Size = new System.Drawing.Size(160, 23);
-            this.previewButton.TabIndex = 0;
-            this.previewButton.Text = "Bericht analysieren";
-            this.previewButton.Click += new System.EventHandler(this.RefreshDestinations);
+            this.analyseReportButton.Location = new System.Drawing.Point(12, 8);
+            this.analyseReportButton.Name = "analyseReportButton";
+            this.analyseReportButton.Size = new System.Drawing.Size(160, 23);
+            this.analyseReportButton.TabIndex = 0;
+            this.analyseReportButton.Text = "Bericht analysieren";
+            this.analyseReportButton.Click += new System.EventHandler(this.AnalyseReportClick);
             // 
             // tabControl
             // 
             this.tabControl.Controls.Add(this.sharedControlsPage);
             this.tabControl.Controls.Add(this.connectionTabPage);
             this.tabControl.Controls.Add(this.parameterTabPage);
-            this.tabControl.Controls.Add(this.recipientsTabPage);
+            this.tabControl.Controls.Add(this.tablesTabPage);
             this.tabControl.Controls.Add(this.valuesTabPage);
             this.tabControl.Location = new System.Drawing.Point(0, 38);
             this.tabControl.Name = "tabControl";
@@ -1917,7 +1917,7 @@ namespace ReportOrganizer.WinFrm
             ultraTab10.TabPage = this.parameterTabPage;
             ultraTab10.Text = "Parameter";
             ultraTab11.Key = "tpReportTables";
-            ultraTab11.TabPage = this.recipientsTabPage;
+            ultraTab11.TabPage = this.tablesTabPage;
             ultraTab11.Text = "Tabellen";
             ultraTab12.Key = "tpReportParameterDefinitions";
             ultraTab12.TabPage = this.valuesTabPage;
@@ -1943,7 +1943,7 @@ namespace ReportOrganizer.WinFrm
             // 
             // connectionSplitter
             // 
-            this.connectionSplitter.Panel1.Controls.Add(this.connectionGrid2);
+            this.connectionSplitter.Panel1.Controls.Add(this.reportConnectionGrid);
             this.connectionSplitter.Panel2.Controls.Add(this.logonPropertiesGrid);
             this.connectionSplitter.Panel2.Controls.Add(this.attributesGrid);
             this.connectionSplitter.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -1952,14 +1952,14 @@ namespace ReportOrganizer.WinFrm
             this.connectionSplitter.Size = new System.Drawing.Size(872, 466);
             this.connectionSplitter.SplitterDistance = 430;
             // 
-            // connectionGrid2
+            // reportConnectionGrid
             // 
-            this.connectionGrid2.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.connectionGrid2.Location = new System.Drawing.Point(0, 0);
-            this.connectionGrid2.Name = "connectionGrid2";
-            this.connectionGrid2.Size = new System.Drawing.Size(430, 466);
-            this.connectionGrid2.TabIndex = 0;
-            this.connectionGrid2.Click += new System.EventHandler(this.ugPlatzhalterCRW_Click);
+            this.reportConnectionGrid.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.reportConnectionGrid.Location = new System.Drawing.Point(0, 0);
+            this.reportConnectionGrid.Name = "reportConnectionGrid";
+            this.reportConnectionGrid.Size = new System.Drawing.Size(430, 466);
+            this.reportConnectionGrid.TabIndex = 0;
+            this.reportConnectionGrid.Click += new System.EventHandler(this.ShowConnectionDetails);
             // 
             // logonPropertiesGrid
             // 
@@ -2003,7 +2003,7 @@ namespace ReportOrganizer.WinFrm
             this.parameterFieldGrid.Name = "parameterFieldGrid";
             this.parameterFieldGrid.Size = new System.Drawing.Size(430, 466);
             this.parameterFieldGrid.TabIndex = 0;
-            this.parameterFieldGrid.Click += new System.EventHandler(this.ugPlatzhalterCRW_Parameter_ClickCellButton);
+            this.parameterFieldGrid.Click += new System.EventHandler(this.ShowParameterValues);
             // 
             // defaultValuesGrid
             // 
@@ -2021,26 +2021,26 @@ namespace ReportOrganizer.WinFrm
             this.currentValuesGrid.Size = new System.Drawing.Size(438, 200);
             this.currentValuesGrid.TabIndex = 1;
             // 
-            // recipientsTabPage
+            // tablesTabPage
             // 
-            this.recipientsTabPage.Controls.Add(this.recipientsSplitter);
-            this.recipientsTabPage.Location = new System.Drawing.Point(0, 0);
-            this.recipientsTabPage.Name = "recipientsTabPage";
-            this.recipientsTabPage.Size = new System.Drawing.Size(872, 466);
+            this.tablesTabPage.Controls.Add(this.tablesSplitter);
+            this.tablesTabPage.Location = new System.Drawing.Point(0, 0);
+            this.tablesTabPage.Name = "tablesTabPage";
+            this.tablesTabPage.Size = new System.Drawing.Size(872, 466);
             // 
-            // recipientsSplitter
+            // tablesSplitter
             // 
-            this.recipientsSplitter.Panel1.Controls.Add(this.tablesGrid);
-            this.recipientsSplitter.Panel2.Controls.Add(this.contactsGrid);
-            this.recipientsSplitter.Panel2.Controls.Add(this.connectionInfoGrid);
-            this.recipientsSplitter.Panel2.Controls.Add(this.connectionPropertyGrid);
-            this.recipientsSplitter.Panel2.Controls.Add(this.contactsLabel);
-            this.recipientsSplitter.Panel2.Controls.Add(this.groupsLabel);
-            this.recipientsSplitter.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.recipientsSplitter.Location = new System.Drawing.Point(0, 0);
-            this.recipientsSplitter.Name = "recipientsSplitter";
-            this.recipientsSplitter.Size = new System.Drawing.Size(872, 466);
-            this.recipientsSplitter.SplitterDistance = 430;
+            this.tablesSplitter.Panel1.Controls.Add(this.tablesGrid);
+            this.tablesSplitter.Panel2.Controls.Add(this.tableFieldsGrid);
+            this.tablesSplitter.Panel2.Controls.Add(this.connectionInfoGrid);
+            this.tablesSplitter.Panel2.Controls.Add(this.connectionPropertyGrid);
+            this.tablesSplitter.Panel2.Controls.Add(this.tableNameLabel);
+            this.tablesSplitter.Panel2.Controls.Add(this.reportNameLabel);
+            this.tablesSplitter.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tablesSplitter.Location = new System.Drawing.Point(0, 0);
+            this.tablesSplitter.Name = "tablesSplitter";
+            this.tablesSplitter.Size = new System.Drawing.Size(872, 466);
+            this.tablesSplitter.SplitterDistance = 430;
             // 
             // tablesGrid
             // 
@@ -2051,13 +2051,13 @@ namespace ReportOrganizer.WinFrm
             this.tablesGrid.TabIndex = 0;
             this.tablesGrid.Click += new System.EventHandler(this.ShowTableDetails);
             // 
-            // contactsGrid
+            // tableFieldsGrid
             // 
-            this.contactsGrid.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.contactsGrid.Location = new System.Drawing.Point(0, 40);
-            this.contactsGrid.Name = "contactsGrid";
-            this.contactsGrid.Size = new System.Drawing.Size(218, 306);
-            this.contactsGrid.TabIndex = 0;
+            this.tableFieldsGrid.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tableFieldsGrid.Location = new System.Drawing.Point(0, 40);
+            this.tableFieldsGrid.Name = "tableFieldsGrid";
+            this.tableFieldsGrid.Size = new System.Drawing.Size(218, 306);
+            this.tableFieldsGrid.TabIndex = 0;
             // 
             // connectionInfoGrid
             // 
@@ -2076,21 +2076,21 @@ namespace ReportOrganizer.WinFrm
             this.connectionPropertyGrid.TabIndex = 2;
             this.connectionPropertyGrid.ToolbarVisible = false;
             // 
-            // contactsLabel
+            // tableNameLabel
             // 
-            this.contactsLabel.Dock = System.Windows.Forms.DockStyle.Top;
-            this.contactsLabel.Location = new System.Drawing.Point(0, 20);
-            this.contactsLabel.Name = "contactsLabel";
-            this.contactsLabel.Size = new System.Drawing.Size(438, 20);
-            this.contactsLabel.TabIndex = 3;
+            this.tableNameLabel.Dock = System.Windows.Forms.DockStyle.Top;
+            this.tableNameLabel.Location = new System.Drawing.Point(0, 20);
+            this.tableNameLabel.Name = "tableNameLabel";
+            this.tableNameLabel.Size = new System.Drawing.Size(438, 20);
+            this.tableNameLabel.TabIndex = 3;
             // 
-            // groupsLabel
+            // reportNameLabel
             // 
-            this.groupsLabel.Dock = System.Windows.Forms.DockStyle.Top;
-            this.groupsLabel.Location = new System.Drawing.Point(0, 0);
-            this.groupsLabel.Name = "groupsLabel";
-            this.groupsLabel.Size = new System.Drawing.Size(438, 20);
-            this.groupsLabel.TabIndex = 4;
+            this.reportNameLabel.Dock = System.Windows.Forms.DockStyle.Top;
+            this.reportNameLabel.Location = new System.Drawing.Point(0, 0);
+            this.reportNameLabel.Name = "reportNameLabel";
+            this.reportNameLabel.Size = new System.Drawing.Size(438, 20);
+            this.reportNameLabel.TabIndex = 4;
             // 
             // valuesTabPage
             // 
@@ -2167,9 +2167,9 @@ namespace ReportOrganizer.WinFrm
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Job";
-            this.Load += new System.EventHandler(this.PopulateFrequencyItems);
+            this.Load += new System.EventHandler(this.PopulateEmptyReportOptions);
             ((System.ComponentModel.ISupportInitialize)(this.jobBindingSource)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.formatBindingSource)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.jobParameterBindingSource)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.valuesBindingSource)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.jobDestinationBindingSource)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.jobConnectionBindingSource)).EndInit();
@@ -2189,8 +2189,8 @@ namespace ReportOrganizer.WinFrm
             this.parametersPage.PerformLayout();
             this.connectionsPage.ResumeLayout(false);
             this.connectionsPage.PerformLayout();
-            this.filtersPage.ResumeLayout(false);
-            this.filtersPage.PerformLayout();
+            this.emptyReportPage.ResumeLayout(false);
+            this.emptyReportPage.PerformLayout();
             this.propertiesTabPage.ResumeLayout(false);
             this.propertiesTabPage.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.nameEditor)).EndInit();
@@ -2204,14 +2204,14 @@ namespace ReportOrganizer.WinFrm
             this.everyMinuteGroup.ResumeLayout(false);
             this.everyMinuteGroup.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.minuteIntervalEditor)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.filterGroup)).EndInit();
-            this.filterGroup.ResumeLayout(false);
-            this.filterGroup.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.hourlyGroup)).EndInit();
+            this.hourlyGroup.ResumeLayout(false);
+            this.hourlyGroup.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.hourIntervalEditor)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.startTimeEditor)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.zEFXXEshec)).EndInit();
-            this.zEFXXEshec.ResumeLayout(false);
-            this.zEFXXEshec.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.dayGroup)).EndInit();
+            this.dayGroup.ResumeLayout(false);
+            this.dayGroup.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dayDateTimeEditor)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dailyGroup)).EndInit();
             this.dailyGroup.ResumeLayout(false);
@@ -2225,9 +2225,9 @@ namespace ReportOrganizer.WinFrm
             ((System.ComponentModel.ISupportInitialize)(this.dailyFridayCheck)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dailySaturdayCheck)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dailySundayCheck)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.formatGroup)).EndInit();
-            this.formatGroup.ResumeLayout(false);
-            this.formatGroup.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.weeklyGroup)).EndInit();
+            this.weeklyGroup.ResumeLayout(false);
+            this.weeklyGroup.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.weekIntervalEditor)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.weeklyTimeEditor)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.mondayCheck)).EndInit();
@@ -2237,11 +2237,11 @@ namespace ReportOrganizer.WinFrm
             ((System.ComponentModel.ISupportInitialize)(this.fridayCheck)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.saturdayCheck)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.sundayCheck)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.deliveryGroup)).EndInit();
-            this.deliveryGroup.ResumeLayout(false);
-            this.deliveryGroup.PerformLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.maxRowsEditor)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.noRepeatCheck)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.monthlyGroup)).EndInit();
+            this.monthlyGroup.ResumeLayout(false);
+            this.monthlyGroup.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.dayOfMonthEditor)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.lastDayOfMonthCheck)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.monthlyTimeEditor)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.janCheck)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.febCheck)).EndInit();
@@ -2266,33 +2266,33 @@ namespace ReportOrganizer.WinFrm
             ((System.ComponentModel.ISupportInitialize)(this.mailTextEditor)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.destinationGrid)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.parameterValuesGrid)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.pageOptionsGroup)).EndInit();
-            this.pageOptionsGroup.ResumeLayout(false);
-            this.pageOptionsGroup.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.parameterValueGroup)).EndInit();
+            this.parameterValueGroup.ResumeLayout(false);
+            this.parameterValueGroup.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.booleanValueCheck)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.amountEditor)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dateValueEditor)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dateTimeValueEditor)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.integerValueEditor)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.templateEditor)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.modifiedDateEditor)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.lastModifiedEditor)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.textValueEditor)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.timeValueEditor)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dateRangeStartEditor)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.rangeEndEditor)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.rangeStartEditor)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.discreteDateEditor)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.oWHSEmit58)).EndInit();
-            this.oWHSEmit58.ResumeLayout(false);
-            this.oWHSEmit58.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.dateTimeRangeStartEditor)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dateTimeRangeEndEditor)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dynamicDateGroup)).EndInit();
+            this.dynamicDateGroup.ResumeLayout(false);
+            this.dynamicDateGroup.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dynamicDateCombo)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dynamicOffsetEditor)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.buttonsGroup)).EndInit();
-            this.buttonsGroup.ResumeLayout(false);
-            this.buttonsGroup.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.multipleValuesGroup)).EndInit();
+            this.multipleValuesGroup.ResumeLayout(false);
+            this.multipleValuesGroup.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.multipleTextEditor)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.multipleIntegerEditor)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.listGrid)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.connectionGrid)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.formatComboBox)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.emptyReportHandlingCombo)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.emptySubjectEditor)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.emptyBodyEditor)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.ugNotifyRecipient)).EndInit();
@@ -2302,15 +2302,15 @@ namespace ReportOrganizer.WinFrm
             this.connectionTabPage.PerformLayout();
             this.parameterTabPage.ResumeLayout(false);
             this.parameterTabPage.PerformLayout();
-            this.recipientsTabPage.ResumeLayout(false);
-            this.recipientsTabPage.PerformLayout();
+            this.tablesTabPage.ResumeLayout(false);
+            this.tablesTabPage.PerformLayout();
             this.valuesTabPage.ResumeLayout(false);
             this.valuesTabPage.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.connectionSplitter)).EndInit();
             this.connectionSplitter.Panel1.ResumeLayout(false);
             this.connectionSplitter.Panel2.ResumeLayout(false);
             this.connectionSplitter.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.connectionGrid2)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.reportConnectionGrid)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.logonPropertiesGrid)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.attributesGrid)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.parameterSplitter)).EndInit();
@@ -2320,12 +2320,12 @@ namespace ReportOrganizer.WinFrm
             ((System.ComponentModel.ISupportInitialize)(this.parameterFieldGrid)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.defaultValuesGrid)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.currentValuesGrid)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.recipientsSplitter)).EndInit();
-            this.recipientsSplitter.Panel1.ResumeLayout(false);
-            this.recipientsSplitter.Panel2.ResumeLayout(false);
-            this.recipientsSplitter.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.tablesSplitter)).EndInit();
+            this.tablesSplitter.Panel1.ResumeLayout(false);
+            this.tablesSplitter.Panel2.ResumeLayout(false);
+            this.tablesSplitter.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.tablesGrid)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.contactsGrid)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.tableFieldsGrid)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.connectionInfoGrid)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.previewGrid)).EndInit();
             this.ResumeLayout(false);

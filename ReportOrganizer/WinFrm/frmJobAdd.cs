@@ -48,7 +48,7 @@ namespace ReportOrganizer.WinFrm
       private SplitContainer connectionSplitter;
       private UltraGrid attributesGrid;
       private UltraGrid logonPropertiesGrid;
-      private UltraGrid connectionGrid2;
+      private UltraGrid reportConnectionGrid;
       private UltraTabPageControl parameterTabPage;
       private UltraPanel parameterPanel;
       private UltraGrid defaultValuesGrid;
@@ -70,8 +70,8 @@ namespace ReportOrganizer.WinFrm
       private UltraTextEditor bccEditor;
       private UltraTextEditor fileNameEditor;
       private UltraTextEditor exportPathEditor;
-      private UltraGroupBox deliveryGroup;
-      private UltraGroupBox formatGroup;
+      private UltraGroupBox monthlyGroup;
+      private UltraGroupBox weeklyGroup;
       private UltraGroupBox dailyGroup;
       private UltraLabel recipientsLabel;
       private UltraNumericEditor retryCountEditor;
@@ -85,8 +85,8 @@ namespace ReportOrganizer.WinFrm
       private UltraLabel timeoutLabel;
       private UltraCheckEditor weekdaysCheck;
       private UltraCheckEditor monthlyCheck;
-      private UltraNumericEditor maxRowsEditor;
-      private UltraLabel maxRowsLabel;
+      private UltraNumericEditor dayOfMonthEditor;
+      private UltraLabel dayOfMonthLabel;
       private UltraCheckEditor mondayCheck;
       private UltraCheckEditor tuesdayCheck;
       private UltraCheckEditor wednesdayCheck;
@@ -122,14 +122,14 @@ namespace ReportOrganizer.WinFrm
       private UltraGrid connectionGrid;
       private ContextMenuStrip recipientsContextMenu;
       private ToolStripMenuItem removeRecipientMenuItem;
-      private UltraTabPageControl recipientsTabPage;
-      private SplitContainer recipientsSplitter;
-      private UltraGrid contactsGrid;
+      private UltraTabPageControl tablesTabPage;
+      private SplitContainer tablesSplitter;
+      private UltraGrid tableFieldsGrid;
       private UltraGrid connectionInfoGrid;
       private UltraGrid tablesGrid;
-      private UltraLabel contactsLabel;
-      private UltraLabel groupsLabel;
-      private UltraGroupBox filterGroup;
+      private UltraLabel tableNameLabel;
+      private UltraLabel reportNameLabel;
+      private UltraGroupBox hourlyGroup;
       private UltraLabel filterLabel;
       private UltraDateTimeEditor filterDateEditor;
       private UltraLabel sinceLabel;
@@ -154,18 +154,18 @@ namespace ReportOrganizer.WinFrm
       private UltraTabPageControl parametersPage;
       private UltraTabPageControl connectionsPage;
       private UltraTabPageControl recipientsPage;
-      private UltraTabPageControl filtersPage;
+      private UltraTabPageControl emptyReportPage;
       private UltraButton loadPreviewButton;
       private UltraGrid previewGrid;
       private UltraButton resetButton;
       private UltraDateTimeEditor dateEditor;
-      private RadioButton everyDayRadio;
+      private RadioButton monthlyRadio;
       private RadioButton everyWeekRadio;
       private RadioButton dailyRadio;
       private RadioButton dayRadio;
-      private RadioButton weekRadio;
-      private RadioButton customRadio;
-      private UltraButton previewButton;
+      private RadioButton hourlyRadio;
+      private RadioButton everyMinuteRadio;
+      private UltraButton analyseReportButton;
       private UltraCheckEditor pdfCheck;
       private UltraCheckEditor excelCheck;
       private UltraCheckEditor wordCheck;
@@ -174,24 +174,24 @@ namespace ReportOrganizer.WinFrm
       private UltraCheckEditor xmlCheck;
       private UltraCheckEditor textCheck;
       private UltraPanel formatPanel;
-      private BindingSource formatBindingSource;
+      private BindingSource jobParameterBindingSource;
       private UltraGroupBox valueGroup;
-      private UltraGroupBox pageOptionsGroup;
+      private UltraGroupBox parameterValueGroup;
       private UltraCheckEditor booleanValueCheck;
       private UltraCurrencyEditor amountEditor;
       private UltraDateTimeEditor dateValueEditor;
       private UltraDateTimeEditor dateTimeValueEditor;
       private UltraNumericEditor copiesEditor;
       private UltraNumericEditor integerValueEditor;
-      private UltraTextEditor templateEditor;
-      private UltraDateTimeEditor modifiedDateEditor;
-      private UltraComboEditor formatComboBox;
+      private UltraTextEditor textValueEditor;
+      private UltraDateTimeEditor timeValueEditor;
+      private UltraComboEditor emptyReportHandlingCombo;
       private UltraPictureBox logoPicture;
       private UltraPanel logoPanel;
       private System.Windows.Forms.Label logoLabel;
       private UltraPanel buttonPanel;
       private UltraButton closeButton;
-      private UltraGroupBox buttonsGroup;
+      private UltraGroupBox multipleValuesGroup;
       private UltraButton helpButton;
       private UltraGrid listGrid;
       private UltraNumericEditor multipleIntegerEditor;
@@ -200,14 +200,14 @@ namespace ReportOrganizer.WinFrm
       private ToolStripMenuItem removeValueMenuItem;
       private UltraTextEditor multipleTextEditor;
       private UltraButton searchButton;
-      private UltraDateTimeEditor rangeStartEditor;
-      private UltraDateTimeEditor discreteDateEditor;
+      private UltraDateTimeEditor dateTimeRangeStartEditor;
+      private UltraDateTimeEditor dateTimeRangeEndEditor;
       private UltraDateTimeEditor rangeEndEditor;
-      private UltraDateTimeEditor lastModifiedEditor;
+      private UltraDateTimeEditor dateRangeStartEditor;
       private UltraLabel rangeEndLabel;
-      private UltraLabel discreteTimeLabel;
+      private UltraLabel dateTimeRangeEndLabel;
       private UltraLabel rangeStartLabel;
-      private UltraLabel discreteDateLabel;
+      private UltraLabel dateTimeRangeStartLabel;
       private UltraButton reloadButton;
       private UltraTabPageControl valuesTabPage;
       private UltraGroupBox notifyOptionsGroup;
@@ -217,10 +217,10 @@ namespace ReportOrganizer.WinFrm
       private UltraTextEditor serverEditor;
       private UltraOptionSet modeOptionSet;
       private UltraToolTipManager toolTipManager;
-      private UltraCheckEditor noRepeatCheck;
+      private UltraCheckEditor lastDayOfMonthCheck;
       private UltraGrid ugNotifyRecipient;
-      private UltraGroupBox zEFXXEshec;
-      private UltraGroupBox oWHSEmit58;
+      private UltraGroupBox dayGroup;
+      private UltraGroupBox dynamicDateGroup;
       private Job Job
       {
          get
@@ -247,9 +247,9 @@ namespace ReportOrganizer.WinFrm
             JobConnectionInfoList.Add(item);
          }
 
-         this.connectionGrid2.DataSource = JobConnectionInfoList;
-         this.connectionGrid2.DataBind();
-         this.connectionGrid2.DisplayLayout.PerformAutoResizeColumns(false, Infragistics.Win.UltraWinGrid.PerformAutoSizeType.None, true);
+         this.reportConnectionGrid.DataSource = JobConnectionInfoList;
+         this.reportConnectionGrid.DataBind();
+         this.reportConnectionGrid.DisplayLayout.PerformAutoResizeColumns(false, Infragistics.Win.UltraWinGrid.PerformAutoSizeType.None, true);
 
          List<ParameterField> ReportParameterFieldList = new List<ParameterField>();
          foreach (ParameterField item in rpt.ParameterFields)
@@ -366,7 +366,7 @@ namespace ReportOrganizer.WinFrm
          // and is filled now, so the values list is unchained around the reset and chained again.
          valuesBindingSource.DataSource = null;
          jobBindingSource.ResetBindings(false);
-         valuesBindingSource.DataSource = formatBindingSource;
+         valuesBindingSource.DataSource = jobParameterBindingSource;
          valuesBindingSource.DataMember = "JobParameterMultipleValue";
       }
       private void Placeholder()
@@ -662,24 +662,24 @@ namespace ReportOrganizer.WinFrm
             listGrid.DisplayLayout.Override.RowSelectors = DefaultableBoolean.False;
             listGrid.DisplayLayout.Bands[0].ColHeadersVisible = false;
         }
-        private void PopulateFrequencyItems(object sender, EventArgs e)
+        private void PopulateEmptyReportOptions(object sender, EventArgs e)
         {
             // License-dependent visibility is applied each time this handler runs, before the
             // option items are added.
             ApplyLicenseFeatures();
             // Each item stores the option number the delivery reads (0-3) as its data value, so
             // the number is what is saved with the job; the text is only shown.
-            formatComboBox.Items.Add(0, "Normal senden");
-            formatComboBox.Items.Add(1, "Ohne Anhang senden");
-            formatComboBox.Items.Add(2, "Nicht senden");
-            formatComboBox.Items.Add(3, "Ohne Anhang mit Hinweis senden");
+            emptyReportHandlingCombo.Items.Add(0, "Normal senden");
+            emptyReportHandlingCombo.Items.Add(1, "Ohne Anhang senden");
+            emptyReportHandlingCombo.Items.Add(2, "Nicht senden");
+            emptyReportHandlingCombo.Items.Add(3, "Ohne Anhang mit Hinweis senden");
             // The job was bound before the items existed, so its option is shown again now.
             jobBindingSource.ResetBindings(false);
             // The values list follows the chosen parameter. It is chained only now that the job is
             // bound: Mono's BindingSource cannot resolve a member of a related source without data.
             if (Job != null)
             {
-                valuesBindingSource.DataSource = formatBindingSource;
+                valuesBindingSource.DataSource = jobParameterBindingSource;
                 valuesBindingSource.DataMember = "JobParameterMultipleValue";
             }
         }
@@ -720,15 +720,15 @@ namespace ReportOrganizer.WinFrm
             UpdateParameterValues();
             jobBindingSource.ResetBindings(false);
         }
-        private void ugPlatzhalterCRW_Click(object sender, EventArgs e)
+        private void ShowConnectionDetails(object sender, EventArgs e)
         {
-            if (connectionGrid2.ActiveRow == null)
+            if (reportConnectionGrid.ActiveRow == null)
             {
                 return;
             }
             // The active row is expected to hold an InternalConnectionInfo; any other list object
             // makes the cast throw.
-            InternalConnectionInfo internalConnectionInfo = (InternalConnectionInfo)connectionGrid2.ActiveRow.ListObject;
+            InternalConnectionInfo internalConnectionInfo = (InternalConnectionInfo)reportConnectionGrid.ActiveRow.ListObject;
             attributesGrid.DataSource = internalConnectionInfo.Attributes;
             attributesGrid.DataBind();
             attributesGrid.DisplayLayout.PerformAutoResizeColumns(false, PerformAutoSizeType.None, true);
@@ -736,7 +736,7 @@ namespace ReportOrganizer.WinFrm
             logonPropertiesGrid.DataBind();
             logonPropertiesGrid.DisplayLayout.PerformAutoResizeColumns(false, PerformAutoSizeType.None, true);
         }
-        private void ugPlatzhalterCRW_Parameter_ClickCellButton(object sender, EventArgs e)
+        private void ShowParameterValues(object sender, EventArgs e)
         {
             if (parameterFieldGrid.ActiveRow == null)
             {
@@ -808,7 +808,7 @@ namespace ReportOrganizer.WinFrm
             detailTabControl.Tabs["grbPlaceholderReport"].Appearance.ForeColor = Color.Red;
             MessageBox.ShowDialog("Settings imported", frmMessageBox.eTyps.Info);
         }
-        private void RefreshDestinations(object sender, EventArgs e)
+        private void AnalyseReportClick(object sender, EventArgs e)
         {
             LoadReportGrids();
         }
@@ -851,10 +851,9 @@ namespace ReportOrganizer.WinFrm
         {
             foreach (UltraGridRow selectedRow in destinationGrid.Selected.Rows)
             {
-                JobDestination jobDestination = (JobDestination)selectedRow.ListObject;
                 // Deletion goes straight through the business layer for each selected row, without
                 // confirmation.
-                bll.DeleteJobDestination(jobDestination);
+                bll.DeleteJobDestination((JobDestination)selectedRow.ListObject);
             }
             jobBindingSource.ResetBindings(false);
         }
@@ -925,7 +924,7 @@ namespace ReportOrganizer.WinFrm
             Job.Monthly_Month_Dec = flag;
             jobBindingSource.ResetBindings(false);
         }
-        private void ultrButton5_Click(object sender, EventArgs e)
+        private void ToggleWeeklyWeekdays(object sender, EventArgs e)
         {
             bool flag;
             bool? weekly_Weekday_Monday = Job.Weekly_Weekday_Monday;
@@ -961,12 +960,12 @@ namespace ReportOrganizer.WinFrm
             foreach (DatabaseFieldDefinition d in  table.Fields)
                 li.Add(d);
 
-            contactsGrid.DataSource = li;
-            contactsGrid.DataBind();
-            contactsGrid.DisplayLayout.PerformAutoResizeColumns(false, PerformAutoSizeType.None, true);
+            tableFieldsGrid.DataSource = li;
+            tableFieldsGrid.DataBind();
+            tableFieldsGrid.DisplayLayout.PerformAutoResizeColumns(false, PerformAutoSizeType.None, true);
 
-            groupsLabel.Text = table.LogOnInfo.ReportName;
-            contactsLabel.Text = table.LogOnInfo.TableName;
+            reportNameLabel.Text = table.LogOnInfo.ReportName;
+            tableNameLabel.Text = table.LogOnInfo.TableName;
           
 
             // The same ConnectionInfo object is shown in both the property grid and the grid, so
@@ -982,7 +981,7 @@ namespace ReportOrganizer.WinFrm
             EditConnection(null, null);
         }
 
-        private void OnParameterRowDoubleClick(object sender, DoubleClickRowEventArgs e)
+        private void OnDestinationRowDoubleClick(object sender, DoubleClickRowEventArgs e)
         {
             EditDestinationClick(null, null);
         }
@@ -1069,10 +1068,10 @@ namespace ReportOrganizer.WinFrm
             // chosen frequency stays set on the job. A handler that fires for the radio being
             // unchecked clears every flag but its own, and the handler for the newly checked radio
             // then clears that one.
-            if (sender != customRadio)
+            if (sender != everyMinuteRadio)
                 Job.EveryMinute_IsEveryMinute = false;
 
-            if (sender != weekRadio)
+            if (sender != hourlyRadio)
                 Job.Hourly_IsHourly = false;
 
             if (sender != dayRadio)
@@ -1084,17 +1083,17 @@ namespace ReportOrganizer.WinFrm
             if (sender != everyWeekRadio)
                 Job.Weekly_IsWeekly = false;
 
-            if (sender != everyDayRadio)
+            if (sender != monthlyRadio)
                 Job.Monthly_IsMonthly = false;
 
             // Group enablement is read from the radios' Checked state, not from the job flags, so
             // each settings group follows the radio that is currently checked.
-            everyMinuteGroup.Enabled = customRadio.Checked;
-            filterGroup.Enabled = weekRadio.Checked;
-            zEFXXEshec.Enabled= dayRadio.Checked;
+            everyMinuteGroup.Enabled = everyMinuteRadio.Checked;
+            hourlyGroup.Enabled = hourlyRadio.Checked;
+            dayGroup.Enabled= dayRadio.Checked;
             dailyGroup.Enabled= dailyRadio.Checked;
-            formatGroup.Enabled = everyWeekRadio.Checked;
-            deliveryGroup.Enabled = everyDayRadio.Checked;
+            weeklyGroup.Enabled = everyWeekRadio.Checked;
+            monthlyGroup.Enabled = monthlyRadio.Checked;
         }
         private void ToggleAllWeekdays(object sender, EventArgs e)
         {
@@ -1129,10 +1128,10 @@ namespace ReportOrganizer.WinFrm
             if (parameterValuesGrid.ActiveRow == null)
                 return;
 
-            // The parameter is read from formatBindingSource.Current, while the null check looks
-            // at the grid's ActiveRow. This relies on the grid being bound through
-            // formatBindingSource so that both point at the same row.
-            JobParameter selectedJobParameter = (JobParameter)formatBindingSource.Current;
+            // The parameter is read from jobParameterBindingSource.Current, while the null check
+            // looks at the grid's ActiveRow. This relies on the grid being bound through
+            // jobParameterBindingSource so that both point at the same row.
+            JobParameter selectedJobParameter = (JobParameter)jobParameterBindingSource.Current;
 
             // Every editor, label and group is first hidden or disabled. The switch below then
             // turns on only the ones that fit the parameter type, so nothing is left over from the
@@ -1142,20 +1141,20 @@ namespace ReportOrganizer.WinFrm
             dateValueEditor.Visible = false;
             dateTimeValueEditor.Visible = false;
             integerValueEditor.Visible = false;
-            templateEditor.Visible = false;
-            modifiedDateEditor.Visible = false;
-            discreteDateEditor.Visible = false;
-            rangeStartEditor.Visible = false;
-            lastModifiedEditor.Visible = false;
+            textValueEditor.Visible = false;
+            timeValueEditor.Visible = false;
+            dateTimeRangeEndEditor.Visible = false;
+            dateTimeRangeStartEditor.Visible = false;
+            dateRangeStartEditor.Visible = false;
             rangeEndEditor.Visible = false;
-            discreteDateLabel.Visible = false;
-            discreteTimeLabel.Visible = false;
+            dateTimeRangeStartLabel.Visible = false;
+            dateTimeRangeEndLabel.Visible = false;
             rangeStartLabel.Visible = false;
             rangeEndLabel.Visible = false;
 
-            pageOptionsGroup.Enabled = false;
-            oWHSEmit58.Enabled = false;
-            buttonsGroup.Enabled = false;
+            parameterValueGroup.Enabled = false;
+            dynamicDateGroup.Enabled = false;
+            multipleValuesGroup.Enabled = false;
 
             multipleTextEditor.Visible = false;
             multipleIntegerEditor.Visible = false;
@@ -1164,70 +1163,70 @@ namespace ReportOrganizer.WinFrm
             {
                 case "Bool":
                        booleanValueCheck.Visible = true;
-                       pageOptionsGroup.Enabled = true;
+                       parameterValueGroup.Enabled = true;
                        break;
                 case "Text":
-                    templateEditor.Visible = true;
+                    textValueEditor.Visible = true;
                     // Only String and Numeric parameters support value lists. With multiple values
                     // allowed, the list editor and its buttons are used instead of
-                    // pageOptionsGroup.
+                    // parameterValueGroup.
                     if (selectedJobParameter.EnableAllowMultipleValue == true)
                     {
                         multipleTextEditor.Visible = true;
-                        buttonsGroup.Enabled = true;
+                        multipleValuesGroup.Enabled = true;
                     }
                     else
-                        pageOptionsGroup.Enabled = true;
+                        parameterValueGroup.Enabled = true;
                     break;
                 case "Date":
-                    pageOptionsGroup.Enabled = true;
+                    parameterValueGroup.Enabled = true;
                     // Any DiscreteOrRangeKind other than the exact text "Range", including null,
                     // is treated as discrete.
                     if (selectedJobParameter.DiscreteOrRangeKind == "Range")
                     {
-                      lastModifiedEditor.Visible = true;
+                      dateRangeStartEditor.Visible = true;
                       rangeEndEditor.Visible = true;
                       rangeStartLabel.Visible = true;
                       rangeEndLabel.Visible = true;
                     }
                     else
                     {
-                      oWHSEmit58.Enabled = true;
+                      dynamicDateGroup.Enabled = true;
                       dateValueEditor.Visible = true;
                     }
                     break;
                 case "Time":
-                    modifiedDateEditor.Visible = true;
-                    pageOptionsGroup.Enabled = true;
+                    timeValueEditor.Visible = true;
+                    parameterValueGroup.Enabled = true;
                     break;
                 case "Number":
                     integerValueEditor.Visible = true;
                     if (selectedJobParameter.EnableAllowMultipleValue == true)
                     {
-                        buttonsGroup.Enabled = true;
+                        multipleValuesGroup.Enabled = true;
                         multipleIntegerEditor.Visible = true;
                     }
                     else
-                        pageOptionsGroup.Enabled = true;
+                        parameterValueGroup.Enabled = true;
                     break;
                 case "Currency":
                     amountEditor.Visible = true;
-                    pageOptionsGroup.Enabled = true;
+                    parameterValueGroup.Enabled = true;
                     break;
                 case "DateTime":
-                    pageOptionsGroup.Enabled = true;                    
+                    parameterValueGroup.Enabled = true;                    
                     if (selectedJobParameter.DiscreteOrRangeKind == "Range")
                     {
-                        discreteDateEditor.Visible = true;
-                        rangeStartEditor.Visible = true;
-                        discreteDateLabel.Visible = true;
-                        discreteTimeLabel.Visible = true;
+                        dateTimeRangeEndEditor.Visible = true;
+                        dateTimeRangeStartEditor.Visible = true;
+                        dateTimeRangeStartLabel.Visible = true;
+                        dateTimeRangeEndLabel.Visible = true;
 
                     }
                     else
                     {
                         dateTimeValueEditor.Visible = true;
-                        oWHSEmit58.Enabled = true;
+                        dynamicDateGroup.Enabled = true;
                     }
                     break;
             }
@@ -1265,13 +1264,12 @@ namespace ReportOrganizer.WinFrm
             // only stops the method when the grid has no active row.
             foreach (UltraGridRow selectedRow in listGrid.Selected.Rows)
             {
-            var selectedjobparametermultiplevalue = (JobParameterMultipleValue)selectedRow.ListObject;
-            bll.DeleteJobParameterMultipleValue(selectedjobparametermultiplevalue);
+            bll.DeleteJobParameterMultipleValue((JobParameterMultipleValue)selectedRow.ListObject);
             }
 
             // The rows were removed behind the binding source, so it is reset before the displayed
             // values are recomputed.
-            formatBindingSource.ResetBindings(false);
+            jobParameterBindingSource.ResetBindings(false);
 
             UpdateParameterValues();
         }
@@ -1285,7 +1283,7 @@ namespace ReportOrganizer.WinFrm
             newJobparametermultiplevalue.Value = newValue;
             // The value is appended as given, with no check for duplicates or empty text.
             selectedjobparameter.JobParameterMultipleValue.Add(newJobparametermultiplevalue);
-            formatBindingSource.ResetBindings(false);
+            jobParameterBindingSource.ResetBindings(false);
         }
 
         private void CommitParameterValue(object sender, EventArgs e)
@@ -1350,9 +1348,7 @@ namespace ReportOrganizer.WinFrm
 
         private void OpenDynamicTextForm(object sender, EventArgs e)
         {
-            frmDynamicText frmDynamicText = new frmDynamicText();
-
-            frmDynamicText.Show();
+            new frmDynamicText().Show();
         }
         private void OpenSourceFolder(object sender, EventArgs e)
         {
@@ -1369,11 +1365,11 @@ namespace ReportOrganizer.WinFrm
             }
         }
 
-        private void OnNoRepeatCheckedChanged(object sender, EventArgs e)
+        private void OnLastDayOfMonthCheckedChanged(object sender, EventArgs e)
         {
-            // The max rows value only applies when repeating, so the editor is disabled while
-            // no-repeat is checked.
-            maxRowsEditor.Enabled = !noRepeatCheck.Checked;
+            // The day of month only applies when not the last day, so the editor is disabled while
+            // last day is checked.
+            dayOfMonthEditor.Enabled = !lastDayOfMonthCheck.Checked;
         }
 
         protected override void Dispose(bool disposing)
