@@ -402,13 +402,13 @@ namespace ReportOrganizer.WinFrm
         /// <param name="j">jobdestination object</param>
         /// <param name="folderName">Created folder info</param>
         /// <param name="fileName">File name to be exported</param>
-        /// <param name="convertedExportPath">Exported file path</param>
-        /// <param name="Area">Job area</param>
-        /// <param name="controller">Controller doing file exportation</param>
-        /// <param name="location">location</param>
-        /// <param name="jobDestinationID">jobdestination id</param>
+        /// <param name="p1">Job parameter value 1, logged as P1</param>
+        /// <param name="p2">Job parameter value 2, logged as P2</param>
+        /// <param name="p3">Job parameter value 3, logged as P3</param>
+        /// <param name="p4">Job parameter value 4, logged as P4</param>
+        /// <param name="p5">Job parameter value 5, logged as P5</param>
         /// <returns></returns>
-        private string ExportPdf(ReportDocument report, JobDestination j, string folderName, string fileName, string convertedExportPath, string Area, string controller, string location, string jobDestinationID)
+        private string ExportPdf(ReportDocument report, JobDestination j, string folderName, string fileName, string p1, string p2, string p3, string p4, string p5)
         {
             string fileLocation = "";
             // folderName is joined to fileName with no separator added, so it must already end in
@@ -430,7 +430,7 @@ namespace ReportOrganizer.WinFrm
                 report.Export();
                 // The success entry is written only after Export returns. j.Job must be loaded,
                 // because its Name is read for the log.
-                WriteDetailedLog("ExportAsPDF", j.Job.Name, j.JobID, convertedExportPath, Area, controller, location, jobDestinationID, "Job", "Export", "", string.Empty);
+                WriteDetailedLog("ExportAsPDF", j.Job.Name, j.JobID, p1, p2, p3, p4, p5, "Job", "Export", "", string.Empty);
             }
             catch (Exception ex)
             {
@@ -438,7 +438,7 @@ namespace ReportOrganizer.WinFrm
 
                 // A failure is logged with the Strings.ErrorMessage prefix and then rethrown, so
                 // the caller still sees the export fail after the entry is written.
-                WriteDetailedLog("ExportAsPDF", j.Job.Name, j.JobID, convertedExportPath, Area, controller, location, jobDestinationID, "Job", "Export", "", Strings.ErrorMessage + ex.Message);
+                WriteDetailedLog("ExportAsPDF", j.Job.Name, j.JobID, p1, p2, p3, p4, p5, "Job", "Export", "", Strings.ErrorMessage + ex.Message);
                 throw ex;
             }
             // The returned path is the file that Export was asked to write.
@@ -451,14 +451,14 @@ namespace ReportOrganizer.WinFrm
         /// <param name="j">jobdestination object</param>
         /// <param name="folderName">Created folder info</param>
         /// <param name="fileName">File name to be exported</param>
-        /// <param name="convertedExportPath">Exported file path</param>
-        /// <param name="Area">Job area</param>
-        /// <param name="controller">Controller doing file exportation</param>
-        /// <param name="location">location</param>
-        /// <param name="jobDestinationID">jobdestination id</param>
+        /// <param name="p1">Job parameter value 1, logged as P1</param>
+        /// <param name="p2">Job parameter value 2, logged as P2</param>
+        /// <param name="p3">Job parameter value 3, logged as P3</param>
+        /// <param name="p4">Job parameter value 4, logged as P4</param>
+        /// <param name="p5">Job parameter value 5, logged as P5</param>
         /// <returns></returns>
 
-        private string ExportExcel(ReportDocument report, JobDestination j, string folderName, string fileName, string convertedExportPath, string Area, string controller, string location, string jobDestinationID)
+        private string ExportExcel(ReportDocument report, JobDestination j, string folderName, string fileName, string p1, string p2, string p3, string p4, string p5)
         {
             string fileLocation = "";
             // The path gets its own extension, which is independent of the ExportFormatType set
@@ -477,12 +477,12 @@ namespace ReportOrganizer.WinFrm
                 report.Export();
                 // The log action name is what tells this Excel export apart from the other Excel
                 // variants in the log.
-                WriteDetailedLog("ExportAsExcel", j.Job.Name, j.JobID, convertedExportPath, Area, controller, location, jobDestinationID, "Job", "Export", "", string.Empty);
+                WriteDetailedLog("ExportAsExcel", j.Job.Name, j.JobID, p1, p2, p3, p4, p5, "Job", "Export", "", string.Empty);
             }
             catch (Exception ex)
             {
 
-                WriteDetailedLog("ExportAsExcel", j.Job.Name, j.JobID, convertedExportPath, Area, controller, location, jobDestinationID, "Job", "Export", "", Strings.ErrorMessage + ex.Message);
+                WriteDetailedLog("ExportAsExcel", j.Job.Name, j.JobID, p1, p2, p3, p4, p5, "Job", "Export", "", Strings.ErrorMessage + ex.Message);
                 throw ex;
             }
              
@@ -495,14 +495,14 @@ namespace ReportOrganizer.WinFrm
         /// <param name="j">jobdestination object</param>
         /// <param name="folderName">Created folder info</param>
         /// <param name="fileName">File name to be exported</param>
-        /// <param name="convertedExportPath">Exported file path</param>
-        /// <param name="Area">Job area</param>
-        /// <param name="controller">Controller doing file exportation</param>
-        /// <param name="location">location</param>
-        /// <param name="jobDestinationID">jobdestination id</param>
+        /// <param name="p1">Job parameter value 1, logged as P1</param>
+        /// <param name="p2">Job parameter value 2, logged as P2</param>
+        /// <param name="p3">Job parameter value 3, logged as P3</param>
+        /// <param name="p4">Job parameter value 4, logged as P4</param>
+        /// <param name="p5">Job parameter value 5, logged as P5</param>
         /// <returns></returns>
 
-        private string ExportExcelWorkbook(ReportDocument report, JobDestination j, string folderName, string fileName, string convertedExportPath, string Area, string controller, string location, string jobDestinationID)
+        private string ExportExcelWorkbook(ReportDocument report, JobDestination j, string folderName, string fileName, string p1, string p2, string p3, string p4, string p5)
         {
             string fileLocation = "";
             // The file is written with the .xlsx extension for the ExcelWorkbook format.
@@ -517,13 +517,13 @@ namespace ReportOrganizer.WinFrm
             {
                 report.Export();
                 // "ExportAsExcel2007" is the log action name for the workbook export.
-                WriteDetailedLog("ExportAsExcel2007", j.Job.Name, j.JobID, convertedExportPath, Area, controller, location, jobDestinationID, "Job", "Export", "", string.Empty);
+                WriteDetailedLog("ExportAsExcel2007", j.Job.Name, j.JobID, p1, p2, p3, p4, p5, "Job", "Export", "", string.Empty);
             }
             catch (Exception ex)
             {
                 // The message also goes to the console before the log entry is written.
                 Console.WriteLine(ex.Message);
-                WriteDetailedLog("ExportAsExcel2007", j.Job.Name, j.JobID, convertedExportPath, Area, controller, location, jobDestinationID, "Job", "Export", "", Strings.ErrorMessage + ex.Message);
+                WriteDetailedLog("ExportAsExcel2007", j.Job.Name, j.JobID, p1, p2, p3, p4, p5, "Job", "Export", "", Strings.ErrorMessage + ex.Message);
                 throw ex;
             }
             return fileLocation;
@@ -535,14 +535,14 @@ namespace ReportOrganizer.WinFrm
         /// <param name="j">jobdestination object</param>
         /// <param name="folderName">Created folder info</param>
         /// <param name="fileName">File name to be exported</param>
-        /// <param name="convertedExportPath">Exported file path</param>
-        /// <param name="Area">Job area</param>
-        /// <param name="controller">Controller doing file exportation</param>
-        /// <param name="location">location</param>
-        /// <param name="jobDestinationID">jobdestination id</param>
+        /// <param name="p1">Job parameter value 1, logged as P1</param>
+        /// <param name="p2">Job parameter value 2, logged as P2</param>
+        /// <param name="p3">Job parameter value 3, logged as P3</param>
+        /// <param name="p4">Job parameter value 4, logged as P4</param>
+        /// <param name="p5">Job parameter value 5, logged as P5</param>
         /// <returns></returns>
 
-        private string ExportExcelDataOnly(ReportDocument report, JobDestination j, string folderName, string fileName, string convertedExportPath, string Area, string controller, string location, string jobDestinationID)
+        private string ExportExcelDataOnly(ReportDocument report, JobDestination j, string folderName, string fileName, string p1, string p2, string p3, string p4, string p5)
         {
 
             string fileLocation = "";
@@ -585,13 +585,13 @@ namespace ReportOrganizer.WinFrm
                 report.Export();
                 // The success entry for the data-only export does not carry the job-ID suffix that
                 // the failure entry adds.
-                WriteDetailedLog("ExportAsExcelDataOnly", j.Job.Name, j.JobID, convertedExportPath, Area, controller, location, jobDestinationID, "Job", "Export", "", string.Empty);
+                WriteDetailedLog("ExportAsExcelDataOnly", j.Job.Name, j.JobID, p1, p2, p3, p4, p5, "Job", "Export", "", string.Empty);
             }
             catch (Exception ex)
             {
                 // The failure message also carries the job ID after "JID:", which ties the entry
                 // to its job.
-                WriteDetailedLog("ExportAsExcelDataOnly", j.Job.Name, j.JobID, convertedExportPath, Area, controller, location, jobDestinationID, "Job", "Export", "", Strings.ErrorMessage + ex.Message + "JID:" + j.Job.ID.ToString() + "JDID:");
+                WriteDetailedLog("ExportAsExcelDataOnly", j.Job.Name, j.JobID, p1, p2, p3, p4, p5, "Job", "Export", "", Strings.ErrorMessage + ex.Message + "JID:" + j.Job.ID.ToString() + "JDID:");
                 throw ex;
             }
             return fileLocation;
@@ -603,13 +603,13 @@ namespace ReportOrganizer.WinFrm
         /// <param name="j">jobdestination object</param>
         /// <param name="folderName">Created folder info</param>
         /// <param name="fileName">File name to be exported</param>
-        /// <param name="convertedExportPath">Exported file path</param>
-        /// <param name="Area">Job area</param>
-        /// <param name="controller">Controller doing file exportation</param>
-        /// <param name="location">location</param>
-        /// <param name="jobDestinationID">jobdestination id</param>
+        /// <param name="p1">Job parameter value 1, logged as P1</param>
+        /// <param name="p2">Job parameter value 2, logged as P2</param>
+        /// <param name="p3">Job parameter value 3, logged as P3</param>
+        /// <param name="p4">Job parameter value 4, logged as P4</param>
+        /// <param name="p5">Job parameter value 5, logged as P5</param>
         /// <returns></returns>
-        private string ExportWord(ReportDocument report, JobDestination j, string folderName, string fileName, string convertedExportPath, string Area, string controller, string location, string jobDestinationID)
+        private string ExportWord(ReportDocument report, JobDestination j, string folderName, string fileName, string p1, string p2, string p3, string p4, string p5)
         {
             string fileLocation = "";
             // The Word for Windows format is written under the .doc extension.
@@ -625,11 +625,11 @@ namespace ReportOrganizer.WinFrm
             try
             {
                 report.Export();
-                WriteDetailedLog("ExportAsRichText", j.Job.Name, j.JobID, convertedExportPath, Area, controller, location, jobDestinationID, "Job", "Export", "", string.Empty);
+                WriteDetailedLog("ExportAsRichText", j.Job.Name, j.JobID, p1, p2, p3, p4, p5, "Job", "Export", "", string.Empty);
             }
             catch (Exception ex)
             {
-                WriteDetailedLog("ExportAsRichText", j.Job.Name, j.JobID, convertedExportPath, Area, controller, location, jobDestinationID, "Job", "Export", "", Strings.ErrorMessage + ex.Message);
+                WriteDetailedLog("ExportAsRichText", j.Job.Name, j.JobID, p1, p2, p3, p4, p5, "Job", "Export", "", Strings.ErrorMessage + ex.Message);
                 throw ex;
             }
             return fileLocation;
@@ -641,15 +641,15 @@ namespace ReportOrganizer.WinFrm
         /// <param name="j">jobdestination object</param>
         /// <param name="folderName">Created folder info</param>
         /// <param name="fileName">File name to be exported</param>
-        /// <param name="convertedExportPath">Exported file path</param>
-        /// <param name="Area">Job area</param>
-        /// <param name="controller">Controller doing file exportation</param>
-        /// <param name="location">location</param>
-        /// <param name="jobDestinationID">jobdestination id</param>
+        /// <param name="p1">Job parameter value 1, logged as P1</param>
+        /// <param name="p2">Job parameter value 2, logged as P2</param>
+        /// <param name="p3">Job parameter value 3, logged as P3</param>
+        /// <param name="p4">Job parameter value 4, logged as P4</param>
+        /// <param name="p5">Job parameter value 5, logged as P5</param>
 
         /// <returns></returns>
 
-        private string ExportXml(ReportDocument report, JobDestination j, string folderName, string fileName, string convertedExportPath, string Area, string controller, string location, string jobDestinationID)
+        private string ExportXml(ReportDocument report, JobDestination j, string folderName, string fileName, string p1, string p2, string p3, string p4, string p5)
         {
             string fileLocation = "";
             fileLocation = folderName + fileName + ".xml";
@@ -663,11 +663,11 @@ namespace ReportOrganizer.WinFrm
             try
             {
                 report.Export();
-                WriteDetailedLog("ExportAsXml", j.Job.Name, j.JobID, convertedExportPath, Area, controller, location, jobDestinationID, "Job", "Export", "", string.Empty);
+                WriteDetailedLog("ExportAsXml", j.Job.Name, j.JobID, p1, p2, p3, p4, p5, "Job", "Export", "", string.Empty);
             }
             catch (Exception ex)
             {
-                WriteDetailedLog("ExportAsXml", j.Job.Name, j.JobID, convertedExportPath, Area, controller, location, jobDestinationID, "Job", "Export", "", Strings.ErrorMessage + ex.Message);
+                WriteDetailedLog("ExportAsXml", j.Job.Name, j.JobID, p1, p2, p3, p4, p5, "Job", "Export", "", Strings.ErrorMessage + ex.Message);
                 throw ex;
             }
             return fileLocation;
@@ -679,14 +679,14 @@ namespace ReportOrganizer.WinFrm
         /// <param name="j">jobdestination object</param>
         /// <param name="folderName">Created folder info</param>
         /// <param name="fileName">File name to be exported</param>
-        /// <param name="convertedExportPath">Exported file path</param>
-        /// <param name="Area">Job area</param>
-        /// <param name="controller">Controller doing file exportation</param>
-        /// <param name="location">location</param>
-        /// <param name="jobDestinationID">jobdestination id</param>
+        /// <param name="p1">Job parameter value 1, logged as P1</param>
+        /// <param name="p2">Job parameter value 2, logged as P2</param>
+        /// <param name="p3">Job parameter value 3, logged as P3</param>
+        /// <param name="p4">Job parameter value 4, logged as P4</param>
+        /// <param name="p5">Job parameter value 5, logged as P5</param>
 
         /// <returns></returns>
-        private string ExportCsv(ReportDocument report, JobDestination j, string folderName, string fileName, string convertedExportPath, string Area, string controller, string location, string jobDestinationID)
+        private string ExportCsv(ReportDocument report, JobDestination j, string folderName, string fileName, string p1, string p2, string p3, string p4, string p5)
         {
             string fileLocation = "";
             // The character-separated export uses .csv, so it does not share a path with
@@ -703,11 +703,11 @@ namespace ReportOrganizer.WinFrm
             {
                 report.Export();
                 // The action is logged as tab-separated text, whatever separator is set above.
-                WriteDetailedLog("ExportAsTabSeparatedText", j.Job.Name, j.JobID, convertedExportPath, Area, controller, location, jobDestinationID, "Job", "Export", "", string.Empty);
+                WriteDetailedLog("ExportAsTabSeparatedText", j.Job.Name, j.JobID, p1, p2, p3, p4, p5, "Job", "Export", "", string.Empty);
             }
             catch (Exception ex)
             {
-                WriteDetailedLog("ExportAsTabSeparatedText", j.Job.Name, j.JobID, convertedExportPath, Area, controller, location, jobDestinationID, "Job", "Export", "", Strings.ErrorMessage + ex.Message);
+                WriteDetailedLog("ExportAsTabSeparatedText", j.Job.Name, j.JobID, p1, p2, p3, p4, p5, "Job", "Export", "", Strings.ErrorMessage + ex.Message);
                 throw ex;
             }
             return fileLocation;
@@ -719,15 +719,15 @@ namespace ReportOrganizer.WinFrm
         /// <param name="j">jobdestination object</param>
         /// <param name="folderName">Created folder info</param>
         /// <param name="fileName">File name to be exported</param>
-        /// <param name="convertedExportPath">Exported file path</param>
-        /// <param name="Area">Job area</param>
-        /// <param name="controller">Controller doing file exportation</param>
-        /// <param name="location">location</param>
-        /// <param name="jobDestinationID">jobdestination id</param>
+        /// <param name="p1">Job parameter value 1, logged as P1</param>
+        /// <param name="p2">Job parameter value 2, logged as P2</param>
+        /// <param name="p3">Job parameter value 3, logged as P3</param>
+        /// <param name="p4">Job parameter value 4, logged as P4</param>
+        /// <param name="p5">Job parameter value 5, logged as P5</param>
 
         /// <returns></returns>
 
-        private string ExportText(ReportDocument report, JobDestination j, string folderName, string fileName, string convertedExportPath, string Area, string controller, string location, string jobDestinationID)
+        private string ExportText(ReportDocument report, JobDestination j, string folderName, string fileName, string p1, string p2, string p3, string p4, string p5)
         {
             string fileLocation = "";
             // Paginated text keeps the .txt extension.
@@ -743,11 +743,11 @@ namespace ReportOrganizer.WinFrm
             try
             {
                 report.Export();
-                WriteDetailedLog("ExportAsPaginatedText", j.Job.Name, j.JobID, convertedExportPath, Area, controller, location, jobDestinationID, "Job", "Export", "", string.Empty);
+                WriteDetailedLog("ExportAsPaginatedText", j.Job.Name, j.JobID, p1, p2, p3, p4, p5, "Job", "Export", "", string.Empty);
             }
             catch (Exception ex)
             {
-                WriteDetailedLog("ExportAsPaginatedText", j.Job.Name, j.JobID, convertedExportPath, Area, controller, location, jobDestinationID, "Job", "Export", "", Strings.ErrorMessage + ex.Message);
+                WriteDetailedLog("ExportAsPaginatedText", j.Job.Name, j.JobID, p1, p2, p3, p4, p5, "Job", "Export", "", Strings.ErrorMessage + ex.Message);
                 throw ex;
             }
             return fileLocation;
@@ -759,15 +759,15 @@ namespace ReportOrganizer.WinFrm
         /// <param name="j">jobdestination object</param>
         /// <param name="folderName">Created folder info</param>
         /// <param name="fileName">File name to be exported</param>
-        /// <param name="convertedExportPath">Exported file path</param>
-        /// <param name="Area">Job area</param>
-        /// <param name="controller">Controller doing file exportation</param>
-        /// <param name="location">location</param>
-        /// <param name="jobDestinationID">jobdestination id</param>
+        /// <param name="p1">Job parameter value 1, logged as P1</param>
+        /// <param name="p2">Job parameter value 2, logged as P2</param>
+        /// <param name="p3">Job parameter value 3, logged as P3</param>
+        /// <param name="p4">Job parameter value 4, logged as P4</param>
+        /// <param name="p5">Job parameter value 5, logged as P5</param>
 
         /// <returns></returns>
 
-        private string ExportRichText(ReportDocument report, JobDestination j, string folderName, string fileName, string convertedExportPath, string Area, string controller, string location, string jobDestinationID)
+        private string ExportRichText(ReportDocument report, JobDestination j, string folderName, string fileName, string p1, string p2, string p3, string p4, string p5)
         {
             string fileLocation = "";
             // Rich text is written under the .rtf extension.
@@ -783,11 +783,11 @@ namespace ReportOrganizer.WinFrm
             {
 
                 report.Export();
-                WriteDetailedLog("ExportAsXsd", j.Job.Name, j.JobID, convertedExportPath, Area, controller, location, jobDestinationID, "Job", "Export", "", string.Empty);
+                WriteDetailedLog("ExportAsXsd", j.Job.Name, j.JobID, p1, p2, p3, p4, p5, "Job", "Export", "", string.Empty);
             }
             catch (Exception ex)
             {
-                WriteDetailedLog("ExportAsXsd", j.Job.Name, j.JobID, convertedExportPath, Area, controller, location, jobDestinationID, "Job", "Export", "", Strings.ErrorMessage + ex.Message);
+                WriteDetailedLog("ExportAsXsd", j.Job.Name, j.JobID, p1, p2, p3, p4, p5, "Job", "Export", "", Strings.ErrorMessage + ex.Message);
                 throw ex;
             }
 
@@ -800,13 +800,13 @@ namespace ReportOrganizer.WinFrm
         /// <param name="j">jobdestination object</param>
         /// <param name="folderName">Created folder info</param>
         /// <param name="fileName">File name to be exported</param>
-        /// <param name="convertedExportPath">Exported file path</param>
-        /// <param name="Area">Job area</param>
-        /// <param name="controller">Controller doing file exportation</param>
-        /// <param name="location">location</param>
-        /// <param name="jobDestinationID">jobdestination id</param>
+        /// <param name="p1">Job parameter value 1, logged as P1</param>
+        /// <param name="p2">Job parameter value 2, logged as P2</param>
+        /// <param name="p3">Job parameter value 3, logged as P3</param>
+        /// <param name="p4">Job parameter value 4, logged as P4</param>
+        /// <param name="p5">Job parameter value 5, logged as P5</param>
         /// <returns></returns>
-        private string ExportHtml(ReportDocument report, JobDestination j, string folderName, string fileName, string convertedExportPath, string Area, string controller, string location, string jobDestinationID)
+        private string ExportHtml(ReportDocument report, JobDestination j, string folderName, string fileName, string p1, string p2, string p3, string p4, string p5)
         {
             string fileLocation = "";
             // The HTML page is written with the .htm extension.
@@ -828,11 +828,11 @@ namespace ReportOrganizer.WinFrm
                 report.Export();
                 // The success entry for HTML is written only after Export completes. The failure
                 // path logs and rethrows just like the other formats.
-                WriteDetailedLog("ExportAsHTML", j.Job.Name, j.JobID, convertedExportPath, Area, controller, location, jobDestinationID, "Job", "Export", "", string.Empty);
+                WriteDetailedLog("ExportAsHTML", j.Job.Name, j.JobID, p1, p2, p3, p4, p5, "Job", "Export", "", string.Empty);
             }
             catch (Exception ex)
             {
-                WriteDetailedLog("ExportAsHTML", j.Job.Name, j.JobID, convertedExportPath, Area, controller, location, jobDestinationID, "Job", "Export", "", Strings.ErrorMessage + ex.Message);
+                WriteDetailedLog("ExportAsHTML", j.Job.Name, j.JobID, p1, p2, p3, p4, p5, "Job", "Export", "", Strings.ErrorMessage + ex.Message);
                 throw ex;
             }
             return fileLocation;
@@ -847,7 +847,7 @@ namespace ReportOrganizer.WinFrm
         /// end with a path separator. Success and failure are both logged, and the exception is
         /// then passed on to the caller.
         /// </summary>
-        string ExportReportToDisk(ReportDocument reportDocument, JobDestination jobDestination, string ausgabeVerzeichnis, string rootName, string inReportOrgId, string auftrag, string anmerkung, string sqlOrderBy, string empfängerJobDestinationID)
+        string ExportReportToDisk(ReportDocument reportDocument, JobDestination jobDestination, string ausgabeVerzeichnis, string rootName, string p1, string p2, string p3, string p4, string p5)
         {
             var datName = "";
             datName = ausgabeVerzeichnis + rootName + ".rpt";
@@ -864,11 +864,11 @@ namespace ReportOrganizer.WinFrm
             try
             {
                 reportDocument.Export();
-                WriteDetailedLog("Crystal-RPT angelegt", jobDestination.Job.Name, jobDestination.JobID, inReportOrgId, auftrag, anmerkung, sqlOrderBy, empfängerJobDestinationID, ResourceStrings.ResourceStrings.LookupString(58986), ResourceStrings.ResourceStrings.LookupString(58996), "", ResourceStrings.ResourceStrings.LookupString(49340));
+                WriteDetailedLog("Crystal-RPT angelegt", jobDestination.Job.Name, jobDestination.JobID, p1, p2, p3, p4, p5, ResourceStrings.ResourceStrings.LookupString(58986), ResourceStrings.ResourceStrings.LookupString(58996), "", ResourceStrings.ResourceStrings.LookupString(49340));
             }
             catch (Exception ex)
             {
-                WriteDetailedLog("Crystal-RPT angelegt", jobDestination.Job.Name, jobDestination.JobID, inReportOrgId, auftrag, anmerkung, sqlOrderBy, empfängerJobDestinationID, ResourceStrings.ResourceStrings.LookupString(58986), ResourceStrings.ResourceStrings.LookupString(58996), "", ResourceStrings.ResourceStrings.LookupString(59022) + ex.Message);
+                WriteDetailedLog("Crystal-RPT angelegt", jobDestination.Job.Name, jobDestination.JobID, p1, p2, p3, p4, p5, ResourceStrings.ResourceStrings.LookupString(58986), ResourceStrings.ResourceStrings.LookupString(58996), "", ResourceStrings.ResourceStrings.LookupString(59022) + ex.Message);
                 throw ex;
             }
             return datName;
@@ -879,7 +879,7 @@ namespace ReportOrganizer.WinFrm
         /// Writes tab-separated text to a path ending in ".tsv". The file name and the
         /// logging follow the same rules as ExportReportToDisk.
         /// </summary>
-        string ExportTabSeparatedText(ReportDocument reportDocument, JobDestination jobDestination, string ausgabeVerzeichnis, string rootName, string inReportOrgId, string auftrag, string anmerkung, string sqlOrderBy, string empfängerJobDestinationID)
+        string ExportTabSeparatedText(ReportDocument reportDocument, JobDestination jobDestination, string ausgabeVerzeichnis, string rootName, string p1, string p2, string p3, string p4, string p5)
         {
             var datName = "";
             datName = ausgabeVerzeichnis + rootName + ".tsv";
@@ -895,11 +895,11 @@ namespace ReportOrganizer.WinFrm
             try
             {
                 reportDocument.Export();
-                WriteDetailedLog("Text-TSV angelegt", jobDestination.Job.Name, jobDestination.JobID, inReportOrgId, auftrag, anmerkung, sqlOrderBy, empfängerJobDestinationID, ResourceStrings.ResourceStrings.LookupString(58986), ResourceStrings.ResourceStrings.LookupString(58996), "", ResourceStrings.ResourceStrings.LookupString(49340));
+                WriteDetailedLog("Text-TSV angelegt", jobDestination.Job.Name, jobDestination.JobID, p1, p2, p3, p4, p5, ResourceStrings.ResourceStrings.LookupString(58986), ResourceStrings.ResourceStrings.LookupString(58996), "", ResourceStrings.ResourceStrings.LookupString(49340));
             }
             catch (Exception ex)
             {
-                WriteDetailedLog("Text-TSV angelegt", jobDestination.Job.Name, jobDestination.JobID, inReportOrgId, auftrag, anmerkung, sqlOrderBy, empfängerJobDestinationID, ResourceStrings.ResourceStrings.LookupString(58986), ResourceStrings.ResourceStrings.LookupString(58996), "", ResourceStrings.ResourceStrings.LookupString(59022) + ex.Message);
+                WriteDetailedLog("Text-TSV angelegt", jobDestination.Job.Name, jobDestination.JobID, p1, p2, p3, p4, p5, ResourceStrings.ResourceStrings.LookupString(58986), ResourceStrings.ResourceStrings.LookupString(58996), "", ResourceStrings.ResourceStrings.LookupString(59022) + ex.Message);
                 throw ex;
             }
             return datName;
@@ -910,7 +910,7 @@ namespace ReportOrganizer.WinFrm
         /// Prints on the job's printer and logs the printer name. Failures are logged and then
         /// passed on to the caller.
         /// </summary>
-        void PrintReport(ReportDocument reportDocument, JobDestination jobDestination, string ausgabeVerzeichnis, string rootName, string inReportOrgId, string auftrag, string anmerkung, string sqlOrderBy, string empfängerJobDestinationID)
+        void PrintReport(ReportDocument reportDocument, JobDestination jobDestination, string ausgabeVerzeichnis, string rootName, string p1, string p2, string p3, string p4, string p5)
         {
             // PageMargins returns a value, so the changes below take effect only through
             // ApplyPageMargins.
@@ -929,11 +929,11 @@ namespace ReportOrganizer.WinFrm
 
                 // Prints one copy, not collated. Start and end page 0 print all pages.
                 reportDocument.PrintToPrinter(1, false, 0, 0);
-                WriteDetailedLog("Papierausdruck", jobDestination.Job.Name, jobDestination.JobID, inReportOrgId, auftrag, anmerkung, sqlOrderBy, empfängerJobDestinationID, ResourceStrings.ResourceStrings.LookupString(58986), ResourceStrings.ResourceStrings.LookupString(59646), "Drucker: " + jobDestination.PrinterName, ResourceStrings.ResourceStrings.LookupString(49340));
+                WriteDetailedLog("Papierausdruck", jobDestination.Job.Name, jobDestination.JobID, p1, p2, p3, p4, p5, ResourceStrings.ResourceStrings.LookupString(58986), ResourceStrings.ResourceStrings.LookupString(59646), "Drucker: " + jobDestination.PrinterName, ResourceStrings.ResourceStrings.LookupString(49340));
             }
             catch (Exception ex)
             {
-                WriteDetailedLog(ResourceStrings.ResourceStrings.LookupString(59694), jobDestination.Job.Name, jobDestination.JobID, inReportOrgId, auftrag, anmerkung, sqlOrderBy, empfängerJobDestinationID, ResourceStrings.ResourceStrings.LookupString(58986), ResourceStrings.ResourceStrings.LookupString(59646), "", ResourceStrings.ResourceStrings.LookupString(59022) + ex.Message);
+                WriteDetailedLog(ResourceStrings.ResourceStrings.LookupString(59694), jobDestination.Job.Name, jobDestination.JobID, p1, p2, p3, p4, p5, ResourceStrings.ResourceStrings.LookupString(58986), ResourceStrings.ResourceStrings.LookupString(59646), "", ResourceStrings.ResourceStrings.LookupString(59022) + ex.Message);
                 throw ex;
             }
         }
